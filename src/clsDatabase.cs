@@ -10,7 +10,7 @@ namespace PRIRAVEL
 {
     class clsDatabase
     {
-        public string ConnectionString = "Server=203.0.113.10,8000;Initial Catalog=Priravel3;User Id=Priravel;Password=YOUR_PASSWORD;";
+        public string ConnectionString = Properties.Settings.Default.SqlConnectionString;
 
         /// <summary>
         /// Return current database connectionstring

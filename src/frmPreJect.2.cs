@@ -167,9 +167,7 @@ namespace PRIRAVEL
                     {
                         string FilNavn = DataSet.Tables["Result"].Rows[I]["Overskrift"].ToString();
 
-                        string StorageConnectionString = "DefaultEndpointsProtocol=https;AccountName=<account-name>;" +
-                                                         "AccountKey=<account-key>;" +
-                                                         "EndpointSuffix=core.windows.net" ;
+                        string StorageConnectionString = Properties.Settings.Default.BlobConnectionString;
                         
                         string LokalFil = LocalPictureFile(FilNavn);
                         var blob = new BlobClient(StorageConnectionString, "aubilleder", FilNavn);
@@ -410,9 +408,7 @@ namespace PRIRAVEL
                     {
                         string FilNavn = DataSet.Tables["Result"].Rows[I]["Overskrift"].ToString();
 
-                        string StorageConnectionString = "DefaultEndpointsProtocol=https;AccountName=<account-name>;" +
-                                                         "AccountKey=<account-key>;" +
-                                                         "EndpointSuffix=core.windows.net";
+                        string StorageConnectionString = Properties.Settings.Default.BlobConnectionString;
 
                         string LokalFil = LocalPictureFile(FilNavn);
                         var blob = new BlobClient(StorageConnectionString, "aubilleder", FilNavn);
@@ -695,9 +691,7 @@ namespace PRIRAVEL
                     {
                         string FilNavn = DataSet.Tables["Result"].Rows[I]["Overskrift"].ToString();
 
-                        string StorageConnectionString = "DefaultEndpointsProtocol=https;AccountName=<account-name>;" +
-                                                         "AccountKey=<account-key>;" +
-                                                         "EndpointSuffix=core.windows.net";
+                        string StorageConnectionString = Properties.Settings.Default.BlobConnectionString;
 
                         // LocalPictureFile throws IOException for a name that leaves the working
                         // folder. The catch below handles it like any other download failure.

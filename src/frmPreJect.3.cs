@@ -225,7 +225,7 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                         // Get the name of my local file.
 
                         // Create a file to write to.
-                        BlobClient client = new BlobClient(connectionString: "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", blobContainerName: "aubilleder", blobName: FilePath);
+                        BlobClient client = new BlobClient(connectionString: Properties.Settings.Default.BlobConnectionString, blobContainerName: "aubilleder", blobName: FilePath);
                         client.DownloadTo(FilePath);
 
                         //Set pictures on Tab 4
@@ -575,7 +575,7 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                     // plus 14 digits plus ".png". Two uploads for the same record within one
                     // second produce the same name.
                     string FilePath = InformationIDTab1.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(openFileDialog1.FileName);
-                    BlobClient client = new BlobClient(connectionString: "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", blobContainerName: "aubilleder", blobName: FilePath);
+                    BlobClient client = new BlobClient(connectionString: Properties.Settings.Default.BlobConnectionString, blobContainerName: "aubilleder", blobName: FilePath);
 
                     // Open the file and upload its data
                     client.Upload(openFileDialog1.FileName);
@@ -598,7 +598,7 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                     lbPicturesTab1.Items.Add(FilePath);
                     lbPicturesTab1.Text = FilePath;
                     // The change is logged only after both the upload and the insert succeeded.
-                    MyDB.LogChangeInformation(UpdateType: 1, InformationID: InformationIDTab1, Changes: "Picture Added");
+                    MyDB.LogChangeInformation(ItemType: 1, ItemRowGUID: InformationIDTab1, Description: "Picture Added");
                 }
                 catch (Exception ex)
                 {

@@ -941,7 +941,7 @@ namespace PRIRAVEL
                     // second and the source extension, for example 42_20240105143009.jpg. Two
                     // uploads for the same item within one second get the same name.
                     string sourceFile = InformationIDTab2 + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(ofd.FileName);
-                    var blockClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account-name>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", "aubilleder", sourceFile);
+                    var blockClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, "aubilleder", sourceFile);
                     // The upload runs before the database insert. If the insert throws, the blob
                     // stays in storage with no Billeder row pointing to it, and the catch below
                     // only shows the message.

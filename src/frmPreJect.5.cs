@@ -116,7 +116,7 @@ namespace PRIRAVEL
             {
                 string FileName = lbPicturesTab1.GetItemText(lbPicturesTab1.SelectedItem);
                 var blob = new BlobClient(
-                     "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                     Properties.Settings.Default.BlobConnectionString,
                      "aubilleder",
                      FileName);
                 // Download blob into a local file
@@ -143,7 +143,7 @@ namespace PRIRAVEL
 
                 string FileName = lbPicturesTab2.GetItemText(lbPicturesTab2.SelectedItem);
                 var blob = new BlobClient(
-                     "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                     Properties.Settings.Default.BlobConnectionString,
                      "aubilleder",
                      FileName);
                 // Download blob into a local file
@@ -216,7 +216,7 @@ namespace PRIRAVEL
                 {
                     string FileName = InformationIDTab2.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(dFile.FileName); ;
                     BlobClient blob = new BlobClient(
-                        "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                        Properties.Settings.Default.BlobConnectionString,
                         "audokumenter",
                         FileName);
                     blob.Upload(dFile.FileName);
@@ -250,7 +250,7 @@ namespace PRIRAVEL
                 {
                     string FileName = InformationIDTab3.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(dFile.FileName); ;
                     BlobClient blob = new BlobClient(
-                        "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                        Properties.Settings.Default.BlobConnectionString,
                         "audokumenter",
                         FileName);
                     blob.Upload(dFile.FileName);
@@ -374,7 +374,7 @@ namespace PRIRAVEL
             {
                 string FileName = lbDocumentsTab2.GetItemText(lbDocumentsTab2.SelectedItem);
                 var blob = new BlobClient(
-                     "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                     Properties.Settings.Default.BlobConnectionString,
                      "audokumenter",
                      FileName);
                 // Download blob into a local file
@@ -511,7 +511,7 @@ namespace PRIRAVEL
 
                     string FileName = InformationIDTab3.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(dFile.FileName);
                     var blob = new BlobClient(
-                        "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                        Properties.Settings.Default.BlobConnectionString,
                         "aubilleder",
                         FileName);
                     blob.Upload(dFile.FileName);
@@ -601,7 +601,7 @@ namespace PRIRAVEL
             {
                 string FileName = lbDocumentsTab3.GetItemText(lbDocumentsTab3.SelectedItem);
                 var blob = new BlobClient(
-                     "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                     Properties.Settings.Default.BlobConnectionString,
                      "audokumenter",
                      FileName);
                 // Download blob into a local file
@@ -715,7 +715,7 @@ namespace PRIRAVEL
             {
                 string FileName = lbPicturesTab3.GetItemText(lbPicturesTab3.SelectedItem);
                 var blob = new BlobClient(
-                     "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net",
+                     Properties.Settings.Default.BlobConnectionString,
                      "aubilleder",
                      FileName);
                 // Download blob into a local file

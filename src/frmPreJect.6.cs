@@ -454,7 +454,7 @@ namespace PRIRAVEL
 					// the same name.
 					string fileName = InformationIDTab3 + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(fdl.FileName);
 
-					string connectionString = "DefaultEndpointsProtocol=https;AccountName=<storage-account-name>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net";
+					string connectionString = Properties.Settings.Default.BlobConnectionString;
 					string containerName = "aubilleder";
 					string blobName = fileName;
 

@@ -315,7 +315,7 @@ namespace PRIRAVEL
 	        {
 				string sFileName = lbPicturesTab3.GetItemText(lbPicturesTab3.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", 
+				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				// The tab number in front of the name keeps downloads from different tabs in
 				// separate temp files. For example, "cat.png" opened from step 3 becomes
@@ -349,7 +349,7 @@ namespace PRIRAVEL
 				// opens it in a separate window.
 				string sFileName = lbPicturesTab1.GetItemText(lbPicturesTab1.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", 
+				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "1_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
@@ -374,7 +374,7 @@ namespace PRIRAVEL
 			{
 				string sFileName = lbPicturesTab2.GetItemText(lbPicturesTab2.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", 
+				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "1_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
@@ -396,7 +396,7 @@ namespace PRIRAVEL
 			{
 				string sFileName = lbPicturesTab3.GetItemText(lbPicturesTab3.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", 
+				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "3_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
@@ -418,7 +418,7 @@ namespace PRIRAVEL
 			{
 				string sFileName = lbPicturesTab4.GetItemText(lbPicturesTab4.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", 
+				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "4_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
@@ -739,7 +739,7 @@ namespace PRIRAVEL
 				// local temp copy.
 				string sFileName = lbPicturesTab1.GetItemText(lbPicturesTab1.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", 
+				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "1_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
@@ -759,7 +759,7 @@ namespace PRIRAVEL
 	        {
 				string sFileName = lbPicturesTab2.GetItemText(lbPicturesTab2.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient("DefaultEndpointsProtocol=https;AccountName=<storage-account>;AccountKey=<storage-account-key>;EndpointSuffix=core.windows.net", 
+				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "2_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);

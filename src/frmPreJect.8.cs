@@ -243,7 +243,7 @@ namespace PRIRAVEL
                 // The third argument is the blob name, taken exactly as the list box shows it. The
                 // list text must match the stored blob name character for character, or the
                 // download throws and is caught below.
-                BlobClient blobClient = new BlobClient("DefaultEndpointsProtocol=https;AccountName=<account-name>;AccountKey=<account-key>;EndpointSuffix=core.windows.net", "aubilleder", Text);
+                BlobClient blobClient = new BlobClient(Properties.Settings.Default.BlobConnectionString, "aubilleder", Text);
 
                 // The int 4 is promoted to a string by the concatenation. A list entry
                 // "sketch.png" becomes "4_sketch.png", so pictures opened from this tab stay apart
@@ -282,7 +282,7 @@ namespace PRIRAVEL
                 // The next section use the name in "listboxTab4"
                 string Text = lbPicturesTab4.GetItemText(this.lbPicturesTab4.SelectedItem);
 
-                BlobClient blobClient = new BlobClient("DefaultEndpointsProtocol=https;AccountName=<account-name>;AccountKey=<account-key>;EndpointSuffix=core.windows.net", "aubilleder", Text);
+                BlobClient blobClient = new BlobClient(Properties.Settings.Default.BlobConnectionString, "aubilleder", Text);
 
                 // Gives "4_" plus the list text, placed in the temp folder on the next line.
                 string fileName = 4 + "_" + Text;

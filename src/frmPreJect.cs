@@ -39,8 +39,6 @@ namespace PRIRAVEL
     string NameTab4 = "";
     int PictureStartTab5 = 0;
     long ExpertID = 0;
-    public static string ResponsibleFilter;
-    public static string FormHeader;
     /// <summary>
     /// The TextChanged flags record which fields were edited per tab. Each one is named after its
     /// control, so renaming a control needs the matching flag renamed too.

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace PRIRAVEL.Tests
+{
+    /// <summary>
+    /// What the tests share: the database they run against (the stand-in started by tests/run.sh), the seeded
+    /// user and project, controls found by name, and message boxes answered as a user would.
+    /// </summary>
+    static class Ui
+    {
+        public const string ConnectionString = "Server=127.0.0.1,1433;Initial Catalog=Priravel3;User Id=Priravel;Password=stub;";
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        public static DataTable Query(string sql, params (string, object)[] parameters)
+        {
+            using (var con = new SqlConnection(ConnectionString))
+            using (var cmd = new SqlCommand(sql, con))
+            {
+                foreach (var (name, value) in parameters) cmd.Parameters.AddWithValue(name, value);
+                var table = new DataTable();
+                new SqlDataAdapter(cmd).Fill(table);
+                return table;
+            }
+        }
+
+        public static object Scalar(string sql, params (string, object)[] parameters)
+        {
+            var table = Query(sql, parameters);
+            return table.Rows.Count == 0 ? null : table.Rows[0][0];
+        }
+
+        /// <summary>Logs in as the seeded user to the seeded project, as frmLogin leaves it.</summary>
+        public static void LogIn()
+        {
+            frmLogin.UserID = Convert.ToInt64(Scalar("SELECT RowGUID FROM Kontakt WHERE Navn = 'Admin'"));
+            frmLogin.ProjectID = Convert.ToInt64(Scalar("SELECT ProjektId FROM ProjektTilknytning WHERE KontaktId = @K", ("@K", frmLogin.UserID)));
+        }
+
+        /// <summary>
+        /// Runs the action on this thread; every message box shown meanwhile is answered with the next of the
+        /// answers (the last one repeats). Returns the texts of the boxes, "caption: text".
+        /// </summary>
+        public static List<string> Answering(Action action, params DialogResult[] answers)
+        {
+            var seen = new List<string>();
+            var done = false;
+            var watcher = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    Thread.Sleep(50);
+                    Form box;
+                    try { box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible); }
+                    catch (InvalidOperationException) { continue; }
+                    if (box == null) continue;
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
+                    var answer = answers.Length == 0 ? DialogResult.OK : answers[Math.Min(seen.Count, answers.Length - 1)];
+                    lock (seen) seen.Add(box.Text + ": " + text);
+                    box.Invoke((Action)(() => { box.DialogResult = answer; box.Close(); }));
+                    while (!Volatile.Read(ref done) && Application.OpenForms.Cast<Form>().Contains(box)) Thread.Sleep(20);
+                }
+            }) { IsBackground = true };
+            watcher.Start();
+            try { action(); }
+            finally { Volatile.Write(ref done, true); watcher.Join(); }
+            return seen;
+        }
+
+        /// <summary>Lets the forms' timers and queued messages run for a while.</summary>
+        public static void Pump(int milliseconds)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+    }
+}

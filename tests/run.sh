@@ -1,0 +1,30 @@
+#!/usr/bin/env bash
+# Builds the program, the stand-ins and the tests, starts the SQL Server stand-in (fresh database from
+# src/Database/schema.sql) and Azurite, and runs all tests under Mono and Xvfb. Exit code 0 only when all pass.
+set -eu
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+work=$(mktemp -d)
+[ -d stubs/azurite/node_modules ] || npm ci --prefix stubs/azurite --no-audit --no-fund
+dotnet build -v q -nologo stubs/SqlServer/SqlServerStub.csproj -o build/sqlstub
+dotnet build -v q -nologo tests/PRIRAVEL.Tests/PRIRAVEL.Tests.csproj -o build/tests
+
+pids=()
+trap 'kill "${pids[@]}" 2>/dev/null || true; rm -rf "$work"' EXIT
+dotnet build/sqlstub/SqlServerStub.dll --port 1433 --data "$work/test.db" --schema src/Database/schema.sql > "$work/sqlstub.log" 2>&1 &
+pids+=($!)
+stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --location "$work/azurite" --silent > "$work/azurite.log" 2>&1 &
+pids+=($!)
+for i in $(seq 100); do grep -q "listening on" "$work/sqlstub.log" && break; sleep 0.2; done
+grep -q "listening on" "$work/sqlstub.log" || { cat "$work/sqlstub.log"; exit 1; }
+for i in $(seq 100); do node stubs/azurite/create-containers.js > /dev/null 2>&1 && break; sleep 0.2; done
+node stubs/azurite/create-containers.js
+
+runner=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+cd build/tests
+set +e
+xvfb-run -a -s "-screen 0 1400x900x24" mono "$runner" PRIRAVEL.Tests.dll -noappdomain -parallel none "$@" | tee "$work/out.txt"
+rc=${PIPESTATUS[0]}
+awk '/Total: [0-9]+/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
+     END { if (t != "") print (t - f - e) " passed, " (f + e) " failed" }' "$work/out.txt"
+exit $rc

@@ -94,6 +94,7 @@ namespace PRIRAVEL
         private System.Windows.Forms.Button cmdSaveAddNew;
         private System.Windows.Forms.TreeView treeScores;
         private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.Button button2;
 
         #endregion Fields
 
@@ -1696,6 +1697,7 @@ namespace PRIRAVEL
             this.tabRelationer = new System.Windows.Forms.TabPage();
             this.label3 = new System.Windows.Forms.Label();
             this.clbRelations = new System.Windows.Forms.CheckedListBox();
+            this.button2 = new System.Windows.Forms.Button();
             this.tabKontakter = new System.Windows.Forms.TabPage();
             this.cmdModify = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
@@ -2046,6 +2048,12 @@ namespace PRIRAVEL
             // 
             this.tabRelationer.Controls.Add(this.label3);
             this.tabRelationer.Controls.Add(this.clbRelations);
+            this.tabRelationer.Controls.Add(this.button2);
+            this.button2.Location = new System.Drawing.Point(639, 143);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(119, 27);
+            this.button2.Text = "Add &Relations";
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             this.tabRelationer.Location = new System.Drawing.Point(4, 22);
             this.tabRelationer.Name = "tabRelationer";
             this.tabRelationer.Size = new System.Drawing.Size(781, 568);

@@ -48,12 +48,14 @@ namespace PRIRAVEL.Tests
         }
 
         /// <summary>
-        /// Runs the action on this thread; every message box shown meanwhile is answered with the next of the
-        /// answers (the last one repeats). Returns the texts of the boxes, "caption: text".
+        /// Runs the action on this thread and answers, in turn, each message box and file dialog shown meanwhile:
+        /// a DialogResult closes a message box with that button, a string is the file chosen in a file dialog
+        /// (the last answer repeats). Returns what was shown: "caption: text" of a box, "file: path" of a dialog.
         /// </summary>
-        public static List<string> Answering(Action action, params DialogResult[] answers)
+        public static List<string> Answering(Action action, params object[] answers)
         {
             var seen = new List<string>();
+            var handled = new HashSet<Form>();
             var done = false;
             var watcher = new Thread(() =>
             {
@@ -61,20 +63,48 @@ namespace PRIRAVEL.Tests
                 {
                     Thread.Sleep(50);
                     Form box;
-                    try { box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible); }
+                    try { box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !handled.Contains(f) && (f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "DialogForm")); }
                     catch (InvalidOperationException) { continue; }
                     if (box == null) continue;
-                    var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
+                    handled.Add(box);
                     var answer = answers.Length == 0 ? DialogResult.OK : answers[Math.Min(seen.Count, answers.Length - 1)];
-                    lock (seen) seen.Add(box.Text + ": " + text);
-                    box.Invoke((Action)(() => { box.DialogResult = answer; box.Close(); }));
-                    while (!Volatile.Read(ref done) && Application.OpenForms.Cast<Form>().Contains(box)) Thread.Sleep(20);
+                    if (box.GetType().Name == "MessageBoxForm")
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        lock (seen) seen.Add(box.Text + ": " + text);
+                        box.Invoke((Action)(() => { box.DialogResult = answer is DialogResult r ? r : DialogResult.OK; box.Close(); }));
+                    }
+                    else
+                    {
+                        lock (seen) seen.Add("file: " + answer);
+                        box.Invoke((Action)(() =>
+                        {
+                            var all = All(box).ToList();
+                            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)answer;
+                            all.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+                        }));
+                    }
                 }
             }) { IsBackground = true };
             watcher.Start();
             try { action(); }
             finally { Volatile.Write(ref done, true); watcher.Join(); }
             return seen;
+        }
+
+        static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c)) yield return d;
+            }
+        }
+
+        /// <summary>Presses a key on the form, as the user does while the form has focus (KeyPreview).</summary>
+        public static void Key(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
         }
 
         /// <summary>Lets the forms' timers and queued messages run for a while.</summary>

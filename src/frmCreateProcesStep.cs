@@ -1,0 +1,234 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace PRIRAVEL;
+
+/// <summary>
+/// Creates (ID 0) or edits a process step. The key is the Procestrin number itself, not a
+/// RowGUID, and it is not an identity: a new step gets the highest number plus one.
+/// </summary>
+public class frmCreateProcesStep : Form
+{
+	// Procestrin number of the step in edit mode, 0 in create mode
+	long ProcesStepID;
+
+	private Button cmdCancel;
+	private Button cmdOK;
+	private Label label1;
+	private TextBox txtName;
+	private RichTextBox txtDescription;
+	private Label label2;
+	private Button cmdDelete;
+
+	public frmCreateProcesStep(long ID)
+	{
+		InitializeComponent();
+		ProcesStepID = ID;
+	}
+
+	/// <summary>
+	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
+	/// a statement without rows). On failure the error is shown and null is returned.
+	/// </summary>
+	DataTable RunSQL(string SQL, params object[] NameValue)
+	{
+		DataTable Result = new DataTable("Result");
+		try
+		{
+			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
+			using (SqlCommand cmd = new SqlCommand(SQL, conn))
+			{
+				for (int i = 0; i < NameValue.Length; i += 2)
+					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
+				conn.Open();
+				using (SqlDataReader dr = cmd.ExecuteReader())
+					if (dr.FieldCount > 0)
+						Result.Load(dr);
+			}
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(ex.Message, "Database Error");
+			return null;
+		}
+		return Result;
+	}
+
+	private void frmCreateProcesStep_Load(object sender, EventArgs e)
+	{
+		if (ProcesStepID == 0)
+		{
+			cmdDelete.Visible = false;
+			return;
+		}
+		DataTable dt = RunSQL("SELECT * FROM Procestrin WHERE Procestrin=@ID", "@ID", ProcesStepID);
+		if (dt != null && dt.Rows.Count > 0)
+		{
+			txtName.Text = Convert.ToString(dt.Rows[0]["Navn"]);
+			txtDescription.Text = Convert.ToString(dt.Rows[0]["Beskrivelse"]);
+		}
+	}
+
+	private void cmdOK_Click(object sender, EventArgs e)
+	{
+		if (txtName.Text == "")
+		{
+			MessageBox.Show("The process step needs a name.", "Missing Information");
+			return;
+		}
+		DataTable dt;
+		if (ProcesStepID == 0)
+		{
+			dt = RunSQL("SELECT MAX(Procestrin) FROM Procestrin");
+			if (dt == null)
+				return;
+			long Number = (dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value ? 0 : Convert.ToInt64(dt.Rows[0][0])) + 1;
+			dt = RunSQL("INSERT INTO Procestrin (Procestrin,Navn,Beskrivelse) VALUES (@ID,@Navn,@Beskrivelse)",
+				"@ID", Number, "@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text);
+		}
+		else
+		{
+			dt = RunSQL("UPDATE Procestrin SET Navn=@Navn,Beskrivelse=@Beskrivelse WHERE Procestrin=@ID",
+				"@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text, "@ID", ProcesStepID);
+		}
+		if (dt == null)
+			return;
+		this.Dispose();
+		frmMain.UpdateMainTree = true;
+	}
+
+	private void cmdCancel_Click(object sender, EventArgs e)
+	{
+		this.Dispose();
+	}
+
+	private void cmdDelete_Click(object sender, EventArgs e)
+	{
+		// The step numbers 1-4 are used throughout the program, so a step in use is never deleted.
+		DataTable dt = RunSQL("SELECT COUNT(*) FROM Information WHERE Procestrin=@ID", "@ID", ProcesStepID);
+		if (dt == null)
+			return;
+		if (Convert.ToInt64(dt.Rows[0][0]) > 0)
+		{
+			MessageBox.Show(this, "This process step is used by " + dt.Rows[0][0].ToString() + " information items and cannot be deleted.", "Delete Process Step");
+			return;
+		}
+		DialogResult Result = MessageBox.Show(this, "Do you want to delete this process step ?", "Delete Process Step", MessageBoxButtons.YesNoCancel);
+		if (Result == DialogResult.Yes)
+		{
+			if (RunSQL("DELETE FROM Procestrin WHERE Procestrin=@ID", "@ID", ProcesStepID) == null)
+				return;
+			frmMain.UpdateMainTree = true;
+			this.Dispose();
+		}
+		if (Result == DialogResult.No)
+			this.Dispose();
+	}
+
+	private void frmCreateProcesStep_KeyDown(object sender, KeyEventArgs e)
+	{
+		if (e.KeyCode == Keys.Escape)
+			this.Dispose();
+		if (e.KeyCode == Keys.Enter)
+			cmdOK_Click(sender, e);
+	}
+
+	private void InitializeComponent()
+	{
+		this.cmdCancel = new System.Windows.Forms.Button();
+		this.cmdOK = new System.Windows.Forms.Button();
+		this.label1 = new System.Windows.Forms.Label();
+		this.txtName = new System.Windows.Forms.TextBox();
+		this.txtDescription = new System.Windows.Forms.RichTextBox();
+		this.label2 = new System.Windows.Forms.Label();
+		this.cmdDelete = new System.Windows.Forms.Button();
+		this.SuspendLayout();
+		// 
+		// cmdCancel
+		// 
+		this.cmdCancel.Location = new System.Drawing.Point(186, 161);
+		this.cmdCancel.Name = "cmdCancel";
+		this.cmdCancel.Size = new System.Drawing.Size(76, 29);
+		this.cmdCancel.TabIndex = 3;
+		this.cmdCancel.Text = "&Cancel";
+		this.cmdCancel.UseVisualStyleBackColor = true;
+		this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
+		// 
+		// cmdOK
+		// 
+		this.cmdOK.Location = new System.Drawing.Point(337, 161);
+		this.cmdOK.Name = "cmdOK";
+		this.cmdOK.Size = new System.Drawing.Size(76, 29);
+		this.cmdOK.TabIndex = 2;
+		this.cmdOK.Text = "&OK";
+		this.cmdOK.UseVisualStyleBackColor = true;
+		this.cmdOK.Click += new System.EventHandler(this.cmdOK_Click);
+		// 
+		// label1
+		// 
+		this.label1.AutoSize = true;
+		this.label1.Location = new System.Drawing.Point(12, 9);
+		this.label1.Name = "label1";
+		this.label1.Size = new System.Drawing.Size(38, 13);
+		this.label1.TabIndex = 5;
+		this.label1.Text = "Name:";
+		// 
+		// txtName
+		// 
+		this.txtName.Location = new System.Drawing.Point(15, 25);
+		this.txtName.Name = "txtName";
+		this.txtName.Size = new System.Drawing.Size(413, 20);
+		this.txtName.TabIndex = 0;
+		// 
+		// txtDescription
+		// 
+		this.txtDescription.Location = new System.Drawing.Point(17, 73);
+		this.txtDescription.Name = "txtDescription";
+		this.txtDescription.Size = new System.Drawing.Size(411, 63);
+		this.txtDescription.TabIndex = 1;
+		this.txtDescription.Text = "";
+		// 
+		// label2
+		// 
+		this.label2.AutoSize = true;
+		this.label2.Location = new System.Drawing.Point(14, 57);
+		this.label2.Name = "label2";
+		this.label2.Size = new System.Drawing.Size(63, 13);
+		this.label2.TabIndex = 6;
+		this.label2.Text = "Description:";
+		// 
+		// cmdDelete
+		// 
+		this.cmdDelete.Location = new System.Drawing.Point(35, 161);
+		this.cmdDelete.Name = "cmdDelete";
+		this.cmdDelete.Size = new System.Drawing.Size(76, 29);
+		this.cmdDelete.TabIndex = 4;
+		this.cmdDelete.Text = "&Delete";
+		this.cmdDelete.UseVisualStyleBackColor = true;
+		this.cmdDelete.Click += new System.EventHandler(this.cmdDelete_Click);
+		// 
+		// frmCreateProcesStep
+		// 
+		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		this.ClientSize = new System.Drawing.Size(440, 210);
+		this.Controls.Add(this.cmdDelete);
+		this.Controls.Add(this.label2);
+		this.Controls.Add(this.txtDescription);
+		this.Controls.Add(this.txtName);
+		this.Controls.Add(this.label1);
+		this.Controls.Add(this.cmdCancel);
+		this.Controls.Add(this.cmdOK);
+		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+		this.KeyPreview = true;
+		this.Name = "frmCreateProcesStep";
+		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+		this.Text = "Create/modify Process Step";
+		this.Load += new System.EventHandler(this.frmCreateProcesStep_Load);
+		this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCreateProcesStep_KeyDown);
+		this.ResumeLayout(false);
+		this.PerformLayout();
+	}
+}

@@ -4,6 +4,8 @@
 set -eu
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# Other ports let several test runs share a machine; the tests point the program's settings at them.
+export PRIRAVEL_SQL_PORT=${PRIRAVEL_SQL_PORT:-1433} PRIRAVEL_BLOB_PORT=${PRIRAVEL_BLOB_PORT:-10000}
 work=$(mktemp -d)
 [ -d stubs/azurite/node_modules ] || npm ci --prefix stubs/azurite --no-audit --no-fund
 dotnet build -v q -nologo stubs/SqlServer/SqlServerStub.csproj -o build/sqlstub
@@ -11,14 +13,14 @@ dotnet build -v q -nologo tests/PRIRAVEL.Tests/PRIRAVEL.Tests.csproj -o build/te
 
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true; rm -rf "$work"' EXIT
-dotnet build/sqlstub/SqlServerStub.dll --port 1433 --data "$work/test.db" --schema src/Database/schema.sql > "$work/sqlstub.log" 2>&1 &
+dotnet build/sqlstub/SqlServerStub.dll --port $PRIRAVEL_SQL_PORT --data "$work/test.db" --schema src/Database/schema.sql > "$work/sqlstub.log" 2>&1 &
 pids+=($!)
-stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --location "$work/azurite" --silent > "$work/azurite.log" 2>&1 &
+stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort $PRIRAVEL_BLOB_PORT --location "$work/azurite" --silent > "$work/azurite.log" 2>&1 &
 pids+=($!)
 for i in $(seq 100); do grep -q "listening on" "$work/sqlstub.log" && break; sleep 0.2; done
 grep -q "listening on" "$work/sqlstub.log" || { cat "$work/sqlstub.log"; exit 1; }
-for i in $(seq 100); do node stubs/azurite/create-containers.js > /dev/null 2>&1 && break; sleep 0.2; done
-node stubs/azurite/create-containers.js
+for i in $(seq 100); do node stubs/azurite/create-containers.js $PRIRAVEL_BLOB_PORT > /dev/null 2>&1 && break; sleep 0.2; done
+node stubs/azurite/create-containers.js $PRIRAVEL_BLOB_PORT
 
 runner=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 cd build/tests

@@ -15,7 +15,15 @@ namespace PRIRAVEL.Tests
     /// </summary>
     static class Ui
     {
-        public const string ConnectionString = "Server=127.0.0.1,1433;Initial Catalog=Priravel3;User Id=Priravel;Password=stub;";
+        public static readonly string ConnectionString = "Server=127.0.0.1," + (Environment.GetEnvironmentVariable("PRIRAVEL_SQL_PORT") ?? "1433") + ";Initial Catalog=Priravel3;User Id=Priravel;Password=stub;";
+
+        /// <summary>Points the program's settings at the SQL Server stand-in and Azurite that tests/run.sh started.</summary>
+        static Ui()
+        {
+            var settings = (System.Configuration.SettingsBase)typeof(frmLogin).Assembly.GetType("PRIRAVEL.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["SqlConnectionString"] = ConnectionString;
+            settings["BlobConnectionString"] = "DefaultEndpointsProtocol=http;AccountName=devstoreaccount1;AccountKey=Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==;BlobEndpoint=http://127.0.0.1:" + (Environment.GetEnvironmentVariable("PRIRAVEL_BLOB_PORT") ?? "10000") + "/devstoreaccount1;";
+        }
 
         public static T Find<T>(Control root, string name) where T : Control
         {

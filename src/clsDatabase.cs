@@ -45,6 +45,33 @@ namespace PRIRAVEL
             }
         }
         /// <summary>
+        /// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
+        /// a statement without rows). On failure the error is shown and null is returned.
+        /// </summary>
+        public DataTable RunSQL(string SQL, params object[] NameValue)
+        {
+            DataTable Result = new DataTable("Result");
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(DbConnectionString()))
+                using (SqlCommand cmd = new SqlCommand(SQL, conn))
+                {
+                    for (int i = 0; i < NameValue.Length; i += 2)
+                        cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
+                    conn.Open();
+                    using (SqlDataReader dr = cmd.ExecuteReader())
+                        if (dr.FieldCount > 0)
+                            Result.Load(dr);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Database Error");
+                return null;
+            }
+            return Result;
+        }
+        /// <summary>
         /// Execute a given string containing SQL commands questing for an scalar returnvalue
         /// </summary>
         /// <param name="SQL">String containing SQL</param>

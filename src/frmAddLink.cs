@@ -31,39 +31,11 @@ public class frmAddLink : Form
 		LinkID = InitLinkID;
 	}
 
-	/// <summary>
-	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
-	/// a statement without rows). On failure the error is shown and null is returned.
-	/// </summary>
-	DataTable RunSQL(string SQL, params object[] NameValue)
-	{
-		DataTable Result = new DataTable("Result");
-		try
-		{
-			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
-			using (SqlCommand cmd = new SqlCommand(SQL, conn))
-			{
-				for (int i = 0; i < NameValue.Length; i += 2)
-					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
-				conn.Open();
-				using (SqlDataReader dr = cmd.ExecuteReader())
-					if (dr.FieldCount > 0)
-						Result.Load(dr);
-			}
-		}
-		catch (Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Database Error");
-			return null;
-		}
-		return Result;
-	}
-
 	private void frmAddLink_Load(object sender, EventArgs e)
 	{
 		if (LinkID == 0)
 			return;
-		DataTable dt = RunSQL("SELECT * FROM Hyperlinks WHERE RowGUID=@ID", "@ID", LinkID);
+		DataTable dt = new clsDatabase().RunSQL("SELECT * FROM Hyperlinks WHERE RowGUID=@ID", "@ID", LinkID);
 		if (dt != null && dt.Rows.Count > 0)
 		{
 			txtHeadline.Text = Convert.ToString(dt.Rows[0]["Overskrift"]);
@@ -78,7 +50,7 @@ public class frmAddLink : Form
 			MessageBox.Show("The link needs a headline and an address.", "Missing Information");
 			return;
 		}
-		DataTable dt = RunSQL("SELECT COUNT(*) FROM Hyperlinks WHERE InformationID=@InformationID AND Overskrift=@Overskrift AND RowGUID<>@ID",
+		DataTable dt = new clsDatabase().RunSQL("SELECT COUNT(*) FROM Hyperlinks WHERE InformationID=@InformationID AND Overskrift=@Overskrift AND RowGUID<>@ID",
 			"@InformationID", InformationID, "@Overskrift", txtHeadline.Text, "@ID", LinkID);
 		if (dt == null)
 			return;
@@ -89,7 +61,7 @@ public class frmAddLink : Form
 		}
 		string SQL = LinkID == 0 ? "INSERT INTO Hyperlinks (Overskrift,Link,InformationID,Oprettet,OprettetAf) VALUES (@Overskrift,@Link,@InformationID,@Oprettet,@OprettetAf)"
 			: "UPDATE Hyperlinks SET Overskrift=@Overskrift,Link=@Link WHERE RowGUID=@ID";
-		if (RunSQL(SQL, "@Overskrift", txtHeadline.Text, "@Link", txtLink.Text, "@InformationID", InformationID,
+		if (new clsDatabase().RunSQL(SQL, "@Overskrift", txtHeadline.Text, "@Link", txtLink.Text, "@InformationID", InformationID,
 			"@Oprettet", DateTime.Now, "@OprettetAf", frmLogin.UserID, "@ID", LinkID) == null)
 			return;
 		this.Dispose();

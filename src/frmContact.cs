@@ -37,34 +37,6 @@ public class frmContact : Form
 		InformationID = InitInformationID;
 	}
 
-	/// <summary>
-	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
-	/// a statement without rows). On failure the error is shown and null is returned.
-	/// </summary>
-	DataTable RunSQL(string SQL, params object[] NameValue)
-	{
-		DataTable Result = new DataTable("Result");
-		try
-		{
-			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
-			using (SqlCommand cmd = new SqlCommand(SQL, conn))
-			{
-				for (int i = 0; i < NameValue.Length; i += 2)
-					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
-				conn.Open();
-				using (SqlDataReader dr = cmd.ExecuteReader())
-					if (dr.FieldCount > 0)
-						Result.Load(dr);
-			}
-		}
-		catch (Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Database Error");
-			return null;
-		}
-		return Result;
-	}
-
 	private void frmContact_Load(object sender, EventArgs e)
 	{
 		if (ContactID == 0)
@@ -72,7 +44,7 @@ public class frmContact : Form
 			cmdDelete.Visible = false;
 			return;
 		}
-		DataTable dt = RunSQL("SELECT * FROM Kontakt WHERE RowGUID=@ID", "@ID", ContactID);
+		DataTable dt = new clsDatabase().RunSQL("SELECT * FROM Kontakt WHERE RowGUID=@ID", "@ID", ContactID);
 		if (dt != null && dt.Rows.Count > 0)
 			for (int i = 0; i < Columns.Length; i++)
 				txtFields[i].Text = Convert.ToString(dt.Rows[0][Columns[i]]);
@@ -94,13 +66,13 @@ public class frmContact : Form
 		string SQL = ContactID == 0
 			? "INSERT INTO Kontakt (" + string.Join(",", Columns) + ") VALUES (@" + string.Join(",@", Columns) + "); SELECT CAST(scope_identity() AS int)"
 			: "UPDATE Kontakt SET " + string.Join(",", Array.ConvertAll(Columns, Column => Column + "=@" + Column)) + " WHERE RowGUID=@ID";
-		DataTable dt = RunSQL(SQL, Values.ToArray());
+		DataTable dt = new clsDatabase().RunSQL(SQL, Values.ToArray());
 		if (dt == null)
 			return;
 		if (ContactID == 0 && FromConcept)
 		{
 			// The concept's expert list shows only contacts of the project, hence both links.
-			if (RunSQL("INSERT INTO KontaktTilknytning (KontaktID,InformationID,Oprettet,OprettetAf) VALUES (@ID,@InformationID,@Oprettet,@OprettetAf); " +
+			if (new clsDatabase().RunSQL("INSERT INTO KontaktTilknytning (KontaktID,InformationID,Oprettet,OprettetAf) VALUES (@ID,@InformationID,@Oprettet,@OprettetAf); " +
 				"INSERT INTO ProjektTilknytning (KontaktId,ProjektId,Oprettet,OprettetAf) VALUES (@ID,@ProjectID,@Oprettet,@OprettetAf)",
 				"@ID", Convert.ToInt64(dt.Rows[0][0]), "@InformationID", InformationID, "@Oprettet", DateTime.Now,
 				"@OprettetAf", frmLogin.UserID, "@ProjectID", frmLogin.ProjectID) == null)
@@ -126,7 +98,7 @@ public class frmContact : Form
 		DialogResult Result = MessageBox.Show(this, "Do you want to delete this contact and all relations ?", "Delete Contact", MessageBoxButtons.YesNoCancel);
 		if (Result == DialogResult.Yes)
 		{
-			if (RunSQL("DELETE FROM KontaktTilknytning WHERE KontaktID=@ID; DELETE FROM ProjektTilknytning WHERE KontaktId=@ID; DELETE FROM Kontakt WHERE RowGUID=@ID", "@ID", ContactID) == null)
+			if (new clsDatabase().RunSQL("DELETE FROM KontaktTilknytning WHERE KontaktID=@ID; DELETE FROM ProjektTilknytning WHERE KontaktId=@ID; DELETE FROM Kontakt WHERE RowGUID=@ID", "@ID", ContactID) == null)
 				return;
 			frmPreJect.UpdateNewContacts = 1;
 			frmMain.UpdateMainTree = true;

@@ -20,34 +20,6 @@ public class frmContactSelection : Form
 		InitializeComponent();
 	}
 
-	/// <summary>
-	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
-	/// a statement without rows). On failure the error is shown and null is returned.
-	/// </summary>
-	DataTable RunSQL(string SQL, params object[] NameValue)
-	{
-		DataTable Result = new DataTable("Result");
-		try
-		{
-			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
-			using (SqlCommand cmd = new SqlCommand(SQL, conn))
-			{
-				for (int i = 0; i < NameValue.Length; i += 2)
-					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
-				conn.Open();
-				using (SqlDataReader dr = cmd.ExecuteReader())
-					if (dr.FieldCount > 0)
-						Result.Load(dr);
-			}
-		}
-		catch (Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Database Error");
-			return null;
-		}
-		return Result;
-	}
-
 	private void frmContactSelection_Load(object sender, EventArgs e)
 	{
 		UpdateContactList();
@@ -59,7 +31,7 @@ public class frmContactSelection : Form
 	private void UpdateContactList()
 	{
 		object Selected = lbContacts.SelectedValue;
-		DataTable dt = RunSQL("SELECT RowGUID, Navn, Firma FROM Kontakt WHERE Navn IS NOT NULL ORDER BY Navn");
+		DataTable dt = new clsDatabase().RunSQL("SELECT RowGUID, Navn, Firma FROM Kontakt WHERE Navn IS NOT NULL ORDER BY Navn");
 		if (dt == null)
 			return;
 		dt.Columns.Add("Text");

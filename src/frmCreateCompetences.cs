@@ -27,34 +27,6 @@ public class frmCreateCompetences : Form
 		CompetenceID = ID;
 	}
 
-	/// <summary>
-	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
-	/// a statement without rows). On failure the error is shown and null is returned.
-	/// </summary>
-	DataTable RunSQL(string SQL, params object[] NameValue)
-	{
-		DataTable Result = new DataTable("Result");
-		try
-		{
-			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
-			using (SqlCommand cmd = new SqlCommand(SQL, conn))
-			{
-				for (int i = 0; i < NameValue.Length; i += 2)
-					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
-				conn.Open();
-				using (SqlDataReader dr = cmd.ExecuteReader())
-					if (dr.FieldCount > 0)
-						Result.Load(dr);
-			}
-		}
-		catch (Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Database Error");
-			return null;
-		}
-		return Result;
-	}
-
 	private void frmCreateCompetences_Load(object sender, EventArgs e)
 	{
 		if (CompetenceID == 0)
@@ -62,7 +34,7 @@ public class frmCreateCompetences : Form
 			cmdDelete.Visible = false;
 			return;
 		}
-		DataTable dt = RunSQL("SELECT * FROM Kompetence WHERE RowGUID=@ID", "@ID", CompetenceID);
+		DataTable dt = new clsDatabase().RunSQL("SELECT * FROM Kompetence WHERE RowGUID=@ID", "@ID", CompetenceID);
 		if (dt != null && dt.Rows.Count > 0)
 		{
 			txtName.Text = Convert.ToString(dt.Rows[0]["Navn"]);
@@ -80,12 +52,12 @@ public class frmCreateCompetences : Form
 		DataTable dt;
 		if (CompetenceID == 0)
 		{
-			dt = RunSQL("INSERT INTO Kompetence (Navn,Beskrivelse) VALUES (@Navn,@Beskrivelse)",
+			dt = new clsDatabase().RunSQL("INSERT INTO Kompetence (Navn,Beskrivelse) VALUES (@Navn,@Beskrivelse)",
 				"@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text);
 		}
 		else
 		{
-			dt = RunSQL("UPDATE Kompetence SET Navn=@Navn,Beskrivelse=@Beskrivelse WHERE RowGUID=@ID",
+			dt = new clsDatabase().RunSQL("UPDATE Kompetence SET Navn=@Navn,Beskrivelse=@Beskrivelse WHERE RowGUID=@ID",
 				"@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text, "@ID", CompetenceID);
 		}
 		if (dt == null)
@@ -104,7 +76,7 @@ public class frmCreateCompetences : Form
 		DialogResult Result = MessageBox.Show(this, "Do you want to delete this competence ?", "Delete Competence", MessageBoxButtons.YesNoCancel);
 		if (Result == DialogResult.Yes)
 		{
-			if (RunSQL("DELETE FROM Kompetence WHERE RowGUID=@ID", "@ID", CompetenceID) == null)
+			if (new clsDatabase().RunSQL("DELETE FROM Kompetence WHERE RowGUID=@ID", "@ID", CompetenceID) == null)
 				return;
 			frmMain.UpdateMainTree = true;
 			this.Dispose();

@@ -28,34 +28,6 @@ public class frmCreateProcesStep : Form
 		ProcesStepID = ID;
 	}
 
-	/// <summary>
-	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
-	/// a statement without rows). On failure the error is shown and null is returned.
-	/// </summary>
-	DataTable RunSQL(string SQL, params object[] NameValue)
-	{
-		DataTable Result = new DataTable("Result");
-		try
-		{
-			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
-			using (SqlCommand cmd = new SqlCommand(SQL, conn))
-			{
-				for (int i = 0; i < NameValue.Length; i += 2)
-					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
-				conn.Open();
-				using (SqlDataReader dr = cmd.ExecuteReader())
-					if (dr.FieldCount > 0)
-						Result.Load(dr);
-			}
-		}
-		catch (Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Database Error");
-			return null;
-		}
-		return Result;
-	}
-
 	private void frmCreateProcesStep_Load(object sender, EventArgs e)
 	{
 		if (ProcesStepID == 0)
@@ -63,7 +35,7 @@ public class frmCreateProcesStep : Form
 			cmdDelete.Visible = false;
 			return;
 		}
-		DataTable dt = RunSQL("SELECT * FROM Procestrin WHERE Procestrin=@ID", "@ID", ProcesStepID);
+		DataTable dt = new clsDatabase().RunSQL("SELECT * FROM Procestrin WHERE Procestrin=@ID", "@ID", ProcesStepID);
 		if (dt != null && dt.Rows.Count > 0)
 		{
 			txtName.Text = Convert.ToString(dt.Rows[0]["Navn"]);
@@ -81,16 +53,16 @@ public class frmCreateProcesStep : Form
 		DataTable dt;
 		if (ProcesStepID == 0)
 		{
-			dt = RunSQL("SELECT MAX(Procestrin) FROM Procestrin");
+			dt = new clsDatabase().RunSQL("SELECT MAX(Procestrin) FROM Procestrin");
 			if (dt == null)
 				return;
 			long Number = (dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value ? 0 : Convert.ToInt64(dt.Rows[0][0])) + 1;
-			dt = RunSQL("INSERT INTO Procestrin (Procestrin,Navn,Beskrivelse) VALUES (@ID,@Navn,@Beskrivelse)",
+			dt = new clsDatabase().RunSQL("INSERT INTO Procestrin (Procestrin,Navn,Beskrivelse) VALUES (@ID,@Navn,@Beskrivelse)",
 				"@ID", Number, "@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text);
 		}
 		else
 		{
-			dt = RunSQL("UPDATE Procestrin SET Navn=@Navn,Beskrivelse=@Beskrivelse WHERE Procestrin=@ID",
+			dt = new clsDatabase().RunSQL("UPDATE Procestrin SET Navn=@Navn,Beskrivelse=@Beskrivelse WHERE Procestrin=@ID",
 				"@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text, "@ID", ProcesStepID);
 		}
 		if (dt == null)
@@ -107,7 +79,7 @@ public class frmCreateProcesStep : Form
 	private void cmdDelete_Click(object sender, EventArgs e)
 	{
 		// The step numbers 1-4 are used throughout the program, so a step in use is never deleted.
-		DataTable dt = RunSQL("SELECT COUNT(*) FROM Information WHERE Procestrin=@ID", "@ID", ProcesStepID);
+		DataTable dt = new clsDatabase().RunSQL("SELECT COUNT(*) FROM Information WHERE Procestrin=@ID", "@ID", ProcesStepID);
 		if (dt == null)
 			return;
 		if (Convert.ToInt64(dt.Rows[0][0]) > 0)
@@ -118,7 +90,7 @@ public class frmCreateProcesStep : Form
 		DialogResult Result = MessageBox.Show(this, "Do you want to delete this process step ?", "Delete Process Step", MessageBoxButtons.YesNoCancel);
 		if (Result == DialogResult.Yes)
 		{
-			if (RunSQL("DELETE FROM Procestrin WHERE Procestrin=@ID", "@ID", ProcesStepID) == null)
+			if (new clsDatabase().RunSQL("DELETE FROM Procestrin WHERE Procestrin=@ID", "@ID", ProcesStepID) == null)
 				return;
 			frmMain.UpdateMainTree = true;
 			this.Dispose();

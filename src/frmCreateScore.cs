@@ -34,34 +34,6 @@ public class frmCreateScore : Form
 		CreateNew = Create;
 	}
 
-	/// <summary>
-	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
-	/// a statement without rows). On failure the error is shown and null is returned.
-	/// </summary>
-	DataTable RunSQL(string SQL, params object[] NameValue)
-	{
-		DataTable Result = new DataTable("Result");
-		try
-		{
-			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
-			using (SqlCommand cmd = new SqlCommand(SQL, conn))
-			{
-				for (int i = 0; i < NameValue.Length; i += 2)
-					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
-				conn.Open();
-				using (SqlDataReader dr = cmd.ExecuteReader())
-					if (dr.FieldCount > 0)
-						Result.Load(dr);
-			}
-		}
-		catch (Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Database Error");
-			return null;
-		}
-		return Result;
-	}
-
 	private void frmCreateScore_Load(object sender, EventArgs e)
 	{
 		// Delete is hidden for the root too: deleting score 0 would take all top-level scores.
@@ -70,7 +42,7 @@ public class frmCreateScore : Form
 			cmdDelete.Visible = false;
 			return;
 		}
-		DataTable dt = RunSQL("SELECT * FROM Score WHERE RowGUID=@ID", "@ID", ScoreID);
+		DataTable dt = new clsDatabase().RunSQL("SELECT * FROM Score WHERE RowGUID=@ID", "@ID", ScoreID);
 		if (dt != null && dt.Rows.Count > 0)
 		{
 			txtName.Text = Convert.ToString(dt.Rows[0]["Navn"]);
@@ -95,7 +67,7 @@ public class frmCreateScore : Form
 		object WeightValue = txtWeight.Text == "" ? DBNull.Value : (object)Weight;
 		string SQL = CreateNew ? "INSERT INTO Score (ParentID,Navn,Beskrivelse,Weight) VALUES (@ID,@Navn,@Beskrivelse,@Weight)"
 			: "UPDATE Score SET Navn=@Navn,Beskrivelse=@Beskrivelse,Weight=@Weight WHERE RowGUID=@ID";
-		if (RunSQL(SQL, "@ID", ScoreID, "@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text, "@Weight", WeightValue) == null)
+		if (new clsDatabase().RunSQL(SQL, "@ID", ScoreID, "@Navn", txtName.Text, "@Beskrivelse", txtDescription.Text, "@Weight", WeightValue) == null)
 			return;
 		this.Dispose();
 		frmMain.UpdateMainTree = true;
@@ -116,7 +88,7 @@ public class frmCreateScore : Form
 			System.Collections.Generic.List<long> IDs = new System.Collections.Generic.List<long> { ScoreID };
 			for (int i = 0; i < IDs.Count; i++)
 			{
-				DataTable dt = RunSQL("SELECT RowGUID FROM Score WHERE ParentID=@ID", "@ID", IDs[i]);
+				DataTable dt = new clsDatabase().RunSQL("SELECT RowGUID FROM Score WHERE ParentID=@ID", "@ID", IDs[i]);
 				if (dt == null)
 					return;
 				foreach (DataRow Row in dt.Rows)
@@ -124,7 +96,7 @@ public class frmCreateScore : Form
 			}
 			// The values go first, as the class links do in frmCreateClass.
 			foreach (long ID in IDs)
-				if (RunSQL("DELETE FROM ScoreTilknytning WHERE ScoreID=@ID; DELETE FROM Score WHERE RowGUID=@ID", "@ID", ID) == null)
+				if (new clsDatabase().RunSQL("DELETE FROM ScoreTilknytning WHERE ScoreID=@ID; DELETE FROM Score WHERE RowGUID=@ID", "@ID", ID) == null)
 					return;
 			frmMain.UpdateMainTree = true;
 			frmInformation.UpdateScoreTab = true;

@@ -24,34 +24,6 @@ public class frmScore : Form
 		InitializeComponent();
 	}
 
-	/// <summary>
-	/// Runs one batch with its "@Name", value pairs and returns the rows of its result (empty for
-	/// a statement without rows). On failure the error is shown and null is returned.
-	/// </summary>
-	DataTable RunSQL(string SQL, params object[] NameValue)
-	{
-		DataTable Result = new DataTable("Result");
-		try
-		{
-			using (SqlConnection conn = new SqlConnection(new clsDatabase().ConnectionString))
-			using (SqlCommand cmd = new SqlCommand(SQL, conn))
-			{
-				for (int i = 0; i < NameValue.Length; i += 2)
-					cmd.Parameters.AddWithValue((string)NameValue[i], NameValue[i + 1]);
-				conn.Open();
-				using (SqlDataReader dr = cmd.ExecuteReader())
-					if (dr.FieldCount > 0)
-						Result.Load(dr);
-			}
-		}
-		catch (Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Database Error");
-			return null;
-		}
-		return Result;
-	}
-
 	private void frmScore_Load(object sender, EventArgs e)
 	{
 		UpdateScoreTree();
@@ -63,7 +35,7 @@ public class frmScore : Form
 	private void UpdateScoreTree()
 	{
 		string Selected = treeScores.SelectedNode == null ? "" : treeScores.SelectedNode.Name;
-		DataTable dt = RunSQL("SELECT RowGUID, ParentID, Navn, Weight FROM Score");
+		DataTable dt = new clsDatabase().RunSQL("SELECT RowGUID, ParentID, Navn, Weight FROM Score");
 		if (dt == null)
 			return;
 		treeScores.Nodes.Clear();

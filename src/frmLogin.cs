@@ -30,20 +30,6 @@ namespace PRIRAVEL
 			clsDatabase db = new clsDatabase();
 			return db.ConnectionString;
 		}
-		// Runs a query with one parameter @ID and returns its rows.
-		DataTable GetTable(string SQL, long ID)
-		{
-			DataTable Result = new DataTable();
-			using (SqlConnection conn = new SqlConnection(ConnectionString()))
-			{
-				using (SqlCommand cmd = new SqlCommand(SQL, conn))
-				{
-					cmd.Parameters.AddWithValue("@ID", ID);
-					new SqlDataAdapter(cmd).Fill(Result);
-				}
-			}
-			return Result;
-		}
 		#endregion
 		#region "Initialization and closing"
 		public frmLogin()
@@ -56,7 +42,7 @@ namespace PRIRAVEL
 			{
 				cbUser.DisplayMember = "Navn";
 				cbUser.ValueMember = "RowGUID";
-				cbUser.DataSource = GetTable("SELECT RowGUID, Navn FROM Kontakt WHERE Pwd <> '' ORDER BY Navn", 0);
+				cbUser.DataSource = new clsDatabase().RunSQL("SELECT RowGUID, Navn FROM Kontakt WHERE Pwd <> '' ORDER BY Navn");
 			}
 			catch (Exception ex)
 			{
@@ -72,8 +58,8 @@ namespace PRIRAVEL
 			}
 			try
 			{
-				DataTable Projects = GetTable("SELECT DISTINCT Projekt.RowGUID, Projekt.Navn, Projekt.Kunde FROM Projekt INNER JOIN ProjektTilknytning " +
-					"ON Projekt.RowGUID = ProjektTilknytning.ProjektId WHERE ProjektTilknytning.KontaktId = @ID ORDER BY Projekt.Navn", Convert.ToInt64(cbUser.SelectedValue));
+				DataTable Projects = new clsDatabase().RunSQL("SELECT DISTINCT Projekt.RowGUID, Projekt.Navn, Projekt.Kunde FROM Projekt INNER JOIN ProjektTilknytning " +
+					"ON Projekt.RowGUID = ProjektTilknytning.ProjektId WHERE ProjektTilknytning.KontaktId = @ID ORDER BY Projekt.Navn", "@ID", Convert.ToInt64(cbUser.SelectedValue));
 				// Shown as "Navn [Kunde]"
 				Projects.Columns.Add("Shown");
 				foreach (DataRow Row in Projects.Rows)

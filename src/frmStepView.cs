@@ -43,28 +43,6 @@ namespace PRIRAVEL
 		private System.Windows.Forms.Label lblDifferentiation;
 		private System.Windows.Forms.Button cmdAdmin;
 
-		#region "Database methods"
-
-		string ConnectionString()
-		{
-			clsDatabase db = new clsDatabase();
-			return db.ConnectionString;
-		}
-		// Runs a query with the parameter @ProjectID and returns its rows.
-		DataTable GetTable(string SQL)
-		{
-			DataTable Result = new DataTable();
-			using (SqlConnection conn = new SqlConnection(ConnectionString()))
-			{
-				using (SqlCommand cmd = new SqlCommand(SQL, conn))
-				{
-					cmd.Parameters.AddWithValue("@ProjectID", frmLogin.ProjectID);
-					new SqlDataAdapter(cmd).Fill(Result);
-				}
-			}
-			return Result;
-		}
-		#endregion
 		#region "Initialization and closing"
 		public frmStepView()
 		{
@@ -87,7 +65,7 @@ namespace PRIRAVEL
 		{
 			try
 			{
-				DataTable Table = GetTable("SELECT Navn, Kunde FROM Projekt WHERE RowGUID = @ProjectID");
+				DataTable Table = new clsDatabase().RunSQL("SELECT Navn, Kunde FROM Projekt WHERE RowGUID = @ProjectID", "@ProjectID", frmLogin.ProjectID);
 				if (Table.Rows.Count > 0)
 				{
 					lblProject.Text = Table.Rows[0]["Navn"].ToString();
@@ -100,16 +78,16 @@ namespace PRIRAVEL
 
 				// As frmPreJect names its tabs: step k takes its name from the k-th Procestrin row
 				// and counts the items with Procestrin k+1.
-				Table = GetTable("SELECT Navn FROM Procestrin ORDER BY Procestrin");
+				Table = new clsDatabase().RunSQL("SELECT Navn FROM Procestrin ORDER BY Procestrin");
 				for (int k = 0; k < 4; k++)
 				{
-					DataTable Count = GetTable("SELECT COUNT(*) FROM Information WHERE Procestrin=" + (k + 1).ToString() + " AND ProjectID = @ProjectID");
+					DataTable Count = new clsDatabase().RunSQL("SELECT COUNT(*) FROM Information WHERE Procestrin=" + (k + 1).ToString() + " AND ProjectID = @ProjectID", "@ProjectID", frmLogin.ProjectID);
 					cmdStep[k].Text = (k < Table.Rows.Count ? Table.Rows[k]["Navn"].ToString() : "") + "\r\n\r\n" + Count.Rows[0][0].ToString();
 				}
 
 				for (int Kind = 0; Kind < 3; Kind++)
 				{
-					Table = GetTable("SELECT Attribut7, COUNT(*) FROM Information WHERE " + KindWhere[Kind] + " AND ProjectID = @ProjectID GROUP BY Attribut7");
+					Table = new clsDatabase().RunSQL("SELECT Attribut7, COUNT(*) FROM Information WHERE " + KindWhere[Kind] + " AND ProjectID = @ProjectID GROUP BY Attribut7", "@ProjectID", frmLogin.ProjectID);
 					for (int i = 0; i < 9; i++)
 					{
 						SIPCount[Kind, i] = 0;

@@ -291,6 +291,7 @@ public class frmSyncronize : Form
 		int num = 0;
 		try
 		{
+			Directory.CreateDirectory(Application.StartupPath + "\\billeder");
 			FileInfo[] files = directoryInfo.GetFiles("*.*");
 			foreach (FileInfo fileInfo in files)
 			{
@@ -311,6 +312,7 @@ public class frmSyncronize : Form
 		int num = 0;
 		try
 		{
+			Directory.CreateDirectory(Application.StartupPath + "\\dokumenter");
 			FileInfo[] files = directoryInfo.GetFiles("*.*");
 			foreach (FileInfo fileInfo in files)
 			{

@@ -22,10 +22,11 @@ grep -q "listening on" "$work/sqlstub.log" || { cat "$work/sqlstub.log"; exit 1;
 for i in $(seq 100); do node stubs/azurite/create-containers.js $PRIRAVEL_BLOB_PORT > /dev/null 2>&1 && break; sleep 0.2; done
 node stubs/azurite/create-containers.js $PRIRAVEL_BLOB_PORT
 
-runner=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+# The runner sits beside the tests, so the program's folder (Application.StartupPath) is build/tests.
+cp -r "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/* build/tests/
 cd build/tests
 set +e
-xvfb-run -a -s "-screen 0 1400x900x24" mono "$runner" PRIRAVEL.Tests.dll -noappdomain -parallel none "$@" | tee "$work/out.txt"
+xvfb-run -a -s "-screen 0 1400x900x24" mono xunit.console.exe PRIRAVEL.Tests.dll -noappdomain -parallel none "$@" | tee "$work/out.txt"
 rc=${PIPESTATUS[0]}
 awk '/Total: [0-9]+/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
      END { if (t != "") print (t - f - e) " passed, " (f + e) " failed" }' "$work/out.txt"

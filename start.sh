@@ -14,7 +14,7 @@ pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 dotnet build/sqlstub/SqlServerStub.dll --port 1433 --data data/priravel.db --schema src/Database/schema.sql > data/sqlstub.log 2>&1 &
 pids+=($!)
-stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --location data/azurite --silent > data/azurite.log 2>&1 &
+stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort 10000 --location data/azurite --skipApiVersionCheck --silent > data/azurite.log 2>&1 &
 pids+=($!)
 for i in $(seq 50); do grep -q "listening on" data/sqlstub.log && break; sleep 0.2; done
 for i in $(seq 50); do node stubs/azurite/create-containers.js >/dev/null 2>&1 && break; sleep 0.2; done

@@ -448,11 +448,11 @@ namespace PRIRAVEL
 					pictureBox1Tab4.Image = new Bitmap(fdl.FileName);
 					pictureBox1Tab4.SizeMode = PictureBoxSizeMode.StretchImage;
 					
-					// The blob name is the concept id, then the local time to the second, then the
+					// The blob name is the design id, then the local time to the second, then the
 					// original extension. For example, id 42 and a .png file give
 					// "42_<yyyyMMddHHmmss>.png". Two uploads for the same id within one second get
 					// the same name.
-					string fileName = InformationIDTab3 + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(fdl.FileName);
+					string fileName = InformationIDTab4 + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(fdl.FileName);
 
 					string connectionString = Properties.Settings.Default.BlobConnectionString;
 					string containerName = "aubilleder";
@@ -467,7 +467,7 @@ namespace PRIRAVEL
 					string SQLStr = "";
 					SQLStr = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
 					SQLStr = SQLStr + "@Value";
-					SQLStr = SQLStr + "," + InformationIDTab3;
+					SQLStr = SQLStr + "," + InformationIDTab4;
 					SQLStr = SQLStr + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
 					SQLStr = SQLStr + "," + frmLogin.UserID + ")";
 					// The file name goes in as the @Value parameter. Only the numeric ids are
@@ -475,7 +475,7 @@ namespace PRIRAVEL
 					ExecuteTextCommand(SQLStr, fileName);
 					lbPicturesTab4.Items.Add(fileName);
 					lbPicturesTab4.Text = fileName;
-					DB.LogChangeInformation(1, InformationIDTab3, "Picture Added");
+					DB.LogChangeInformation(1, InformationIDTab4, "Picture Added");
 				}
 				catch (Exception errorVariable)
 				{

@@ -286,26 +286,22 @@ namespace PRIRAVEL
 	        {
 		        clsDatabase PreJectDb = new clsDatabase();
 		
-		        // A design is not a row of its own. It is stored in Attribut16 of a concept row,
-		        // so clearing that field removes the design while the concept stays.
-		        string SqlExecute = "UPDATE Information SET";
-		        SqlExecute = SqlExecute + " Attribut16 = ''";
-		        SqlExecute = SqlExecute + " WHERE RowGUID = " + InformationIDTab3.ToString();
-		        PreJectDb.ExecuteSQLCommand(SqlExecute);
+		        // The design shown on this tab is a step-4 row of its own (CreateDesignFromConcept),
+		        // so it is deleted like the records of the other steps.
+		        PreJectDb.DeleteInformation(InformationIDTab4);
 		        // The removal is written to the change log against the same row.
-		        PreJectDb.LogChangeInformation(1, InformationIDTab3, "Design deleted");
+		        PreJectDb.LogChangeInformation(1, InformationIDTab4, "Design deleted");
 
-		        // Only concepts whose Attribut16 is not empty still carry a design, so the next
-		        // design is chosen from those rows, lowest RowGUID first.
-		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 3 " + 
+		        // The next design is chosen from the remaining step-4 rows, lowest RowGUID first.
+		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 4 " + 
 			        " AND Attribut16 <> '' ORDER BY RowGUID ASC";
 		        DataSet dsResult = PreJectDb.GetDataSet(SqlCmd);
 		        if (dsResult.Tables["Result"].Rows.Count > 0)
 		        {
-					InformationIDTab3 = Convert.ToUInt32(dsResult.Tables["Result"].Rows[0][0]);
+					InformationIDTab4 = Convert.ToUInt32(dsResult.Tables["Result"].Rows[0][0]);
 		        }
 
-		        UpdateTab3(InformationIDTab3);
+		        UpdateTab4(InformationIDTab4);
 	        }
         }
 
@@ -531,8 +527,8 @@ namespace PRIRAVEL
 				        {
 							clsDatabase PreJectDb = new clsDatabase();
 					        pictureBox1Tab4.Image = null;
-					        PreJectDb.DeletePicture(InformationIDTab3, lbPicturesTab4.SelectedItem.ToString());
-							UpdateTab4(InformationIDTab3);
+					        PreJectDb.DeletePicture(InformationIDTab4, lbPicturesTab4.SelectedItem.ToString());
+							UpdateTab4(InformationIDTab4);
 				        }
 				        break;
 			        }

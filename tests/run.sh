@@ -12,10 +12,10 @@ dotnet build -v q -nologo stubs/SqlServer/SqlServerStub.csproj -o build/sqlstub
 dotnet build -v q -nologo tests/PRIRAVEL.Tests/PRIRAVEL.Tests.csproj -o build/tests
 
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null || true; rm -rf "$work"' EXIT
+trap 'kill -9 "${pids[@]}" 2>/dev/null; wait 2>/dev/null; rm -rf "$work"' EXIT
 dotnet build/sqlstub/SqlServerStub.dll --port $PRIRAVEL_SQL_PORT --data "$work/test.db" --schema src/Database/schema.sql > "$work/sqlstub.log" 2>&1 &
 pids+=($!)
-stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort $PRIRAVEL_BLOB_PORT --location "$work/azurite" --silent > "$work/azurite.log" 2>&1 &
+stubs/azurite/node_modules/.bin/azurite-blob --blobHost 127.0.0.1 --blobPort $PRIRAVEL_BLOB_PORT --location "$work/azurite" --skipApiVersionCheck --silent > "$work/azurite.log" 2>&1 &
 pids+=($!)
 for i in $(seq 100); do grep -q "listening on" "$work/sqlstub.log" && break; sleep 0.2; done
 grep -q "listening on" "$work/sqlstub.log" || { cat "$work/sqlstub.log"; exit 1; }

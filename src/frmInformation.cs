@@ -427,14 +427,15 @@ namespace PRIRAVEL
 
         /// <summary>
         /// Loads the selected picture from the same path that cmdAddPicture_Click produced. A
-        /// missing file or an empty selection makes the Bitmap constructor throw, and nothing here
-        /// catches it.
+        /// missing file or an empty selection makes the read throw, and nothing here catches it.
+        /// The file is read through System.IO, whose path handling also serves the backslash path
+        /// under Mono; the Bitmap(path) constructor there passes the path on unmapped.
         /// </summary>
         private void lbBillede_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             string sFileName = "";
             sFileName = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + lbBillede.Text;
-            pictureBox1.Image = new System.Drawing.Bitmap(sFileName);
+            pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(sFileName)));
             pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
         }
 
@@ -647,7 +648,7 @@ namespace PRIRAVEL
                     if (i == 0)
                     {
                         string filename = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + sqlDataSet.Tables["Result"].Rows[i]["Overskrift"].ToString();
-                        pictureBox1.Image = new System.Drawing.Bitmap(filename);
+                        pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(filename)));
                         pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
                     if (sqlDataSet.Tables["Result"].Rows[i]["Overskrift"] != DBNull.Value)
@@ -1568,9 +1569,12 @@ namespace PRIRAVEL
             }
         }
 
+        /// <summary>
+        /// The score tree has no check boxes and frmScoreValue saves each value at once, so a click
+        /// changes nothing to save. Flagging it made UpdateScore delete all values of the entry.
+        /// </summary>
         private void treeScores_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
         {
-            this.DataChangedScore = true;
         }
 
         private void lbDokumenter_KeyDown(object sender, KeyEventArgs e)

@@ -1067,7 +1067,6 @@ namespace PRIRAVEL
             this.scoreValuesToolStripMenuItem.Name = "scoreValuesToolStripMenuItem";
             this.scoreValuesToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.scoreValuesToolStripMenuItem.Text = "Score Values";
-            this.scoreValuesToolStripMenuItem.Visible = false;
             this.scoreValuesToolStripMenuItem.Click += new System.EventHandler(this.scoreValuesToolStripMenuItem_Click);
             // 
             // competencesToolStripMenuItem

@@ -90,8 +90,9 @@ namespace PRIRAVEL
 					break;
                 case 4:
 					ReportSheetName = "Concepts";
-                    // Only concepts with a non-empty Attribut16 are listed.
-                    SqlSelect = "SELECT RowGUID as ID,Overskrift as Concepts, Beskrivelse as Description,Attribut7 as SIP, Attribut2 as ResponsibleConcept, Attribut16 as ResponsibleDesign, Attribut3 as Powers, Attribut4 as Problems, Attribut11 as Plan, Attribut12 as Ploy, Attribut13 as Pattern, Attribut14 as Pos, Attribut15 as Persepctive " + "FROM Information WHERE Procestrin=3 AND Attribut16 <> '' " + "AND ProjectID=" + frmLogin.ProjectID.ToString();
+                    // Opened from the design tab, which shows step-4 rows: only designs with a
+                    // non-empty Attribut16 are listed, so a chosen row loads there as a design.
+                    SqlSelect = "SELECT RowGUID as ID,Overskrift as Concepts, Beskrivelse as Description,Attribut7 as SIP, Attribut2 as ResponsibleConcept, Attribut16 as ResponsibleDesign, Attribut3 as Powers, Attribut4 as Problems, Attribut11 as Plan, Attribut12 as Ploy, Attribut13 as Pattern, Attribut14 as Pos, Attribut15 as Persepctive " + "FROM Information WHERE Procestrin=4 AND Attribut16 <> '' " + "AND ProjectID=" + frmLogin.ProjectID.ToString();
                     if (frmPreJect.ResponsibleFilter != "")
                     {
 						SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
@@ -368,7 +369,7 @@ namespace PRIRAVEL
 						frmPreJect.ChangeInformationID4 = Convert.ToInt32(Row.Cells[0].Value);
 						break;
 					case 5:
-						frmPreJect.ChangeInformationID4 = Convert.ToInt32(Row.Cells[0].Value);
+						frmPreJect.ChangeInformationID3 = Convert.ToInt32(Row.Cells[0].Value);
 						break;
 					case 8:
 						frmPreJect.ChangeInformationID1 = Convert.ToInt32(Row.Cells[0].Value);

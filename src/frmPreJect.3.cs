@@ -374,7 +374,9 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
 			if (e.KeyCode == Keys.F && e.Control==true)
 		 	{
 			 	frmSearch Find = new frmSearch();
-			 	Find.ShowDialog(this);
+			 	// Shown modeless like the other dialogs: frmSearch closes with Dispose(), which under
+			 	// Mono leaves the owner of a modal dialog disabled. timer1 loads the found record.
+			 	Find.Show(this);
 			}
 	 	    /// This is step one - IDEA
             if (tabSteps.SelectedTab.Text == NameTab1)
@@ -526,13 +528,13 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                         break;
                     case Keys.Next:
                         AutoUpdateTab4Values();
-                        InformationIDTab3 = MyDB.SeekInformation(InformationIDTab3, -1, ResponsibleFilter, 4);
-                        UpdateTab4(InformationIDTab3);
+                        InformationIDTab4 = MyDB.SeekInformation(InformationIDTab4, -1, ResponsibleFilter, 4);
+                        UpdateTab4(InformationIDTab4);
                         break;
                     case Keys.Prior:
                         AutoUpdateTab4Values();
-                        InformationIDTab3 = MyDB.SeekInformation(InformationIDTab3, 1, ResponsibleFilter, 4);
-                        UpdateTab4(InformationIDTab3);
+                        InformationIDTab4 = MyDB.SeekInformation(InformationIDTab4, 1, ResponsibleFilter, 4);
+                        UpdateTab4(InformationIDTab4);
                         break;
                     case Keys.F1:
                         AutoUpdateTab4Values();

@@ -424,13 +424,13 @@ namespace PRIRAVEL
                     command.Parameters.AddWithValue("@Attribut13", rtbPatternTab4.Text);
                     command.Parameters.AddWithValue("@Attribut14", rtbPositionTab4.Text);
                     command.Parameters.AddWithValue("@Attribut15", rtbPerspectiveTab4.Text);
-                    command.Parameters.AddWithValue("@RowGUID", InformationIDTab3);
+                    command.Parameters.AddWithValue("@RowGUID", InformationIDTab4);
                     connection.Open();
                     command.ExecuteNonQuery();
                 }
             }
 
-            DB.LogChangeInformation(1, InformationIDTab3, "Updated");
+            DB.LogChangeInformation(1, InformationIDTab4, "Updated");
         }
 
         private void cmdGreenTab1_Click(object sender, EventArgs e)

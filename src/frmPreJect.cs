@@ -465,8 +465,13 @@ namespace PRIRAVEL
             }
         }
         // FormHeader is static, so every open instance of this form shares the same value; the
-        // latest load wins.
+        // latest load wins. A responsible filter in force (also static) is shown after it, as
+        // timer1_Tick shows it before calling this method.
         this.Text = FormHeader;
+        if (ResponsibleFilter != "")
+        {
+            this.Text = FormHeader + "   [Filter Responsible: " + ResponsibleFilter + "]";
+        }
 
         cmd1.Dispose();
         DA1.Dispose();

@@ -17,7 +17,7 @@ namespace PRIRAVEL.Tests
         /// <summary>Closes what a failed test left open: another frmMain or frmInformation would take the shared refresh flags.</summary>
         public void Dispose()
         {
-            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(frmMain).Assembly).ToList()) form.Dispose();
+            Ui.CloseAll();
             frmMain.UpdateMainTree = false;
             frmInformation.UpdateLinks = false;
             frmInformation.UpdateScoreTab = false;
@@ -29,20 +29,12 @@ namespace PRIRAVEL.Tests
 
         static TreeView Tree(Form form) => Ui.Find<TreeView>(form, "treeMain");
 
-        static T Opened<T>() where T : Form => Application.OpenForms.OfType<T>().Last(f => !f.IsDisposed);
-
         /// <summary>A menu item reached through the menu bar by the items' names.</summary>
         static ToolStripMenuItem Menu(Form form, params string[] path)
         {
             var item = (ToolStripMenuItem)Ui.Find<MenuStrip>(form, "menuStrip1").Items[path[0]];
             foreach (var name in path.Skip(1)) item = (ToolStripMenuItem)item.DropDownItems[name];
             return item;
-        }
-
-        /// <summary>Raises a mouse or key event on a control as the user's action does (its protected On... method).</summary>
-        static void Raise(Control control, string method, EventArgs args)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
         }
 
         /// <summary>An information item outside any project, as frmMain makes them.</summary>
@@ -90,7 +82,7 @@ namespace PRIRAVEL.Tests
             var tag = Tag();
             var admin = Admin();
             Menu(admin, "mnuOpret", "procestrinToolStripMenuItem").PerformClick();
-            var dialog = Opened<frmCreateProcesStep>();
+            var dialog = Ui.Opened<frmCreateProcesStep>();
             Assert.Equal(new[] { "Missing Information: The process step needs a name." }, Ui.Answering(() => Ui.Key(dialog, Keys.Enter)));
             Ui.Find<TextBox>(dialog, "txtName").Text = "Step " + tag;
             Ui.Key(dialog, Keys.Enter);
@@ -101,7 +93,7 @@ namespace PRIRAVEL.Tests
             var tree = Tree(admin);
             tree.SelectedNode = tree.Nodes[(100000 + step).ToString()];
             Ui.Key(tree, Keys.Enter);
-            dialog = Opened<frmCreateProcesStep>();
+            dialog = Ui.Opened<frmCreateProcesStep>();
             Assert.Equal("Step " + tag, Ui.Find<TextBox>(dialog, "txtName").Text);
             Ui.Find<TextBox>(dialog, "txtName").Text = "Renamed " + tag;
             Ui.Find<Button>(dialog, "cmdOK").PerformClick();
@@ -125,7 +117,7 @@ namespace PRIRAVEL.Tests
             var tree = Tree(admin);
             tree.SelectedNode = tree.Nodes["200000"];
             Ui.Key(tree, Keys.Insert);
-            var dialog = Opened<frmCreateClass>();
+            var dialog = Ui.Opened<frmCreateClass>();
             Assert.Equal(new[] { "Missing Information: The new class needs a name." }, Ui.Answering(() => Ui.Key(dialog, Keys.Enter)));
             Ui.Find<TextBox>(dialog, "txtName").Text = "Class " + tag;
             Ui.Key(dialog, Keys.Enter);
@@ -134,7 +126,7 @@ namespace PRIRAVEL.Tests
             var node = tree.Nodes["200000"].Nodes.Cast<TreeNode>().Single(n => n.Text == "Class " + tag);
             tree.SelectedNode = node;
             Ui.Key(tree, Keys.Enter);
-            dialog = Opened<frmCreateClass>();
+            dialog = Ui.Opened<frmCreateClass>();
             Ui.Find<TextBox>(dialog, "txtName").Text = "Renamed " + tag;
             Ui.Find<Button>(dialog, "cmdOK").PerformClick();
             Ui.Pump(400);
@@ -142,7 +134,7 @@ namespace PRIRAVEL.Tests
 
             tree.SelectedNode = tree.Nodes["200000"].Nodes[node.Name];
             Ui.Key(tree, Keys.Enter);
-            dialog = Opened<frmCreateClass>();
+            dialog = Ui.Opened<frmCreateClass>();
             Assert.Equal(new[] { "Delete Class: Do you want to delete this class and all relations ?" }, Ui.Answering(() => Ui.Find<Button>(dialog, "cmdDelete").PerformClick(), DialogResult.Yes));
             Ui.Pump(400);
             Assert.Null(tree.Nodes["200000"].Nodes[node.Name]);
@@ -157,9 +149,9 @@ namespace PRIRAVEL.Tests
             var admin = Admin();
             Assert.True(Menu(admin, "mnuOpret", "scoreValuesToolStripMenuItem").Available);
             Menu(admin, "mnuOpret", "scoreValuesToolStripMenuItem").PerformClick();
-            var scores = Opened<frmScore>();
+            var scores = Ui.Opened<frmScore>();
             Ui.Find<Button>(scores, "cmdNew").PerformClick();
-            var dialog = Opened<frmCreateScore>();
+            var dialog = Ui.Opened<frmCreateScore>();
             Ui.Find<TextBox>(dialog, "txtName").Text = "Score " + tag;
             Ui.Find<TextBox>(dialog, "txtWeight").Text = "heavy";
             Assert.Equal(new[] { "Wrong Information: The weight must be a number or empty." }, Ui.Answering(() => Ui.Key(dialog, Keys.Enter)));
@@ -169,7 +161,7 @@ namespace PRIRAVEL.Tests
             var tree = Ui.Find<TreeView>(scores, "treeScores");
             tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Score " + tag + " [2]");
             Ui.Find<Button>(scores, "cmdNewSub").PerformClick();
-            dialog = Opened<frmCreateScore>();
+            dialog = Ui.Opened<frmCreateScore>();
             Ui.Find<TextBox>(dialog, "txtName").Text = "Sub " + tag;
             Ui.Key(dialog, Keys.Enter);
             Assert.Equal(new[] { "Sub " + tag }, tree.SelectedNode.Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -178,8 +170,8 @@ namespace PRIRAVEL.Tests
             var editor = Editor(item, "tabScore");
             var scoreTree = Ui.Find<TreeView>(editor, "treeScores");
             var sub = scoreTree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Sub " + tag);
-            Raise(scoreTree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(sub, MouseButtons.Left, 2, 0, 0));
-            var value = Opened<frmScoreValue>();
+            Ui.Raise(scoreTree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(sub, MouseButtons.Left, 2, 0, 0));
+            var value = Ui.Opened<frmScoreValue>();
             Ui.Find<TextBox>(value, "txtScoreValue").Text = "8";
             Ui.Find<Button>(value, "cmdOK").PerformClick();
             Ui.Pump(400);
@@ -201,7 +193,7 @@ namespace PRIRAVEL.Tests
             var editor = Editor(item, "tabScore");
             var scoreTree = Ui.Find<TreeView>(editor, "treeScores");
             var node = scoreTree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Score " + tag + "   [7]");
-            Raise(scoreTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            Ui.Raise(scoreTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             Assert.Empty(Ui.Answering(() => Ui.Find<Button>(editor, "cmdSaveExit").PerformClick()));
             Assert.Equal("7", Scalar("SELECT ScoreValue FROM ScoreTilknytning WHERE InformationID = @I", "@I", item));
         }
@@ -236,8 +228,8 @@ namespace PRIRAVEL.Tests
             var admin = Admin();
             var tree = Tree(admin);
             var bounds = tree.Nodes["400000"].Bounds;
-            Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0));
-            var dialog = Opened<frmContact>();
+            Ui.Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0));
+            var dialog = Ui.Opened<frmContact>();
             Assert.Equal(new[] { "Missing Information: The contact needs a name." }, Ui.Answering(() => Ui.Key(dialog, Keys.Enter)));
             Ui.Find<TextBox>(dialog, "txtNavn").Text = "Eva " + tag;
             Ui.Find<TextBox>(dialog, "txtFirma").Text = "Sunroof";
@@ -252,7 +244,7 @@ namespace PRIRAVEL.Tests
             box.SelectedValue = id;
             Assert.Equal("Eva " + tag + " [Sunroof]", box.GetItemText(box.SelectedItem));
             Ui.Key(box, Keys.Enter);
-            dialog = Opened<frmContact>();
+            dialog = Ui.Opened<frmContact>();
             Assert.Equal("Sunroof", Ui.Find<TextBox>(dialog, "txtFirma").Text);
             Ui.Find<TextBox>(dialog, "txtFirma").Text = "Tilehouse";
             Ui.Key(dialog, Keys.Enter);
@@ -288,7 +280,7 @@ namespace PRIRAVEL.Tests
             var tag = Tag();
             var admin = Admin();
             Menu(admin, "mnuOpret", "competencesToolStripMenuItem").PerformClick();
-            var dialog = Opened<frmCreateCompetences>();
+            var dialog = Ui.Opened<frmCreateCompetences>();
             Assert.Equal(new[] { "Missing Information: The competence needs a name." }, Ui.Answering(() => Ui.Key(dialog, Keys.Enter)));
             Ui.Find<TextBox>(dialog, "txtName").Text = "Thermal " + tag;
             Ui.Key(dialog, Keys.Enter);
@@ -298,7 +290,7 @@ namespace PRIRAVEL.Tests
             var tree = Tree(admin);
             tree.SelectedNode = tree.Nodes["500000"].Nodes[(500000 + id).ToString()];
             Ui.Key(tree, Keys.Enter);
-            dialog = Opened<frmCreateCompetences>();
+            dialog = Ui.Opened<frmCreateCompetences>();
             Ui.Find<TextBox>(dialog, "txtName").Text = "Cooling " + tag;
             Ui.Find<Button>(dialog, "cmdOK").PerformClick();
             Assert.Equal("Cooling " + tag, Scalar("SELECT Navn FROM Kompetence WHERE RowGUID = @K", "@K", id));
@@ -319,17 +311,17 @@ namespace PRIRAVEL.Tests
             var tree = Tree(admin);
             tree.SelectedNode = tree.Nodes["100001"];
             Ui.Key(tree, Keys.Insert);
-            var editor = Opened<frmInformation>();
+            var editor = Ui.Opened<frmInformation>();
             var item = Convert.ToInt64(Ui.Scalar("SELECT MAX(RowGUID) FROM Information WHERE Procestrin = 1"));
             var headline = Ui.Find<TextBox>(editor, "txtHeadLine");
             headline.Text = "Tiles " + tag;
-            Raise(headline, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.S));
+            Ui.Raise(headline, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.S));
 
             Ui.Find<TabControl>(editor, "tabControl1").SelectedTab = Ui.Find<TabPage>(editor, "tabKlasser");
             var classes = Ui.Find<TreeView>(editor, "treeClasses");
             var node = classes.Nodes.Cast<TreeNode>().Single(n => n.Text == "Class " + tag);
             node.Checked = true;
-            Raise(classes, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            Ui.Raise(classes, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             Ui.Find<TabControl>(editor, "tabControl1").SelectedTab = Ui.Find<TabPage>(editor, "tabKontakter");
             var contacts = Ui.Find<CheckedListBox>(editor, "clbContacts");
             contacts.SetItemChecked(contacts.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("Admin[")), true);
@@ -392,7 +384,7 @@ namespace PRIRAVEL.Tests
             for (int i = 0; i < 2; i++)
             {
                 Ui.Find<Button>(editor, "cmdAddLink").PerformClick();
-                var dialog = Opened<frmAddLink>();
+                var dialog = Ui.Opened<frmAddLink>();
                 Ui.Find<TextBox>(dialog, "txtHeadline").Text = "Datasheet";
                 Ui.Find<TextBox>(dialog, "txtLink").Text = "https://example.org/" + i;
                 var shown = Ui.Answering(() => Ui.Key(dialog, Keys.Enter));
@@ -403,8 +395,8 @@ namespace PRIRAVEL.Tests
             Assert.Equal(new object[] { "Datasheet" }, links.Items.Cast<object>().Select(l => l.ToString()));
 
             links.SelectedIndex = 0;
-            Raise(links, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Return));
-            var edit = Opened<frmAddLink>();
+            Ui.Raise(links, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Return));
+            var edit = Ui.Opened<frmAddLink>();
             Assert.Equal("https://example.org/0", Ui.Find<TextBox>(edit, "txtLink").Text);
             Ui.Find<TextBox>(edit, "txtHeadline").Text = "Spec sheet";
             Ui.Key(edit, Keys.Enter);
@@ -427,7 +419,7 @@ namespace PRIRAVEL.Tests
 
             editor = Editor(idea, "tabRelationer");
             Ui.Find<Button>(editor, "button2").PerformClick();
-            var window = Opened<frmCreateRelation>();
+            var window = Ui.Opened<frmCreateRelation>();
             var add = Ui.Find<CheckedListBox>(window, "clbNewRelations");
             add.SetItemChecked(add.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "[Input] Second " + tag), true);
             Ui.Find<Button>(window, "cmdOK").PerformClick();
@@ -463,7 +455,7 @@ namespace PRIRAVEL.Tests
         {
             var admin = Admin();
             Menu(admin, "mnuHelp", "omPRIRAVELToolStripMenuItem").PerformClick();
-            var about = Opened<AboutBox1>();
+            var about = Ui.Opened<AboutBox1>();
             Assert.Equal("Version " + typeof(frmMain).Assembly.GetName().Version, Ui.Find<Label>(about, "labelVersion").Text);
             Assert.Equal("PRIRAVEL", Ui.Find<Label>(about, "labelProductName").Text);
             Ui.Find<Button>(about, "okButton").PerformClick();

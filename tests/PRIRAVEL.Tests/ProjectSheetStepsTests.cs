@@ -11,41 +11,11 @@ namespace PRIRAVEL.Tests
     /// <summary>The later steps of the project sheet (ideas, concepts, designs) and its list, search, filter, help and history windows.</summary>
     public class ProjectSheetStepsTests : IDisposable
     {
-        public ProjectSheetStepsTests() { Dispose(); Ui.LogIn(); }
+        public ProjectSheetStepsTests() { Ui.CloseAll(); Ui.LogIn(); }
 
-        /// <summary>Closes all windows before and after each test, also after a failure: an open sheet's timer would take the requests meant for the test's sheet.</summary>
-        public void Dispose()
-        {
-            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-        }
-
-        static string Unique(string text) { return text + " " + Guid.NewGuid().ToString("N").Substring(0, 6); }
-
-        static long NewItem(int step, string title, string responsible = "", string designResponsible = "")
-        {
-            Ui.Query("INSERT INTO Information (ProjectID,Procestrin,Overskrift,Beskrivelse,Attribut2,Attribut16,GreenIdea,BlueIdea,RedIdea,Oprettet,OprettetAf) VALUES (@P,@S,@T,'',@R,@D,0,0,0,GETDATE(),@U)",
-                ("@P", frmLogin.ProjectID), ("@S", step), ("@T", title), ("@R", responsible), ("@D", designResponsible), ("@U", frmLogin.UserID));
-            return Convert.ToInt64(Ui.Scalar("SELECT MAX(RowGUID) FROM Information WHERE Overskrift = @T", ("@T", title)));
-        }
-
-        /// <summary>The project sheet opened at a step (0..3) with that step's item loaded, as a list window asks it to.</summary>
-        static frmPreJect Sheet(int tab, long item)
-        {
-            var sheet = new frmPreJect(tab);
-            sheet.Show();
-            typeof(frmPreJect).GetField("ChangeInformationID" + (tab + 1)).SetValue(null, (int)item);
-            Ui.Pump(400);
-            return sheet;
-        }
+        public void Dispose() { Ui.CloseAll(); }
 
         static object Scalar(string sql, long id) { return Ui.Scalar(sql, ("@ID", id)); }
-
-        static void Raise(Control control, string method, EventArgs args = null)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args ?? EventArgs.Empty });
-        }
-
-        static T Opened<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(f => !f.IsDisposed); }
 
         static void DoubleClickRow(frmListInformation list, long id)
         {
@@ -57,9 +27,9 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void IdeaIsCreatedFromInputCopiedAndLinkedToInputs()
         {
-            var title = Unique("Solar tiles");
-            var input = NewItem(1, title);
-            var sheet = Sheet(0, input);
+            var title = Ui.Unique("Solar tiles");
+            var input = Ui.NewItem(1, title);
+            var sheet = Ui.Sheet(0, input);
             Ui.Find<Button>(sheet, "cmdBasicForIdea").PerformClick();
             var idea = Convert.ToInt64(Scalar("SELECT ParentID FROM InformationTilknytning WHERE ChildID = @ID", input));
             Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT Procestrin FROM Information WHERE RowGUID = @ID", idea)));
@@ -77,15 +47,15 @@ namespace PRIRAVEL.Tests
             string Tag(int i) { return (string)ideas.Items[i].GetType().GetField("Tag").GetValue(ideas.Items[i]); }
             var copy = Enumerable.Range(0, ideas.Items.Count).Single(i => ideas.GetItemChecked(i) && ideas.Items[i].ToString() == title && Tag(i) != idea.ToString());
             ideas.SetItemChecked(copy, false);
-            Raise(ideas, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Raise(ideas, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Equal(idea, Convert.ToInt64(Scalar("SELECT ParentID FROM InformationTilknytning WHERE ChildID = @ID", input)));
         }
 
         [Fact]
         public void ConceptIsCreatedFromIdeaWithResponsibleFieldsSipAndExpert()
         {
-            var idea = NewItem(2, Unique("Idea"));
-            var sheet = Sheet(1, idea);
+            var idea = Ui.NewItem(2, Ui.Unique("Idea"));
+            var sheet = Ui.Sheet(1, idea);
             var create = Ui.Find<Button>(sheet, "cmdCreateConceptTab2");
             Assert.Equal(new[] { "Select Responsible: Please select a responsible for the Idea before creating a concept." }, Ui.Answering(() => create.PerformClick()));
             Assert.Null(Scalar("SELECT ParentID FROM InformationTilknytning WHERE ChildID = @ID", idea));
@@ -102,13 +72,13 @@ namespace PRIRAVEL.Tests
             Ui.Find<RichTextBox>(sheet, "rtbProblems").Text = "fragile";
             Ui.Find<RichTextBox>(sheet, "rtbSeenBefore").Text = "roof";
             Ui.Find<Button>(sheet, "cmdSaveTab3").PerformClick();
-            Raise(Ui.Find<PictureBox>(sheet, "picSIP"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 300, 30, 0));
+            Ui.Raise(Ui.Find<PictureBox>(sheet, "picSIP"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 300, 30, 0));
             var row = Ui.Query("SELECT Attribut3, Attribut4, Attribut5, Attribut7 FROM Information WHERE RowGUID = @ID", ("@ID", concept)).Rows[0];
             Assert.Equal(new object[] { "cheap", "fragile", "roof", "A" }, row.ItemArray);
 
-            var expert = Unique("Expert");
+            var expert = Ui.Unique("Expert");
             Ui.Find<Button>(sheet, "cmdAddContact").PerformClick();
-            var contact = Opened<frmContact>();
+            var contact = Ui.Opened<frmContact>();
             Ui.Find<TextBox>(contact, "txtNavn").Text = expert;
             Ui.Find<Button>(contact, "cmdOK").PerformClick();
             Ui.Pump(400);
@@ -119,12 +89,12 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void ExpertListJumpsToTheConceptOnTheConceptTab()
         {
-            var withExpert = NewItem(3, Unique("Concept with expert"));
-            var other = NewItem(3, Unique("Other concept"));
+            var withExpert = Ui.NewItem(3, Ui.Unique("Concept with expert"));
+            var other = Ui.NewItem(3, Ui.Unique("Other concept"));
             Ui.Query("INSERT INTO KontaktTilknytning (KontaktID,InformationID,Oprettet,OprettetAf) VALUES (@U,@ID,GETDATE(),@U)", ("@U", frmLogin.UserID), ("@ID", withExpert));
-            var sheet = Sheet(2, other);
+            var sheet = Ui.Sheet(2, other);
             Ui.Find<Button>(sheet, "cmdExpertListTab3").PerformClick();
-            DoubleClickRow(Opened<frmListInformation>(), withExpert);
+            DoubleClickRow(Ui.Opened<frmListInformation>(), withExpert);
             Ui.Pump(400);
             Assert.Equal("Concept [" + withExpert + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab3").Text);
         }
@@ -132,8 +102,8 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void DesignIsCreatedFromConceptItsFivePFieldsSavedAndDeleted()
         {
-            var concept = NewItem(3, Unique("Concept"), "Admin");
-            var sheet = Sheet(2, concept);
+            var concept = Ui.NewItem(3, Ui.Unique("Concept"), "Admin");
+            var sheet = Ui.Sheet(2, concept);
             var create = Ui.Find<Button>(sheet, "cmdCreateDesignFromConcept");
             Assert.Equal(new[] { "Select Responsible: Please select a responsible for the design before creation of design." }, Ui.Answering(() => create.PerformClick()));
 
@@ -149,22 +119,22 @@ namespace PRIRAVEL.Tests
             Assert.Equal(fields.Select(f => (object)(f + " text")), Ui.Query("SELECT Attribut11, Attribut12, Attribut13, Attribut14, Attribut15 FROM Information WHERE RowGUID = @ID", ("@ID", design)).Rows[0].ItemArray);
 
             var delete = Ui.Find<PictureBox>(sheet, "picDeleteTab4");
-            Assert.Equal(new[] { "Delete Design: Do you want to delete this design ?" }, Ui.Answering(() => Raise(delete, "OnClick"), DialogResult.No));
+            Assert.Equal(new[] { "Delete Design: Do you want to delete this design ?" }, Ui.Answering(() => Ui.Raise(delete, "OnClick", EventArgs.Empty), DialogResult.No));
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Information WHERE RowGUID = @ID", design)));
-            Ui.Answering(() => Raise(delete, "OnClick"), DialogResult.Yes);
+            Ui.Answering(() => Ui.Raise(delete, "OnClick", EventArgs.Empty), DialogResult.Yes);
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Information WHERE RowGUID = @ID", design)));
         }
 
         [Fact]
         public void DesignTabListAndSaveWorkOnTheShownDesignNotTheConceptTab()
         {
-            var title = Unique("Concept");
-            var concept = NewItem(3, title);
-            var design = NewItem(4, Unique("Design"), "", "Admin");
-            var sheet = Sheet(2, concept);
+            var title = Ui.Unique("Concept");
+            var concept = Ui.NewItem(3, title);
+            var design = Ui.NewItem(4, Ui.Unique("Design"), "", "Admin");
+            var sheet = Ui.Sheet(2, concept);
             Ui.Find<TabControl>(sheet, "tabSteps").SelectedIndex = 3;
-            Raise(Ui.Find<Label>(sheet, "lblIndexPosTab4"), "OnClick");
-            DoubleClickRow(Opened<frmListInformation>(), design);
+            Ui.Raise(Ui.Find<Label>(sheet, "lblIndexPosTab4"), "OnClick", EventArgs.Empty);
+            DoubleClickRow(Ui.Opened<frmListInformation>(), design);
             Ui.Pump(400);
             Assert.Equal("Concept [" + design + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab4").Text);
 
@@ -177,19 +147,19 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void InputListFiltersByColourExportsExcelAndJumpsToTheEntry()
         {
-            var green = NewItem(1, Unique("Green input"));
-            var plain = NewItem(1, Unique("Plain input"));
+            var green = Ui.NewItem(1, Ui.Unique("Green input"));
+            var plain = Ui.NewItem(1, Ui.Unique("Plain input"));
             Ui.Query("UPDATE Information SET GreenIdea = 1 WHERE RowGUID = @ID", ("@ID", green));
-            var sheet = Sheet(0, plain);
-            Raise(Ui.Find<Label>(sheet, "lblIndexPosTab1"), "OnClick");
-            var list = Opened<frmListInformation>();
+            var sheet = Ui.Sheet(0, plain);
+            Ui.Raise(Ui.Find<Label>(sheet, "lblIndexPosTab1"), "OnClick", EventArgs.Empty);
+            var list = Ui.Opened<frmListInformation>();
             Assert.Equal("Inputs", list.Text);
             Ui.Find<Button>(list, "cmdGreenTab1").PerformClick();
             var ids = Ui.Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["ID"].Value)).ToList();
             Assert.Contains(green, ids);
             Assert.DoesNotContain(plain, ids);
 
-            var file = Path.Combine(Path.GetTempPath(), Unique("Inputs").Replace(' ', '_') + ".xlsx");
+            var file = Path.Combine(Path.GetTempPath(), Ui.Unique("Inputs").Replace(' ', '_') + ".xlsx");
             Ui.Answering(() => Ui.Find<Button>(list, "cmdMakeReport").PerformClick(), file);
             using (var workbook = new XLWorkbook(file))
             {
@@ -208,13 +178,13 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void SearchByIdOpensTheItemOnItsStep()
         {
-            var concept = NewItem(3, Unique("Concept"));
-            var sheet = Sheet(0, NewItem(1, Unique("Input")));
+            var concept = Ui.NewItem(3, Ui.Unique("Concept"));
+            var sheet = Ui.Sheet(0, Ui.NewItem(1, Ui.Unique("Input")));
             // Were the search modal, it would block here; the guard then closes it and the test fails.
             var guard = new Timer { Interval = 3000, Enabled = true };
             guard.Tick += (s, e) => { guard.Dispose(); foreach (var f in Application.OpenForms.OfType<frmSearch>().ToList()) f.Dispose(); };
             Ui.Key(sheet, Keys.Control | Keys.F);
-            var search = Opened<frmSearch>();
+            var search = Ui.Opened<frmSearch>();
             var id = Ui.Find<TextBox>(search, "txtSearchID");
             id.Text = "abc";
             Assert.Equal(new[] { "ID Error: Wrong format. Try again" }, Ui.Answering(() => Ui.Key(search, Keys.Return)));
@@ -234,23 +204,23 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void ResponsibleFilterIsShownInTitleAndLimitsBrowsing()
         {
-            var responsible = Unique("Owner");
-            var own = NewItem(3, Unique("Own concept"), responsible);
-            var sheet = Sheet(2, NewItem(3, Unique("Other concept"), "Admin"));
+            var responsible = Ui.Unique("Owner");
+            var own = Ui.NewItem(3, Ui.Unique("Own concept"), responsible);
+            var sheet = Ui.Sheet(2, Ui.NewItem(3, Ui.Unique("Other concept"), "Admin"));
             try
             {
                 Ui.Find<Button>(sheet, "cmdFilterTab3").PerformClick();
-                var filter = Opened<frmResponsibleFilter>();
+                var filter = Ui.Opened<frmResponsibleFilter>();
                 Ui.Find<ComboBox>(filter, "cbResponsibleTab3").Text = responsible;
                 Ui.Find<Button>(filter, "cmdOK").PerformClick();
                 Ui.Pump(400);
                 Assert.EndsWith("[Filter Responsible: " + responsible + "]", sheet.Text);
-                Raise(Ui.Find<PictureBox>(sheet, "picForwardTab3"), "OnClick");
+                Ui.Raise(Ui.Find<PictureBox>(sheet, "picForwardTab3"), "OnClick", EventArgs.Empty);
                 Assert.Equal("Concept [" + own + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab3").Text);
                 Assert.Equal("[1 of 1]", Ui.Find<Label>(sheet, "lblIndexPosTab3").Text);
 
                 Ui.Find<Button>(sheet, "cmdFilterTab3").PerformClick();
-                Ui.Find<Button>(Opened<frmResponsibleFilter>(), "cmdOK").PerformClick();
+                Ui.Find<Button>(Ui.Opened<frmResponsibleFilter>(), "cmdOK").PerformClick();
                 Ui.Pump(400);
                 Assert.DoesNotContain("Filter", sheet.Text);
                 Assert.Equal("", frmPreJect.ResponsibleFilter);
@@ -264,29 +234,29 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void HelpIconOpensItsHelpAndHoverShowsTheSameTip()
         {
-            var sheet = Sheet(1, NewItem(2, Unique("Idea")));
+            var sheet = Ui.Sheet(1, Ui.NewItem(2, Ui.Unique("Idea")));
             var icon = Ui.Find<PictureBox>(sheet, "pictureBox17");
-            Raise(icon, "OnClick");
-            var help = Ui.Find<RichTextBox>(Opened<frmHelpWindow>(), "rtbHelp");
+            Ui.Raise(icon, "OnClick", EventArgs.Empty);
+            var help = Ui.Find<RichTextBox>(Ui.Opened<frmHelpWindow>(), "rtbHelp");
             Assert.StartsWith("An idea is a conceptualized thought", help.Text);
-            Raise(icon, "OnMouseHover");
+            Ui.Raise(icon, "OnMouseHover", EventArgs.Empty);
             var tip = (ToolTip)typeof(frmPreJect).GetField("tt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sheet);
             var window = typeof(ToolTip).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(tip)).OfType<Control>().First();
             Assert.Equal(help.Text, window.Text);
-            Raise(icon, "OnMouseLeave");
+            Ui.Raise(icon, "OnMouseLeave", EventArgs.Empty);
 
-            Raise(Ui.Find<PictureBox>(sheet, "pictureBox22"), "OnClick");
-            Assert.Equal("No help available for this field.", Ui.Find<RichTextBox>(Opened<frmHelpWindow>(), "rtbHelp").Text);
+            Ui.Raise(Ui.Find<PictureBox>(sheet, "pictureBox22"), "OnClick", EventArgs.Empty);
+            Assert.Equal("No help available for this field.", Ui.Find<RichTextBox>(Ui.Opened<frmHelpWindow>(), "rtbHelp").Text);
         }
 
         [Fact]
         public void ChangeHistoryListsWhoChangedTheItemNewestFirst()
         {
-            var other = Unique("Colleague");
+            var other = Ui.Unique("Colleague");
             Ui.Query("INSERT INTO Kontakt (Navn) VALUES (@N)", ("@N", other));
             var otherId = Convert.ToInt64(Ui.Scalar("SELECT RowGUID FROM Kontakt WHERE Navn = @N", ("@N", other)));
-            var input = NewItem(1, Unique("Input"));
-            var sheet = Sheet(0, input);
+            var input = Ui.NewItem(1, Ui.Unique("Input"));
+            var sheet = Ui.Sheet(0, input);
             Ui.Find<Button>(sheet, "cmdBasicForIdea").PerformClick();
             var admin = frmLogin.UserID;
             try

@@ -109,6 +109,53 @@ namespace PRIRAVEL.Tests
             }
         }
 
+        public static string Unique(string text)
+        {
+            return text + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        /// <summary>An information item of this project in the given step (1 inputs .. 4 designs).</summary>
+        public static long NewItem(int step, string title, string responsible = "", string designResponsible = "", string sip = null)
+        {
+            Query("INSERT INTO Information (ProjectID,Procestrin,Overskrift,Beskrivelse,Attribut2,Attribut7,Attribut16,GreenIdea,BlueIdea,RedIdea,Oprettet,OprettetAf) VALUES (@P,@S,@T,'',@R,@SIP,@D,0,0,0,GETDATE(),@U)",
+                ("@P", frmLogin.ProjectID), ("@S", step), ("@T", title), ("@R", responsible), ("@SIP", (object)sip ?? DBNull.Value), ("@D", designResponsible), ("@U", frmLogin.UserID));
+            return Convert.ToInt64(Scalar("SELECT MAX(RowGUID) FROM Information WHERE Overskrift = @T", ("@T", title)));
+        }
+
+        /// <summary>The project sheet opened at a step (0..3) with that step's item loaded, as a list window asks it to.</summary>
+        public static frmPreJect Sheet(int tab, long item)
+        {
+            var sheet = new frmPreJect(tab);
+            sheet.Show();
+            typeof(frmPreJect).GetField("ChangeInformationID" + (tab + 1)).SetValue(null, (int)item);
+            Pump(400);
+            return sheet;
+        }
+
+        /// <summary>The newest open window of that kind.</summary>
+        public static T Opened<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last(f => !f.IsDisposed);
+        }
+
+        /// <summary>Closes every window: an open sheet or admin window would take the shared refresh flags meant for the next test's.</summary>
+        public static void CloseAll()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+        }
+
+        /// <summary>Raises a mouse or key event on a control as the user's action does (its protected On... method).</summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>Calls a form's own event handler where no control event reaches it from here.</summary>
+        public static void Handler(Form form, string name, EventArgs args = null)
+        {
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, args ?? EventArgs.Empty });
+        }
+
         /// <summary>Presses a key on the form, as the user does while the form has focus (KeyPreview).</summary>
         public static void Key(Control control, Keys key)
         {

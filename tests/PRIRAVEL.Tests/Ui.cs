@@ -85,6 +85,12 @@ namespace PRIRAVEL.Tests
                     else
                     {
                         lock (seen) seen.Add("file: " + answer);
+                        // Mono's file dialog makes thumbnails on a thread that holds a lock while it waits for the UI
+                        // thread, and its Open button takes that lock on the UI thread: stop it from here first.
+                        Thread.Sleep(300);
+                        var view = typeof(FileDialog).GetField("mwfFileView", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .GetValue(box.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        view.GetType().GetMethod("StopThumbnailCreation", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
                         box.Invoke((Action)(() =>
                         {
                             var all = All(box).ToList();

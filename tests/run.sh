@@ -28,7 +28,7 @@ cd build/tests
 set +e
 mkdir -p "$work/home" "$work/tmp"
 # A fresh home and temp folder: the file dialogs start in an empty folder, not in whatever was used last.
-HOME="$work/home" TMPDIR="$work/tmp" xvfb-run -a -s "-screen 0 1400x900x24" mono xunit.console.exe PRIRAVEL.Tests.dll -noappdomain -parallel none "$@" | tee "$work/out.txt"
+HOME="$work/home" TMPDIR="$work/tmp" timeout 1200 xvfb-run -a -s "-screen 0 1400x900x24" mono xunit.console.exe PRIRAVEL.Tests.dll -noappdomain -parallel none "$@" | tee "$work/out.txt"
 rc=${PIPESTATUS[0]}
 awk '/Total: [0-9]+/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
      END { if (t != "") print (t - f - e) " passed, " (f + e) " failed" }' "$work/out.txt"

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -14,6 +15,8 @@ namespace PRIRAVEL
 	{
 		long InformationID;
 		long[] TableInformationID = new long[10000];
+		// The items related by OK, so the opening item editor can tick them on its Relations tab.
+		public List<long> NewRelations = new List<long>();
 		private CheckedListBox clbNewRelations;
 		private Label lblHeadline;
 		private ListBox lbRelations;
@@ -146,6 +149,7 @@ namespace PRIRAVEL
 				{
 					// Inserting into table
 					db.CreateRelation(InformationID, TableInformationID[I]);
+					NewRelations.Add(TableInformationID[I]);
 				}
 			}
 

@@ -148,11 +148,20 @@ namespace PRIRAVEL
         }
 
         /// <summary>
-        /// Opens the relation dialog for this entry without waiting for it to close.
+        /// Opens the relation dialog for this entry without waiting for it to close. The relations
+        /// it adds are then ticked on the Relations tab, so a later save keeps them.
         /// </summary>
         private void button2_Click(object sender, System.EventArgs e)
         {
             frmCreateRelation frmReferences = new frmCreateRelation(InformationID);
+            frmReferences.Disposed += delegate
+            {
+                for (int i = 0; i <= clbRelations.Items.Count - 1; ++i)
+                {
+                    if (frmReferences.NewRelations.Contains(System.Convert.ToInt64(((NewCheckboxListItem)clbRelations.Items[i]).Tag)))
+                        clbRelations.SetItemChecked(i, true);
+                }
+            };
             frmReferences.Show();
         }
 

@@ -410,7 +410,7 @@ namespace PRIRAVEL.Tests
         public void RelationsAreAddedFromTheRelationsTabAndItsAddRelationsWindow()
         {
             var tag = Tag();
-            long first = Item(1, "First " + tag), second = Item(1, "Second " + tag), idea = Item(2, "Idea " + tag);
+            long first = Item(1, "First " + tag), second = Item(1, "Second " + tag), third = Item(1, "Third " + tag), idea = Item(2, "Idea " + tag);
             var editor = Editor(idea, "tabRelationer");
             var list = Ui.Find<CheckedListBox>(editor, "clbRelations");
             list.SetItemChecked(list.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "[Input] First " + tag), true);
@@ -418,15 +418,18 @@ namespace PRIRAVEL.Tests
             Assert.Equal(first, Convert.ToInt64(Scalar("SELECT ChildID FROM InformationTilknytning WHERE ParentID = @P", "@P", idea)));
 
             editor = Editor(idea, "tabRelationer");
+            list = Ui.Find<CheckedListBox>(editor, "clbRelations");
+            list.SetItemChecked(list.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "[Input] Third " + tag), true);
             Ui.Find<Button>(editor, "button2").PerformClick();
             var window = Ui.Opened<frmCreateRelation>();
             var add = Ui.Find<CheckedListBox>(window, "clbNewRelations");
             add.SetItemChecked(add.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "[Input] Second " + tag), true);
             Ui.Find<Button>(window, "cmdOK").PerformClick();
             Assert.True(window.IsDisposed);
-            Assert.Empty(Ui.Answering(() => Ui.Find<Button>(editor, "cmdExit").PerformClick()));
+            // The added relation is ticked on the Relations tab, so saving the tab keeps it.
+            Assert.Empty(Ui.Answering(() => Ui.Find<Button>(editor, "cmdSaveExit").PerformClick()));
             var children = Ui.Query("SELECT ChildID FROM InformationTilknytning WHERE ParentID = @P ORDER BY ChildID", ("@P", idea)).Rows.Cast<System.Data.DataRow>();
-            Assert.Equal(new[] { first, second }, children.Select(r => Convert.ToInt64(r[0])));
+            Assert.Equal(new[] { first, second, third }, children.Select(r => Convert.ToInt64(r[0])));
         }
 
         [Fact]

@@ -616,9 +616,14 @@ namespace PRIRAVEL
 
             // An empty string means no pending change, and the value "CLR" removes the filter. Any
             // other value becomes the filter and is shown in the title, then the whole GUI is
-            // reloaded.
+            // reloaded. Pending edits are saved to the shown record first, and afterwards the shown
+            // tab is loaded with the record its ID now points to.
             if (NewResponsibleFilter != "")
             {
+                AutoUpdateTab1Values();
+                AutoUpdateTab2Values();
+                AutoUpdateTab3Values();
+                AutoUpdateTab4Values();
                 if (NewResponsibleFilter == "CLR")
                 {
                     this.Text = FormHeader;
@@ -632,6 +637,7 @@ namespace PRIRAVEL
 
                 NewResponsibleFilter = "";
                 LoadGUI();
+                tabSteps_SelectedIndexChanged(null, null);
             }
 
             if (SearchInformation > 0L)

@@ -840,21 +840,31 @@ namespace PRIRAVEL
 			AutoUpdateTab4Values();
 		}
 		/// <summary>
-		/// Unlike tabs 1 to 3, this writes every field unconditionally, whatever the change flags
-		/// say. The flags are only reset afterwards.
+		/// As on tabs 1 to 3, only the fields whose change flags are set are written. The flags are
+		/// reset afterwards.
 		/// </summary>
 		private void AutoUpdateTab4Values()
 		{
-			UpdateTextField(InformationIDTab4, "Overskrift", txtInputTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut1", txtWorkNameTab4.Text);
-			UpdateTextField(InformationIDTab4, "Beskrivelse", rtbDescriptionTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut3", rtbPowersTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut4", rtbProblemsTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut11", rtbPlanTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut12", rtbPloyTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut13", rtbPatternTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut14", rtbPositionTab4.Text);
-			UpdateTextField(InformationIDTab4, "Attribut15", rtbPerspectiveTab4.Text);
+			if (txtInputTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Overskrift", txtInputTab4.Text);
+			if (txtWorkNameTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut1", txtWorkNameTab4.Text);
+			if (rtbDescriptionTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Beskrivelse", rtbDescriptionTab4.Text);
+			if (rtbPowersTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut3", rtbPowersTab4.Text);
+			if (rtbProblemsTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut4", rtbProblemsTab4.Text);
+			if (rtbPlanTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut11", rtbPlanTab4.Text);
+			if (rtbPloyTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut12", rtbPloyTab4.Text);
+			if (rtbPatternTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut13", rtbPatternTab4.Text);
+			if (rtbPositionTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut14", rtbPositionTab4.Text);
+			if (rtbPerspectiveTab4TextChanged)
+				UpdateTextField(InformationIDTab4, "Attribut15", rtbPerspectiveTab4.Text);
 			txtInputTab4TextChanged = false;
 			txtWorkNameTab4TextChanged = false;
 			rtbDescriptionTab4TextChanged = false;

@@ -41,12 +41,6 @@ public class frmSearch : Form
 			if (dataSet.Tables["Result"].Rows.Count > 0)
 			{
 				long num2 = Convert.ToInt32(dataSet.Tables["Result"].Rows[0]["Procestrin"]);
-				string text = dataSet.Tables["Result"].Rows[0]["Attribut16"].ToString();
-				// A step of 3 is passed on as 4 once Attribut16 holds any text.
-				if (num2 == 3L && text.Length > 0)
-				{
-					num2 = 4L;
-				}
 				frmPreJect.SearchInformationStep = num2;
 				frmPreJect.SearchInformation = num;
 				Dispose();

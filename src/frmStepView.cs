@@ -60,6 +60,12 @@ namespace PRIRAVEL
 				RefreshMainScreen = false;
 				LoadScreen();
 			}
+			// A design asked for by a list (the SIP designs list) while no sheet is open is shown on
+			// a sheet opened at the design step.
+			if (frmPreJect.ChangeInformationID4 > 0 && (Sheet == null || Sheet.IsDisposed))
+			{
+				cmdStep_Click(cmdStep[3], EventArgs.Empty);
+			}
 		}
 		private void LoadScreen()
 		{

@@ -145,6 +145,31 @@ namespace PRIRAVEL.Tests
         }
 
         [Fact]
+        public void SheetClosedAwayFromTheDesignTabLeavesEveryDesignsText()
+        {
+            Ui.NewItem(4, Ui.Unique("Design"), "", "Admin");
+            string Designs() { return string.Join("|", Ui.Query("SELECT RowGUID, Overskrift FROM Information WHERE Procestrin = 4 AND ProjectID = @P ORDER BY RowGUID", ("@P", frmLogin.ProjectID)).Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray))); }
+            var before = Designs();
+            Ui.Sheet(0, Ui.NewItem(1, Ui.Unique("Input"))).Close();
+            Assert.Equal(before, Designs());
+        }
+
+        [Fact]
+        public void DesignDoubleClickedInTheMainScreensSipListIsShownOnANewSheet()
+        {
+            var design = Ui.NewItem(4, Ui.Unique("Design"), "", "Admin", sip: "E");
+            var main = new frmStepView();
+            main.Show();
+            Ui.Find<RadioButton>(main, "optDesigns").Checked = true;
+            Ui.Find<Button>(main, "cmdSIPE").PerformClick();
+            DoubleClickRow(Ui.Opened<frmListInformation>(), design);
+            Ui.Pump(1200);
+            var sheet = Ui.Opened<frmPreJect>();
+            Assert.Equal(3, Ui.Find<TabControl>(sheet, "tabSteps").SelectedIndex);
+            Assert.Equal("Concept [" + design + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab4").Text);
+        }
+
+        [Fact]
         public void InputListFiltersByColourExportsExcelAndJumpsToTheEntry()
         {
             var green = Ui.NewItem(1, Ui.Unique("Green input"));
@@ -178,7 +203,7 @@ namespace PRIRAVEL.Tests
         [Fact]
         public void SearchByIdOpensTheItemOnItsStep()
         {
-            var concept = Ui.NewItem(3, Ui.Unique("Concept"));
+            var concept = Ui.NewItem(3, Ui.Unique("Concept"), "", "Admin");
             var sheet = Ui.Sheet(0, Ui.NewItem(1, Ui.Unique("Input")));
             // Were the search modal, it would block here; the guard then closes it and the test fails.
             var guard = new Timer { Interval = 3000, Enabled = true };
@@ -206,15 +231,19 @@ namespace PRIRAVEL.Tests
         {
             var responsible = Ui.Unique("Owner");
             var own = Ui.NewItem(3, Ui.Unique("Own concept"), responsible);
-            var sheet = Ui.Sheet(2, Ui.NewItem(3, Ui.Unique("Other concept"), "Admin"));
+            var other = Ui.NewItem(3, Ui.Unique("Other concept"), "Admin");
+            var sheet = Ui.Sheet(2, other);
             try
             {
+                Ui.Find<TextBox>(sheet, "txtInputTab3").Text = "Typed before the filter";
                 Ui.Find<Button>(sheet, "cmdFilterTab3").PerformClick();
                 var filter = Ui.Opened<frmResponsibleFilter>();
                 Ui.Find<ComboBox>(filter, "cbResponsibleTab3").Text = responsible;
                 Ui.Find<Button>(filter, "cmdOK").PerformClick();
                 Ui.Pump(400);
                 Assert.EndsWith("[Filter Responsible: " + responsible + "]", sheet.Text);
+                Assert.Equal("Typed before the filter", Scalar("SELECT Overskrift FROM Information WHERE RowGUID = @ID", other));
+                Assert.Equal("Concept [" + own + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab3").Text);
                 Ui.Raise(Ui.Find<PictureBox>(sheet, "picForwardTab3"), "OnClick", EventArgs.Empty);
                 Assert.Equal("Concept [" + own + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab3").Text);
                 Assert.Equal("[1 of 1]", Ui.Find<Label>(sheet, "lblIndexPosTab3").Text);

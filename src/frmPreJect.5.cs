@@ -183,6 +183,7 @@ namespace PRIRAVEL
             {
                 UpdateIdeasTab1();
                 DisplayIdeasTab1();
+                clbIdeas.Refresh();
                 IdeaChanged = false;
             }
         }

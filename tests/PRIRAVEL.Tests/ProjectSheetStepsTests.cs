@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -49,6 +50,31 @@ namespace PRIRAVEL.Tests
             ideas.SetItemChecked(copy, false);
             Ui.Raise(ideas, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Equal(idea, Convert.ToInt64(Scalar("SELECT ParentID FROM InformationTilknytning WHERE ChildID = @ID", input)));
+        }
+
+        [Fact]
+        public void IdeaClickedOnTheInputIsLinkedAndDrawnTickedAfterTheListIsRebuilt()
+        {
+            var input = Ui.NewItem(1, Ui.Unique("Input"));
+            Ui.Query("INSERT INTO InformationTilknytning (ParentID,ChildID) VALUES (@ID,@I)", ("@ID", Ui.NewItem(2, Ui.Unique("Idea"))), ("@I", input));
+            Ui.NewItem(2, Ui.Unique("Idea"));
+            var sheet = Ui.Sheet(0, input);
+            var ideas = Ui.Find<CheckedListBox>(sheet, "clbIdeas");
+            // A click on the first unlinked idea (row 1) links it; the rebuilt list has both linked ideas first.
+            var row = ideas.GetItemRectangle(1);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, row.X + 7, row.Y + row.Height / 2, 0);
+            Ui.Raise(ideas, "OnMouseDown", click);
+            Ui.Raise(ideas, "OnMouseUp", click);
+            Ui.Pump(300);
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InformationTilknytning WHERE ChildID = @ID", input)));
+            Assert.True(ideas.GetItemChecked(1));
+            // Row 1's box as the screen shows it: the tick is drawn in dark pixels.
+            var box = ideas.RectangleToScreen(ideas.GetItemRectangle(1));
+            using (var shot = new Bitmap(14, box.Height))
+            {
+                using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(box.Location, Point.Empty, shot.Size);
+                Assert.Contains(Enumerable.Range(0, 14 * box.Height), p => shot.GetPixel(p % 14, p / 14).GetBrightness() < 0.3);
+            }
         }
 
         [Fact]

@@ -494,7 +494,8 @@ namespace PRIRAVEL
 
         private void cmdExitTab3_Click(object sender, EventArgs e)
         {
-            Dispose();
+            // Close raises FormClosing, which saves the edits of all tabs, and FormClosed.
+            Close();
         }
 
         private void cmdAddPictureTab3_Click(object sender, EventArgs e)
@@ -632,8 +633,6 @@ namespace PRIRAVEL
             string strSIP = "";
             if (e.X >= 70 && e.X < 360 && e.Y > 5 && e.Y < 200)
             {
-                cmdSIP.Visible = true;
-
                 // Første række af knapper
                 if (e.X > 65 && e.X < 164 && e.Y > 1 && e.Y < 65)
                 {
@@ -693,6 +692,10 @@ namespace PRIRAVEL
                     cmdSIP.Left = picSIP.Left + 275;
                     cmdSIP.Top = picSIP.Top + 150;
                 }
+                // A click between the buttons matches none of them, so the stored SIP stays.
+                if (strSIP == "")
+                    return;
+                cmdSIP.Visible = true;
                 label27.Text = strSIP;
 
                 clsDatabase dDatabase = new clsDatabase();

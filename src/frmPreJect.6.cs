@@ -290,9 +290,9 @@ namespace PRIRAVEL
 
 		private void cmdMain_Click(System.Object sender, System.EventArgs e)
 		{
-			// Disposing the form closes it. Unsaved text that auto-save has not written yet is not
-			// saved here.
-			this.Dispose();
+			// Closing the form raises FormClosing, which saves the edits of all tabs before the
+			// form is disposed.
+			this.Close();
 		}
 
 		private void cmdForward_Click(System.Object sender, System.EventArgs e)
@@ -323,14 +323,14 @@ namespace PRIRAVEL
 
 		private void cmdExitTab4_Click(System.Object sender, System.EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 
 		private void cmdSaveTab4_Click(System.Object sender, System.EventArgs e)
 		{
 			// The tab is reloaded after saving so it shows what is now stored.
 			UpdateInformationTab4();
-			UpdateTab4(InformationIDTab3);
+			UpdateTab4(InformationIDTab4);
 		}
 
 		private void lblIndexPosTab4_Click_1(System.Object sender, System.EventArgs e)
@@ -740,8 +740,8 @@ namespace PRIRAVEL
 			}
 			this.Cursor = Cursors.WaitCursor;
 			clsDatabase DB = new clsDatabase();
-			string strSQL = "UPDATE Information SET Attribut20=@Value WHERE RowGUID=" + InformationIDTab3;
-			ExecuteTextCommand(strSQL, cbResponsibleTab3.Text);
+			string strSQL = "UPDATE Information SET Attribut16=@Value WHERE RowGUID=" + InformationIDTab3;
+			ExecuteTextCommand(strSQL, cbResponsible2Tab3.Text);
 			long l = DB.CreateDesignFromConcept(InformationIDTab3);
 
 			strSQL = "INSERT INTO InformationTilknytning (ParentID,ChildID,Oprettet,OprettetAf) VALUES (";

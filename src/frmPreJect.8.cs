@@ -186,24 +186,24 @@ namespace PRIRAVEL
             catch { }
         }
         /// <summary>
-        /// Dispose on the form closes and releases it, together with its child controls and the
-        /// components container. Code that runs after this call must not touch the form's controls.
+        /// Close raises FormClosing, which saves the edits of all tabs, and FormClosed, then
+        /// releases the form. Code that runs after this call must not touch the form's controls.
         /// </summary>
         private void button4_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
         private void button5_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
         private void button6_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
         private void button7_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         /// <summary>

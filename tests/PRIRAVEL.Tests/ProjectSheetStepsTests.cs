@@ -101,6 +101,9 @@ namespace PRIRAVEL.Tests
             Ui.Raise(Ui.Find<PictureBox>(sheet, "picSIP"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 300, 30, 0));
             var row = Ui.Query("SELECT Attribut3, Attribut4, Attribut5, Attribut7 FROM Information WHERE RowGUID = @ID", ("@ID", concept)).Rows[0];
             Assert.Equal(new object[] { "cheap", "fragile", "roof", "A" }, row.ItemArray);
+            // A click in the gap between two rows of buttons picks nothing and keeps the stored SIP.
+            Ui.Raise(Ui.Find<PictureBox>(sheet, "picSIP"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 300, 67, 0));
+            Assert.Equal("A", Scalar("SELECT Attribut7 FROM Information WHERE RowGUID = @ID", concept));
 
             var expert = Ui.Unique("Expert");
             Ui.Find<Button>(sheet, "cmdAddContact").PerformClick();
@@ -110,6 +113,12 @@ namespace PRIRAVEL.Tests
             Ui.Pump(400);
             var experts = Ui.Find<CheckedListBox>(sheet, "clbContacts");
             Assert.True(experts.GetItemChecked(experts.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(expert)));
+
+            // The tab's Exit button closes the sheet and saves what was typed, as closing the window does.
+            Ui.Find<TextBox>(sheet, "txtInputTab3").Text = "Typed before exit";
+            Ui.Find<Button>(sheet, "button6").PerformClick();
+            Assert.True(sheet.IsDisposed);
+            Assert.Equal("Typed before exit", Scalar("SELECT Overskrift FROM Information WHERE RowGUID = @ID", concept));
         }
 
         [Fact]
@@ -149,6 +158,14 @@ namespace PRIRAVEL.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Information WHERE RowGUID = @ID", design)));
             Ui.Answering(() => Ui.Raise(delete, "OnClick", EventArgs.Empty), DialogResult.Yes);
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Information WHERE RowGUID = @ID", design)));
+
+            // A design responsible typed into the box, not picked from its list, goes to the new design.
+            var designer = Ui.Unique("Designer");
+            Ui.Find<TabControl>(sheet, "tabSteps").SelectedIndex = 2;
+            Ui.Answering(() => Ui.Find<ComboBox>(sheet, "cbResponsible2Tab3").Text = designer, DialogResult.Yes);
+            Assert.Equal(new[] { "Concept: Design has been created." }, Ui.Answering(() => create.PerformClick()));
+            var second = Convert.ToInt64(Scalar("SELECT MAX(ParentID) FROM InformationTilknytning WHERE ChildID = @ID", concept));
+            Assert.Equal(designer, Scalar("SELECT Attribut16 FROM Information WHERE RowGUID = @ID", second));
         }
 
         [Fact]
@@ -162,6 +179,9 @@ namespace PRIRAVEL.Tests
             Ui.Raise(Ui.Find<Label>(sheet, "lblIndexPosTab4"), "OnClick", EventArgs.Empty);
             DoubleClickRow(Ui.Opened<frmListInformation>(), design);
             Ui.Pump(400);
+            Assert.Equal("Concept [" + design + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab4").Text);
+            // Saving through the tab's save handler reloads the shown design, not the concept tab's record.
+            Ui.Handler(sheet, "cmdSaveTab4_Click");
             Assert.Equal("Concept [" + design + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab4").Text);
 
             Ui.Find<TextBox>(sheet, "txtInputTab4").Text = "Edited design";

@@ -99,15 +99,20 @@ namespace PRIRAVEL
             }
             SqlDataAdapter sqlDataAdapter1 = new System.Data.SqlClient.SqlDataAdapter(new System.Data.SqlClient.SqlCommand(ssql, sqlConnection1));
             tInfo = new System.Data.DataTable();
-            sqlDataAdapter1.Fill(tInfo);
+            try
+            {
+                sqlDataAdapter1.Fill(tInfo);
 
-            //
-            // Bind the-records to the DataGrid Control.
-            //
+                //
+                // Bind the-records to the DataGrid Control.
+                //
 
-            dataGridInputsTab2.DataSource = tInfo;
-
-            sqlConnection1.Dispose();
+                dataGridInputsTab2.DataSource = tInfo;
+            }
+            finally
+            {
+                sqlConnection1.Dispose();
+            }
         }
 
         private void pictureBox1Tab1_DoubleClick(object sender, System.EventArgs e)
@@ -130,7 +135,7 @@ namespace PRIRAVEL
             }
             catch (Exception e2)
             {
-                string mstr = e2.Message;
+                MessageBox.Show(e2.Message);
             }
 
 
@@ -157,7 +162,7 @@ namespace PRIRAVEL
             }
             catch (Exception e2)
             {
-                string mstr = e2.Message;
+                MessageBox.Show(e2.Message);
             }
         }
         private void frmPreJect_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -297,27 +302,32 @@ namespace PRIRAVEL
             sqlDataAdapter1 = new SqlDataAdapter(sqlCommand1);
 
             ds = new DataSet();
-            sqlDataAdapter1.Fill(ds, "Result");
-
-            int lEnd = 0;
-            int l = 0;
-
-            lEnd = ds.Tables["Result"].Rows.Count;
-            lbDocumentsTab2.Items.Clear();
-            while (lEnd > 0)
+            try
             {
-                if (ds.Tables["Result"].Rows[l]["Overskrift"] != System.DBNull.Value)
-                {
-                    lbDocumentsTab2.Items.Add(ds.Tables["Result"].Rows[l]["Overskrift"].ToString());
-                }
-                l = l + 1;
-                lEnd = lEnd - 1;
-            }
+                sqlDataAdapter1.Fill(ds, "Result");
 
-            sqlCommand1.Dispose();
-            sqlDataAdapter1.Dispose();
-            ds.Dispose();
-            sqlConnection1.Dispose();
+                int lEnd = 0;
+                int l = 0;
+
+                lEnd = ds.Tables["Result"].Rows.Count;
+                lbDocumentsTab2.Items.Clear();
+                while (lEnd > 0)
+                {
+                    if (ds.Tables["Result"].Rows[l]["Overskrift"] != System.DBNull.Value)
+                    {
+                        lbDocumentsTab2.Items.Add(ds.Tables["Result"].Rows[l]["Overskrift"].ToString());
+                    }
+                    l = l + 1;
+                    lEnd = lEnd - 1;
+                }
+            }
+            finally
+            {
+                sqlCommand1.Dispose();
+                sqlDataAdapter1.Dispose();
+                ds.Dispose();
+                sqlConnection1.Dispose();
+            }
         }
 
         private void DisplayDocumentsTab3()
@@ -342,27 +352,32 @@ namespace PRIRAVEL
             sqlDataAdapter1 = new SqlDataAdapter(sqlCommand1);
 
             ds = new DataSet();
-            sqlDataAdapter1.Fill(ds, "Result");
-
-            int lEnd = 0;
-            int l = 0;
-
-            lEnd = ds.Tables["Result"].Rows.Count;
-            lbDocumentsTab3.Items.Clear();
-            while (lEnd > 0)
+            try
             {
-                if (ds.Tables["Result"].Rows[l]["Overskrift"] != System.DBNull.Value)
-                {
-                    lbDocumentsTab3.Items.Add(ds.Tables["Result"].Rows[l]["Overskrift"].ToString());
-                }
-                l = l + 1;
-                lEnd = lEnd - 1;
-            }
+                sqlDataAdapter1.Fill(ds, "Result");
 
-            sqlCommand1.Dispose();
-            sqlDataAdapter1.Dispose();
-            ds.Dispose();
-            sqlConnection1.Dispose();
+                int lEnd = 0;
+                int l = 0;
+
+                lEnd = ds.Tables["Result"].Rows.Count;
+                lbDocumentsTab3.Items.Clear();
+                while (lEnd > 0)
+                {
+                    if (ds.Tables["Result"].Rows[l]["Overskrift"] != System.DBNull.Value)
+                    {
+                        lbDocumentsTab3.Items.Add(ds.Tables["Result"].Rows[l]["Overskrift"].ToString());
+                    }
+                    l = l + 1;
+                    lEnd = lEnd - 1;
+                }
+            }
+            finally
+            {
+                sqlCommand1.Dispose();
+                sqlDataAdapter1.Dispose();
+                ds.Dispose();
+                sqlConnection1.Dispose();
+            }
         }
 
         private void lbDocumentsTab2_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
@@ -391,7 +406,7 @@ namespace PRIRAVEL
             }
             catch (Exception e2)
             {
-                string mstr = e2.Message;
+                MessageBox.Show(e2.Message);
             }
         }
 
@@ -619,7 +634,7 @@ namespace PRIRAVEL
             }
             catch (Exception e2)
             {
-                string mstr = e2.Message;
+                MessageBox.Show(e2.Message);
             }
         }
 
@@ -733,7 +748,7 @@ namespace PRIRAVEL
             }
             catch (Exception e2)
             {
-                string mstr = e2.Message;
+                MessageBox.Show(e2.Message);
             }
         }
 

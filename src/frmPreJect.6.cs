@@ -42,53 +42,59 @@ namespace PRIRAVEL
 			cmdDB.Parameters.AddWithValue("@ProjectID", frmLogin.ProjectID);
 			daDB = new SqlDataAdapter(cmdDB);
 			ds = new DataSet();
-			daDB.Fill(ds, "Result");
-			clsDatabase db = new clsDatabase();
-			int NoRows = 0;
-			long ID=0;
-			NoRows = ds.Tables["Result"].Rows.Count;
-
-            string com = "";
-
-            clbContacts.Items.Clear();
-            int i = 0;
-			// NoRows counts down while i counts up through the rows. An empty result skips the
-			// loop and leaves the list empty.
-			while (NoRows>0)
+			try
 			{
-                NewCheckboxListItem newLI = new NewCheckboxListItem();
-                newLI.Text = "";
-                com = "";
-                if (ds.Tables["Result"].Rows[i]["Firma"] != DBNull.Value)
-                    com = ds.Tables["Result"].Rows[i]["Firma"].ToString();
+				daDB.Fill(ds, "Result");
+				clsDatabase db = new clsDatabase();
+				int NoRows = 0;
+				long ID=0;
+				NoRows = ds.Tables["Result"].Rows.Count;
 
-                if (ds.Tables["Result"].Rows[i]["Navn"] != DBNull.Value)
-                    newLI.Text = ds.Tables["Result"].Rows[i]["Navn"].ToString();
+                string com = "";
 
-                // A contact with company "Acme" shows as "Name [Acme]". Without a company only the
-                // name is shown.
-                if (com != "")
-                    newLI.Text = newLI.Text + " [" + com + "]";
+                clbContacts.Items.Clear();
+                int i = 0;
+				// NoRows counts down while i counts up through the rows. An empty result skips the
+				// loop and leaves the list empty.
+				while (NoRows>0)
+				{
+                    NewCheckboxListItem newLI = new NewCheckboxListItem();
+                    newLI.Text = "";
+                    com = "";
+                    if (ds.Tables["Result"].Rows[i]["Firma"] != DBNull.Value)
+                        com = ds.Tables["Result"].Rows[i]["Firma"].ToString();
 
-                // RowGUID is read as a 32-bit value before it is widened to long, so an id outside
-                // the int range throws here.
-                ID = Convert.ToInt32(ds.Tables["Result"].Rows[i]["RowGUID"]);
-				newLI.Tag = ID.ToString();
-				clbContacts.Items.Add(newLI);
-				newLI = null;
-				strSQL = "SELECT * FROM KontaktTilknytning WHERE KontaktID=" + ID + " AND InformationID=" + InformationIDTab3;
-				// The index i is valid for SetItemChecked because the list was cleared before the
-				// loop and items are added in the same order as the rows.
-				if (db.Related(strSQL))
-					clbContacts.SetItemChecked(i, true);
+                    if (ds.Tables["Result"].Rows[i]["Navn"] != DBNull.Value)
+                        newLI.Text = ds.Tables["Result"].Rows[i]["Navn"].ToString();
+
+                    // A contact with company "Acme" shows as "Name [Acme]". Without a company only the
+                    // name is shown.
+                    if (com != "")
+                        newLI.Text = newLI.Text + " [" + com + "]";
+
+                    // RowGUID is read as a 32-bit value before it is widened to long, so an id outside
+                    // the int range throws here.
+                    ID = Convert.ToInt32(ds.Tables["Result"].Rows[i]["RowGUID"]);
+					newLI.Tag = ID.ToString();
+					clbContacts.Items.Add(newLI);
+					newLI = null;
+					strSQL = "SELECT * FROM KontaktTilknytning WHERE KontaktID=" + ID + " AND InformationID=" + InformationIDTab3;
+					// The index i is valid for SetItemChecked because the list was cleared before the
+					// loop and items are added in the same order as the rows.
+					if (db.Related(strSQL))
+						clbContacts.SetItemChecked(i, true);
 				
-				i++;
-                NoRows--;
+					i++;
+                    NoRows--;
+				}
 			}
-			cmdDB.Dispose();
-			daDB.Dispose();
-			ds.Dispose();
-			Conn.Dispose();
+			finally
+			{
+				cmdDB.Dispose();
+				daDB.Dispose();
+				ds.Dispose();
+				Conn.Dispose();
+			}
 		}
 
 		private void clbContacts_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)

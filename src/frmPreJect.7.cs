@@ -326,9 +326,9 @@ namespace PRIRAVEL
 	        }
 	        catch (Exception ex)
 	        {
-				// Any download or display error ends the handler. No window is opened and the
-				// program keeps running.
-				var TmpErr = ex.Message;
+				// Any download or display error ends the handler with its message. No window is
+				// opened and the program keeps running.
+				MessageBox.Show(ex.Message);
 	        }
         }
 
@@ -350,11 +350,11 @@ namespace PRIRAVEL
 				string sLocalFileName = "1_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
 				blobServiceClient.DownloadTo(sLocalFileName);
-		        // The image is read from the local temp copy, and the file stream is closed after
-		        // reading.
-		        FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read);
-		        pictureBox1Tab1.Image = Image.FromStream(MyFileStream);
-		        MyFileStream.Close();
+		        // The image is read from the local temp copy and copied into a bitmap of its own, so
+		        // the file stream can be closed after reading, also when reading fails.
+		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
+		        using (Image MyImage = Image.FromStream(MyFileStream))
+		            pictureBox1Tab1.Image = new Bitmap(MyImage);
 		        // StretchImage fits each picture to the box whatever its size.
 		        pictureBox1Tab1.SizeMode = PictureBoxSizeMode.StretchImage;
 			}
@@ -372,12 +372,12 @@ namespace PRIRAVEL
 
 				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
-				string sLocalFileName = "1_" + sFileName;
+				string sLocalFileName = "2_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
 				blobServiceClient.DownloadTo(sLocalFileName);
-		        FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read);
-		        pictureBox1Tab2.Image = Image.FromStream(MyFileStream);
-		        MyFileStream.Close();
+		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
+		        using (Image MyImage = Image.FromStream(MyFileStream))
+		            pictureBox1Tab2.Image = new Bitmap(MyImage);
 		        pictureBox1Tab2.SizeMode = PictureBoxSizeMode.StretchImage;
 			}
 			catch (Exception ex)
@@ -397,9 +397,9 @@ namespace PRIRAVEL
 				string sLocalFileName = "3_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
 				blobServiceClient.DownloadTo(sLocalFileName);
-		        FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read);
-		        pictureBox1Tab3.Image = Image.FromStream(MyFileStream);
-		        MyFileStream.Close();
+		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
+		        using (Image MyImage = Image.FromStream(MyFileStream))
+		            pictureBox1Tab3.Image = new Bitmap(MyImage);
 		        pictureBox1Tab3.SizeMode = PictureBoxSizeMode.StretchImage;
 			}
 			catch (Exception ex)
@@ -419,9 +419,9 @@ namespace PRIRAVEL
 				string sLocalFileName = "4_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
 				blobServiceClient.DownloadTo(sLocalFileName);
-		        FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read);
-		        pictureBox1Tab4.Image = Image.FromStream(MyFileStream);
-		        MyFileStream.Close();
+		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
+		        using (Image MyImage = Image.FromStream(MyFileStream))
+		            pictureBox1Tab4.Image = new Bitmap(MyImage);
 		        pictureBox1Tab4.SizeMode = PictureBoxSizeMode.StretchImage;
 			}
 			catch (Exception ex)
@@ -745,7 +745,7 @@ namespace PRIRAVEL
 	        }
 	        catch (Exception ex)
 	        {
-				var TmpErr = ex.Message;
+				MessageBox.Show(ex.Message);
 	        }
         }
 
@@ -765,7 +765,7 @@ namespace PRIRAVEL
 	        }
 	        catch (Exception ex)
 	        {
-				var TmpErr = ex.Message;
+				MessageBox.Show(ex.Message);
 	        }
         }
         void picInfo103_MouseHover(object sender, System.EventArgs e)

@@ -104,7 +104,7 @@ namespace PRIRAVEL
                 "areas, or some pitfalls not yet described. This listet form is just for information, to discover" + "\r\n" +
                 "pattern and NOT to create a common, general description of an idea.";
             tt = new ToolTip();
-            tt.Show(txtToolTip, pictureBox14, 0, 20, 60000);
+            tt.Show(txtToolTip, pictureBox15, 0, 20, 60000);
         }
         /// <summary>
         /// Pairs with pictureBox17_MouseHover. Each icon needs both a hover and a leave handler,
@@ -265,9 +265,9 @@ namespace PRIRAVEL
             }
             catch (Exception ex)
             {
-                // Any failure in the lookup, the download or the viewer construction ends here.
-                // Only the message is kept in a local, so the user sees nothing happen.
-                string test = ex.Message;
+                // Any failure in the lookup, the download or the viewer construction ends here,
+                // and its message is shown.
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -295,7 +295,7 @@ namespace PRIRAVEL
             }
             catch (Exception ex)
             {
-                string test = ex.Message;
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -215,7 +215,8 @@ namespace PRIRAVEL.Tests
 
             var list = Ui.Find<ListBox>(sheet, "lbDocumentsTab2");
             list.SelectedItem = name;
-            Ui.Handler(sheet, "lbDocumentsTab2_DoubleClick");
+            // Mono here cannot open the file with a program (README), and the sheet says so in a message box.
+            Ui.Answering(() => Ui.Handler(sheet, "lbDocumentsTab2_DoubleClick"));
             Assert.Equal("handle reached 62 C", File.ReadAllText(Path.Combine(Path.GetTempPath(), "2_" + name)));
 
             Ui.Answering(() => Ui.Key(list, Keys.Delete), DialogResult.No);

@@ -233,8 +233,8 @@ namespace PRIRAVEL
 		        clsDatabase PreJectDb = new clsDatabase();
 		        PreJectDb.DeleteInformation(InformationIDTab1);
 		        // After the delete, the step moves to the record with the lowest RowGUID among
-		        // those with Procestrin 1, the records of this step.
-		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 1 ORDER BY RowGUID ASC";
+		        // the project's records with Procestrin 1, the records of this step.
+		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 1 AND ProjectID = " + frmLogin.ProjectID + " ORDER BY RowGUID ASC";
 		        DataSet dsResult = PreJectDb.GetDataSet(SqlCmd);
 		        // If no records remain, the ID is left unchanged.
 		        if (dsResult.Tables["Result"].Rows.Count > 0)
@@ -252,7 +252,7 @@ namespace PRIRAVEL
 	        {
 		        clsDatabase PreJectDb = new clsDatabase();
 		        PreJectDb.DeleteInformation(InformationIDTab2);
-		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 2 ORDER BY RowGUID ASC";
+		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 2 AND ProjectID = " + frmLogin.ProjectID + " ORDER BY RowGUID ASC";
 		        DataSet dsResult = PreJectDb.GetDataSet(SqlCmd);
 		        if (dsResult.Tables["Result"].Rows.Count > 0)
 		        {
@@ -269,7 +269,7 @@ namespace PRIRAVEL
 	        {
 		        clsDatabase PreJectDb = new clsDatabase();
 		        PreJectDb.DeleteInformation(InformationIDTab3);
-		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 3 ORDER BY RowGUID ASC";
+		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 3 AND ProjectID = " + frmLogin.ProjectID + " ORDER BY RowGUID ASC";
 		        DataSet dsResult = PreJectDb.GetDataSet(SqlCmd);
 		        if (dsResult.Tables["Result"].Rows.Count > 0)
 		        {
@@ -293,7 +293,7 @@ namespace PRIRAVEL
 		        PreJectDb.LogChangeInformation(1, InformationIDTab4, "Design deleted");
 
 		        // The next design is chosen from the remaining step-4 rows, lowest RowGUID first.
-		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 4 " + 
+		        string SqlCmd = "SELECT RowGUID FROM Information WHERE Procestrin = 4 AND ProjectID = " + frmLogin.ProjectID + 
 			        " AND Attribut16 <> '' ORDER BY RowGUID ASC";
 		        DataSet dsResult = PreJectDb.GetDataSet(SqlCmd);
 		        if (dsResult.Tables["Result"].Rows.Count > 0)

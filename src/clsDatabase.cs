@@ -29,7 +29,7 @@ namespace PRIRAVEL
         {
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 SqlCommand insertCommand = new SqlCommand(SQL, conSQLServer);
                 insertCommand.Connection.Open();
                 insertCommand.ExecuteNonQuery();
@@ -82,7 +82,7 @@ namespace PRIRAVEL
 
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 SqlCommand insertCommand = new SqlCommand(SQL, conSQLServer);
                 insertCommand.Connection.Open();
                 Result = (int)insertCommand.ExecuteScalar();
@@ -109,11 +109,12 @@ namespace PRIRAVEL
 
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
-                SQL = "SELECT RowGUID FROM Information WHERE Procestrin=@Procestrin ORDER BY RowGUID DESC";
+                SQL = "SELECT RowGUID FROM Information WHERE Procestrin=@Procestrin AND OprettetAf=@UserID ORDER BY RowGUID DESC";
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 myCommand.Parameters.AddWithValue("@Procestrin", Procestrin);
+                myCommand.Parameters.AddWithValue("@UserID", UserID);
                 SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
                 DataSet Result = new DataSet();
                 adapter.Fill(Result, "Result");
@@ -141,7 +142,7 @@ namespace PRIRAVEL
             string SQL = "";
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
 
                 SQL = "SELECT * FROM InformationTilknytning WHERE ParentID=" + ParentID.ToString() + " AND ChildID=" + ChildID.ToString();
@@ -153,7 +154,7 @@ namespace PRIRAVEL
                 if (Result.Tables["Result"].Rows.Count == 0)
                 {
                     SQL = "INSERT INTO InformationTilknytning (ParentID,ChildID,Oprettet,OprettetAf) VALUES (" + ParentID.ToString() + "," + ChildID.ToString() + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ")";
-                    ExecuteSQLCommand(SQL);
+                    if (!ExecuteSQLCommand(SQL)) return false;
                 }
                 myCommand.Dispose();
                 adapter.Dispose();
@@ -176,7 +177,7 @@ namespace PRIRAVEL
         {
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
@@ -204,7 +205,7 @@ namespace PRIRAVEL
         {
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
@@ -231,7 +232,7 @@ namespace PRIRAVEL
         {
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
@@ -269,7 +270,7 @@ namespace PRIRAVEL
             string SQL = "SELECT Procestrin FROM Procestrin WHERE Navn=@Navn";
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 myCommand.Parameters.AddWithValue("@Navn", ProcessStep ?? "");
@@ -305,7 +306,7 @@ namespace PRIRAVEL
             string SQL = "SELECT RowGUID FROM Kontakt WHERE Navn=@Navn";
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 myCommand.Parameters.AddWithValue("@Navn", Navn ?? "");
@@ -360,7 +361,7 @@ namespace PRIRAVEL
             string SQL = "SELECT * FROM ScoreSetup WHERE Procestrin=" + pNo.ToString();
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
@@ -391,7 +392,7 @@ namespace PRIRAVEL
             string SQL = "SELECT * FROM InformationScore WHERE InformationID=" + InformationID.ToString();
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
@@ -422,7 +423,7 @@ namespace PRIRAVEL
 
             try
             {
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
@@ -454,11 +455,11 @@ namespace PRIRAVEL
         {
             DataSet ds;
             string strConn = DbConnectionString();
-            SqlConnection conSQLServer;
+            using SqlConnection conSQLServer = new SqlConnection();
 
             try
             {
-                conSQLServer = new SqlConnection(strConn);
+                conSQLServer.ConnectionString = strConn;
                 conSQLServer.Open();
             } 
             catch (Exception ex)
@@ -468,7 +469,7 @@ namespace PRIRAVEL
                 return ds;
             }
 
-            SqlDataAdapter myCommand = new SqlDataAdapter(SQL, conSQLServer);
+            using SqlDataAdapter myCommand = new SqlDataAdapter(SQL, conSQLServer);
             ds = new DataSet();
             myCommand.Fill(ds, "Result");
 
@@ -487,11 +488,11 @@ namespace PRIRAVEL
         {
             DataSet ds;
             string strConn = DbConnectionString();
-            SqlConnection conSQLServer;
+            using SqlConnection conSQLServer = new SqlConnection();
 
             try
             {
-                conSQLServer = new SqlConnection(strConn);
+                conSQLServer.ConnectionString = strConn;
                 conSQLServer.Open();
             }
             catch (Exception ex)
@@ -500,7 +501,7 @@ namespace PRIRAVEL
                 return new DataTable();
             }
 
-            SqlDataAdapter myCommand = new SqlDataAdapter(SQL, conSQLServer);
+            using SqlDataAdapter myCommand = new SqlDataAdapter(SQL, conSQLServer);
             ds = new DataSet();
             myCommand.Fill(ds, TableName);
 
@@ -526,7 +527,7 @@ namespace PRIRAVEL
                 long SProcessName = 0;
                 SProcessName = GetProcesStepID(ProcessName);
 
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 if (direction == 0)
                 {
@@ -546,7 +547,7 @@ namespace PRIRAVEL
 
                 if (direction == 1)
                 {
-                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID > " + InformationID.ToString() + " AND Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID > " + InformationID.ToString() + " AND Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID ASC";
                     SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                     SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
                     DataSet Result = new DataSet();
@@ -578,7 +579,7 @@ namespace PRIRAVEL
 
                 if (direction == -1)
                 {
-                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID < " + InformationID.ToString() + " AND Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID < " + InformationID.ToString() + " AND Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID DESC";
                     SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                     SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
                     DataSet Result = new DataSet();
@@ -628,7 +629,7 @@ namespace PRIRAVEL
             try
             {
                 string Result = "";
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 myCommand.Parameters.AddWithValue("@Overskrift", DocumentHeadline ?? "");
@@ -665,7 +666,7 @@ namespace PRIRAVEL
             try
             {
                 string Result = "";
-                SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
+                using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                 myCommand.Parameters.AddWithValue("@Overskrift", DocumentHeadline ?? "");
@@ -698,14 +699,14 @@ namespace PRIRAVEL
         public int GetInformationIndex(int Step)
         {
             string strConn = DbConnectionString();
-            SqlConnection conSQLServer;
+            using SqlConnection conSQLServer = new SqlConnection();
             SqlCommand myCommand;
             SqlDataAdapter adapter;
             DataSet ds;
             int retnr = -1;
             try
             {
-                conSQLServer = new SqlConnection(strConn);
+                conSQLServer.ConnectionString = strConn;
                 conSQLServer.Open();
             }
             catch (Exception ex)
@@ -748,16 +749,16 @@ namespace PRIRAVEL
             try
             {
                 SQL = "DELETE FROM InformationTilknytning WHERE ParentID=" + InformationID.ToString();
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 SQL = "DELETE FROM KlasseTilknytning WHERE InformationID=" + InformationID.ToString();
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 SQL = "DELETE FROM KontaktTilknytning WHERE InformationID=" + InformationID.ToString();
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 SQL = "DELETE FROM Information WHERE RowGUID=" + InformationID.ToString();
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 return InformationID;
             }
@@ -775,7 +776,7 @@ namespace PRIRAVEL
             try
             {
                 SQL = "DELETE FROM Hyperlinks WHERE RowGUID=" + LinkID.ToString();
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 return LinkID;
             }
@@ -793,10 +794,10 @@ namespace PRIRAVEL
             try
             {
                 SQL = "DELETE FROM Klasse WHERE RowGUID=" + ClassID.ToString();
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 SQL = "DELETE FROM KlasseTilknytning WHERE KlasseID=" + ClassID.ToString();
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 return ClassID;
             }
@@ -814,7 +815,7 @@ namespace PRIRAVEL
             try
             {
                 SQL = "DELETE FROM Dokumenter WHERE InformationID=" + InformationID.ToString() + " AND Overskrift='" + StringParse(DocName ?? "") + "'";
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
                 string DocumentFolder = Path.GetFullPath(Application.StartupPath + "\\dokumenter\\");
                 string DocumentPath = Path.GetFullPath(DocumentFolder + InformationID.ToString() + "_" + DocName);
                 if (DocumentPath.StartsWith(DocumentFolder, StringComparison.OrdinalIgnoreCase))
@@ -837,7 +838,7 @@ namespace PRIRAVEL
             try
             {
                 SQL = "DELETE FROM Billeder WHERE InformationID=" + InformationID.ToString() + " AND Overskrift='" + StringParse(PictureName ?? "") + "'";
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 return 1;
             }
@@ -857,7 +858,7 @@ namespace PRIRAVEL
         public long SeekInformation(long CurrentInformation, int Direction, string Responsible, int ActTab)
         {
             string strConn = DbConnectionString();
-            SqlConnection conSQLServer;
+            using SqlConnection conSQLServer = new SqlConnection();
             SqlCommand myCommand;
             SqlDataAdapter adapter;
             DataSet ds;
@@ -868,7 +869,7 @@ namespace PRIRAVEL
 
             try
             {
-                conSQLServer = new SqlConnection(strConn);
+                conSQLServer.ConnectionString = strConn;
                 conSQLServer.Open();
             }
             catch (Exception ex)
@@ -916,6 +917,10 @@ namespace PRIRAVEL
                         adapter.Dispose();
                         ds.Dispose();
                         SQL = "SELECT * FROM Information WHERE Procestrin = " + st.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                        if (ActTab == 4)
+                        {
+                            SQL = SQL + " AND Attribut16 <> ''";
+                        }
                         if (Responsible != "")
                         {
                             SQL = SQL + " AND Attribut2 = @Responsible";
@@ -962,6 +967,10 @@ namespace PRIRAVEL
                         adapter.Dispose();
                         ds.Dispose();
                         SQL = "SELECT * FROM Information WHERE Procestrin = " + st.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                        if (ActTab == 4)
+                        {
+                            SQL = SQL + " AND Attribut16 <> ''";
+                        }
                         if (Responsible != "")
                         {
                             SQL = SQL + " AND Attribut2 = @Responsible";
@@ -1002,13 +1011,13 @@ namespace PRIRAVEL
         public long SeekFirstInformation(int ProcesTrin, string Responsible)
         {
             string strConn = DbConnectionString();
-            SqlConnection conSQLServer;
+            using SqlConnection conSQLServer = new SqlConnection();
             string SQL = "";
             long retnr = -1;
 
             try
             {
-                conSQLServer = new SqlConnection(strConn);
+                conSQLServer.ConnectionString = strConn;
                 conSQLServer.Open();
             }
             catch (Exception ex)
@@ -1024,10 +1033,10 @@ namespace PRIRAVEL
             }
             SQL = SQL + " ORDER BY RowGUID";
 
-            SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
+            using SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
             myCommand.Parameters.AddWithValue("@Responsible", Responsible ?? "");
-            SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
-            DataSet ds = new DataSet();
+            using SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
+            using DataSet ds = new DataSet();
             adapter.Fill(ds, "Result");
 
 
@@ -1098,7 +1107,7 @@ namespace PRIRAVEL
 
                 SQL = "INSERT INTO Information (ProjectID,Procestrin,Overskrift,Beskrivelse,Attribut2,Oprettet,OprettetAf,GreenIdea,BlueIdea,RedIdea) VALUES (";
                 SQL = SQL + frmLogin.ProjectID.ToString() + ",3,'" + StringParse(Overskrift) + "','" + StringParse(Beskrivelse) + "','" + StringParse(Kontakt) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ",0,0,0)";
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
 
                 retnr = GetNewestInformation("3", frmLogin.UserID.ToString());
 
@@ -1177,7 +1186,7 @@ namespace PRIRAVEL
             try
             {
                 SQL = "INSERT INTO Changes (ItemType,ItemRowGUID,Beskrivelse,Oprettet,OprettetAf) VALUES (" + ItemType.ToString() + "," + ItemRowGUID.ToString() + ",'" + StringParse(Description) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ")";
-                ExecuteSQLCommand(SQL);
+                if (!ExecuteSQLCommand(SQL)) return -1;
                 return 1;
             }
             catch (Exception ex)
@@ -1297,11 +1306,10 @@ namespace PRIRAVEL
         {
             DataSet ds;
             string strConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data source=" + DatabaseName;
-            OleDbConnection conSQLServer;
+            using OleDbConnection conSQLServer = new OleDbConnection(strConn);
 
             try
             {
-                conSQLServer = new OleDbConnection(strConn);
                 conSQLServer.Open();
             }
             catch (Exception ex)
@@ -1324,7 +1332,7 @@ namespace PRIRAVEL
         {
             try
             {
-                OleDbConnection conSQLServer = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data source=" + DatabaseName);
+                using OleDbConnection conSQLServer = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data source=" + DatabaseName);
                 OleDbCommand insertCommand = new OleDbCommand(SQL, conSQLServer);
                 insertCommand.Connection.Open();
                 insertCommand.ExecuteNonQuery();
@@ -1351,6 +1359,7 @@ namespace PRIRAVEL
                                               "SELECT  [ProjectID],[Procestrin],[IndexNo],[Overskrift],[Beskrivelse],[Billedfil],[Attribut1],[Attribut2],[Attribut3],[Attribut4],[Attribut5],[Attribut6],[Attribut7],[Attribut8],[Attribut9],[Attribut10],[GreenIdea],[BlueIdea],[RedIdea],[Oprettet],[OprettetAf],[SidstRedigeret],[SidstRedigeretAf],[Attribut11],[Attribut12],[Attribut13],[Attribut14],[Attribut15],[Attribut16],[Attribut17],[Attribut18],[Attribut19],[Attribut20]\r\n" +
                                               "FROM Information WHERE RowGUID = " + RowGUID.ToString() + "; SELECT CAST(scope_identity() AS int)";
                 retnr = this.ExecuteScalarSQLCommand(SQL);
+                if (retnr < 0) return -1;
 
                 SQL = "SELECT * FROM InformationTilknytning WHERE ParentID = " + RowGUID.ToString();
                 DataSet ds = GetDataSet(SQL);

@@ -127,6 +127,12 @@ namespace PRIRAVEL.Tests
             Ui.Key(sheet, Keys.Prior);
             Assert.Equal("Lid falls off", title.Text);
 
+            // Seeking a step by its name steps to the neighbouring input, not to the step's oldest one.
+            var seek = typeof(frmLogin).Assembly.GetType("PRIRAVEL.clsDatabase").GetMethod("GetSeekInformationID");
+            long spout = Ui.NewItem(1, Ui.Unique("Spout")), handle = Ui.NewItem(1, Ui.Unique("Handle")), lid = Ui.NewItem(1, Ui.Unique("Lid"));
+            Assert.Equal(handle, (long)seek.Invoke(Activator.CreateInstance(seek.DeclaringType), new object[] { lid, "Input", -1 }));
+            Assert.Equal(handle, (long)seek.Invoke(Activator.CreateInstance(seek.DeclaringType), new object[] { spout, "Input", 1 }));
+
             var green = Ui.Find<Button>(sheet, "cmdGreenTab1");
             green.PerformClick();
             Assert.Equal(Color.Green, green.BackColor);

@@ -59,22 +59,24 @@ public class frmSyncronize : Form
 
 	private void cmdBrowse_Click(object sender, EventArgs e)
 	{
-		OpenFileDialog openFileDialog = new OpenFileDialog();
-		openFileDialog.Filter = "Database Files (*.mdb)|*.mdb";
-		if (openFileDialog.ShowDialog() == DialogResult.OK)
+		using (OpenFileDialog openFileDialog = new OpenFileDialog())
 		{
-			try
+			openFileDialog.Filter = "Database Files (*.mdb)|*.mdb";
+			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				txtImportDatabase.Text = openFileDialog.FileName;
-				ImportDatabasePath = Path.GetDirectoryName(txtImportDatabase.Text);
-				if (txtImportDatabase.Text != "")
+				try
 				{
-					UpdateResponsible();
+					txtImportDatabase.Text = openFileDialog.FileName;
+					ImportDatabasePath = Path.GetDirectoryName(txtImportDatabase.Text);
+					if (txtImportDatabase.Text != "")
+					{
+						UpdateResponsible();
+					}
 				}
-			}
-			catch (Exception ex)
-			{
-				MessageBox.Show("Error during creating of document:" + ex.Message);
+				catch (Exception ex)
+				{
+					MessageBox.Show("Error during creating of document:" + ex.Message);
+				}
 			}
 		}
 	}
@@ -87,6 +89,12 @@ public class frmSyncronize : Form
 	private void cmdImport_Click(object sender, EventArgs e)
 	{
 		int num = 0;
+		if (!File.Exists(txtImportDatabase.Text))
+		{
+			MessageBox.Show("Could not find file '" + txtImportDatabase.Text + "'.");
+			return;
+		}
+		ImportDatabasePath = Path.GetDirectoryName(txtImportDatabase.Text);
 		base.Cursor = Cursors.WaitCursor;
 		txtResult.Clear();
 		txtResult.Text = DateTime.Now.ToLongTimeString() + "  import started ...\n\r";
@@ -172,6 +180,7 @@ public class frmSyncronize : Form
 		DataSet dataSetFromClientDatabase;
 		int num;
 		int num2 = 0;
+		int num3 = 0;
 		foreach (object checkedItem in clbResponsible.CheckedItems)
 		{
 			sql = "SELECT * FROM Information WHERE Procestrin = 2 AND Attribut2 = '" + EscapeSql(checkedItem.ToString()) + "'";
@@ -180,31 +189,42 @@ public class frmSyncronize : Form
 			num2 = 0;
 			while (num > 0)
 			{
-				sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
 				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO InformationTilknytning IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				num2++;
+				num3++;
 				num--;
 			}
 		}
-		return num2;
+		return num3;
 	}
 
 	private int ImportConcepts()
@@ -214,6 +234,7 @@ public class frmSyncronize : Form
 		DataSet dataSetFromClientDatabase;
 		int num;
 		int num2 = 0;
+		int num3 = 0;
 		foreach (object checkedItem in clbResponsible.CheckedItems)
 		{
 			sql = "SELECT * FROM Information WHERE Procestrin = 3 AND ((Attribut2 = '" + EscapeSql(checkedItem.ToString()) + "' AND Attribut16 is null) OR (Attribut16 = '" + EscapeSql(checkedItem.ToString()) + "'))";
@@ -222,31 +243,42 @@ public class frmSyncronize : Form
 			num2 = 0;
 			while (num > 0)
 			{
-				sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
 				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO InformationTilknytning IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommand(sql);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
+				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				{
+					sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
+					clsDatabase.ExecuteSQLCommand(sql);
+				}
 				num2++;
+				num3++;
 				num--;
 			}
 		}
-		return num2;
+		return num3;
 	}
 
 	private int ImportNotes()
@@ -300,8 +332,9 @@ public class frmSyncronize : Form
 			}
 			return num;
 		}
-		catch
+		catch (Exception ex)
 		{
+			MessageBox.Show(ex.Message.ToString());
 		}
 		return num;
 	}
@@ -321,8 +354,9 @@ public class frmSyncronize : Form
 			}
 			return num;
 		}
-		catch
+		catch (Exception ex)
 		{
+			MessageBox.Show(ex.Message.ToString());
 		}
 		return num;
 	}

@@ -72,5 +72,41 @@ namespace PRIRAVEL.Tests
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "dokumenter", tag + "_notat.txt")));
             form.Dispose();
         }
+
+        [Fact]
+        public void ImportKeepsTheServerIdeaWhenItsCopyCannotBeWritten()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string anna = "Anna " + tag;
+            Ui.Query("INSERT INTO Information (ProjectID, Procestrin, Overskrift, Attribut2) VALUES (@P, 2, 'server idea', @A)", ("@P", frmLogin.ProjectID), ("@A", anna));
+            var idea = Convert.ToInt64(Ui.Scalar("SELECT MAX(RowGUID) FROM Information WHERE Attribut2 = @A", ("@A", anna)));
+
+            var dir = Path.Combine(Path.GetTempPath(), "client" + tag);
+            Directory.CreateDirectory(Path.Combine(dir, "billeder"));
+            Directory.CreateDirectory(Path.Combine(dir, "dokumenter"));
+            var mdb = Path.Combine(dir, "client.mdb");
+            Sqlite(mdb, $@"CREATE TABLE Kontakt (RowGUID INTEGER, Navn TEXT, Pwd TEXT, UserNote MEMO, IndexInformation INTEGER);
+                    CREATE TABLE Information (RowGUID INTEGER, ProjectID INTEGER, Procestrin INTEGER, Overskrift TEXT, Attribut2 TEXT, Attribut16 TEXT);
+                    CREATE TABLE InformationTilknytning (RowGUID INTEGER, ParentID INTEGER, ChildID INTEGER);
+                    CREATE TABLE Hyperlinks (RowGUID INTEGER, InformationID INTEGER, Link TEXT);
+                    CREATE TABLE Billeder (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
+                    CREATE TABLE Dokumenter (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
+                    INSERT INTO Kontakt VALUES (1, '{anna}', 'a', NULL, 0);
+                    INSERT INTO Information VALUES ({idea}, 1, 2, 'client idea', '{anna}', NULL)");
+            // PRIRAVEL2.mdb is left from an earlier import of a client database whose Information table had other columns,
+            // so the copy of the idea into it fails.
+            var local = Path.Combine(Application.StartupPath, "PRIRAVEL2.mdb");
+            File.Delete(local);
+            Sqlite(local, "CREATE TABLE Information (RowGUID INTEGER, Overskrift TEXT)");
+
+            var form = new frmSyncronize();
+            form.Show();
+            Ui.Answering(() => Ui.Find<Button>(form, "cmdBrowse").PerformClick(), mdb);
+            Ui.Find<CheckedListBox>(form, "clbResponsible").SetItemChecked(0, true);
+            Assert.Single(Ui.Answering(() => Ui.Find<Button>(form, "cmdImport").PerformClick()));
+            Assert.Equal("server idea", Ui.Scalar("SELECT Overskrift FROM Information WHERE RowGUID = @I", ("@I", idea)));
+            form.Dispose();
+            File.Delete(local);
+        }
     }
 }

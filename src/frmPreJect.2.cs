@@ -36,6 +36,9 @@ namespace PRIRAVEL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                // The record was not loaded, so later edits count as the user's again.
+                UpdatingTab1 = false;
+                Cursor.Current = Cursors.Default;
                 return;
             }
 
@@ -173,9 +176,11 @@ namespace PRIRAVEL
                         var blob = new BlobClient(StorageConnectionString, "aubilleder", FilNavn);
                         blob.DownloadTo(LokalFil);
 
-                        var stream = new FileStream(LokalFil, FileMode.Open, FileAccess.Read);
-                        pictureBox1Tab1.Image = Image.FromStream(stream);
-                        stream.Close();
+                        // The image is a copy, so it needs neither the stream nor the file once shown,
+                        // and the stream is closed also when the file does not decode.
+                        using (var stream = new FileStream(LokalFil, FileMode.Open, FileAccess.Read))
+                        using (var Picture = Image.FromStream(stream))
+                            pictureBox1Tab1.Image = new Bitmap(Picture);
 
                         pictureBox1Tab1.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
@@ -230,6 +235,9 @@ namespace PRIRAVEL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                // The record was not loaded, so later edits count as the user's again.
+                UpdatingTab2 = false;
+                Cursor.Current = Cursors.Default;
                 return;
             }
             // Only contacts attached to the current project fill the responsible list, sorted by
@@ -414,9 +422,11 @@ namespace PRIRAVEL
                         var blob = new BlobClient(StorageConnectionString, "aubilleder", FilNavn);
                         blob.DownloadTo(LokalFil);
 
-                        var stream = new FileStream(LokalFil, FileMode.Open, FileAccess.Read);
-                        pictureBox1Tab2.Image = Image.FromStream(stream);
-                        stream.Close();
+                        // The image is a copy, so it needs neither the stream nor the file once shown,
+                        // and the stream is closed also when the file does not decode.
+                        using (var stream = new FileStream(LokalFil, FileMode.Open, FileAccess.Read))
+                        using (var Picture = Image.FromStream(stream))
+                            pictureBox1Tab2.Image = new Bitmap(Picture);
 
                         pictureBox1Tab2.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
@@ -499,6 +509,9 @@ namespace PRIRAVEL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                // The record was not loaded, so later edits count as the user's again.
+                UpdatingTab3 = false;
+                Cursor.Current = Cursors.Default;
                 return;
             }
 
@@ -699,9 +712,11 @@ namespace PRIRAVEL
                         var blob = new BlobClient(StorageConnectionString, "aubilleder", FilNavn);
                         blob.DownloadTo(LokalFil);
 
-                        var stream = new FileStream(LokalFil, FileMode.Open, FileAccess.Read);
-                        pictureBox1Tab3.Image = Image.FromStream(stream);
-                        stream.Close();
+                        // The image is a copy, so it needs neither the stream nor the file once shown,
+                        // and the stream is closed also when the file does not decode.
+                        using (var stream = new FileStream(LokalFil, FileMode.Open, FileAccess.Read))
+                        using (var Picture = Image.FromStream(stream))
+                            pictureBox1Tab3.Image = new Bitmap(Picture);
 
                         pictureBox1Tab3.SizeMode = PictureBoxSizeMode.StretchImage;
                     }

@@ -38,6 +38,9 @@ namespace PRIRAVEL
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message.ToString());
+                // The record was not loaded, so later edits count as the user's again.
+                UpdatingTab4 = false;
+                Cursor.Current = Cursors.Default;
                 return;
 			}
 			///###########
@@ -229,9 +232,11 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                         client.DownloadTo(FilePath);
 
                         //Set pictures on Tab 4
-                        FileStream fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
-                        pictureBox1Tab4.Image = Image.FromStream(fs);
-                        fs.Close();
+                        // The image is a copy, so it needs neither the stream nor the file once shown,
+                        // and the stream is closed also when the file does not decode.
+                        using (FileStream fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
+                        using (Image Picture = Image.FromStream(fs))
+                            pictureBox1Tab4.Image = new Bitmap(Picture);
                         pictureBox1Tab4.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
                     catch (Exception ex)
@@ -275,6 +280,15 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
 			{
 				cmdReverse.Visible=true;
 				cmdForward.Visible=true;
+			}
+			// The previous pictures are released and the boxes emptied first, so a box whose file
+			// is missing or unreadable stays empty instead of showing an earlier picture.
+			foreach (PictureBox Box in new PictureBox[] { pic1Tab5, pic2Tab5, pic3Tab5, pic4Tab5, pic5Tab5, pic6Tab5 })
+			{
+				Image OldPicture = Box.Image;
+				Box.Image = null;
+				if (OldPicture != null)
+					OldPicture.Dispose();
 			}
 			//Adjust som pictures are not shown
 			i-=PictureStartTab5;
@@ -570,7 +584,13 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
             {
                 try
                 {
-                    pictureBox1Tab1.Image = (Image)new Bitmap(openFileDialog1.FileName);
+                    // A copy is shown, so the chosen file is not kept locked, and the picture it
+                    // replaces is released.
+                    Image OldPicture = pictureBox1Tab1.Image;
+                    using (Bitmap Picture = new Bitmap(openFileDialog1.FileName))
+                        pictureBox1Tab1.Image = new Bitmap(Picture);
+                    if (OldPicture != null)
+                        OldPicture.Dispose();
                     pictureBox1Tab1.SizeMode = PictureBoxSizeMode.StretchImage;
                     // The blob name is the record id, an underscore, a 14-digit local timestamp
                     // and the original extension. For record 42 and a .png file, this gives "42_"

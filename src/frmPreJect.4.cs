@@ -312,10 +312,10 @@ namespace PRIRAVEL
             // number.
             strsql = "UPDATE Kontakt SET IndexInformation = " + IndexInformation + " WHERE RowGUID=" + frmLogin.UserID;
             DB.ExecuteSQLCommand(strsql);
-            strsql = "INSERT INTO Information (RowGUID,Procestrin,Overskrift,Oprettet,OprettetAf,GreenIdea,BlueIdea,RedIdea) VALUES (";
+            strsql = "INSERT INTO Information (RowGUID,ProjectID,Procestrin,Overskrift,Oprettet,OprettetAf,GreenIdea,BlueIdea,RedIdea) VALUES (";
             // The timestamp is formatted as yyyy-MM-dd HH:mm:ss text inside the SQL string.
             // Overskrift starts empty and is filled in later through UpdateInformationTab2.
-            strsql = strsql + NewInformationID + @",2,'','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID + ",0,0,0)";
+            strsql = strsql + NewInformationID + "," + frmLogin.ProjectID + @",2,'','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID + ",0,0,0)";
             DB.ExecuteSQLCommand(strsql);
             DB.LogChangeInformation(2, NewInformationID, "Created");
             UpdateTab2(NewInformationID);
@@ -941,7 +941,13 @@ namespace PRIRAVEL
                 {
                     // The image is shown before the upload. If the upload fails, the preview stays
                     // even though nothing was stored.
-                    pictureBox1Tab2.Image = new Bitmap(ofd.FileName);
+                    // A copy is shown, so the chosen file is not kept locked, and the picture it
+                    // replaces is released.
+                    Image OldPicture = pictureBox1Tab2.Image;
+                    using (var Picture = new Bitmap(ofd.FileName))
+                        pictureBox1Tab2.Image = new Bitmap(Picture);
+                    if (OldPicture != null)
+                        OldPicture.Dispose();
                     pictureBox1Tab2.SizeMode = PictureBoxSizeMode.StretchImage;
                     // The blob name is the information ID, an underscore, the local time to the
                     // second and the source extension, for example 42_20240105143009.jpg. Two

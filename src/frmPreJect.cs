@@ -443,9 +443,9 @@ namespace PRIRAVEL
         DA1.Fill(DS1, "Projekt");
         int NumProjects = DS1.Tables["Projekt"].Rows.Count;
 
-        // Only the first matching project row is used. If Navn is null, FormHeader is not reset
-        // and keeps whatever the static held before, possibly the previous project's name from an
-        // earlier form instance.
+        // Only the first matching project row is used. FormHeader is emptied first, so a null
+        // Navn does not keep the header an earlier load left in the static.
+        FormHeader = "";
         if (NumProjects >= 1)
         {
             if (DS1.Tables["Projekt"].Rows[0]["Navn"] != System.DBNull.Value)
@@ -459,8 +459,8 @@ namespace PRIRAVEL
             if (DS1.Tables["Projekt"].Rows[0]["Kunde"] != System.DBNull.Value)
             {
                 // Produces a title such as "Alpha    [ Acme ]", with four spaces before the
-                // bracket. If there is no name, FormHeader is null and the title starts with the
-                // bracketed customer alone.
+                // bracket. If there is no name, the title starts with the bracketed customer
+                // alone.
                 FormHeader = FormHeader + "    [ " + Convert.ToString(DS1.Tables["Projekt"].Rows[0]["Kunde"]) + " ]";
             }
         }

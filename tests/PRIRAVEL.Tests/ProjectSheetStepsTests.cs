@@ -168,6 +168,17 @@ namespace PRIRAVEL.Tests
             Ui.Find<Button>(sheet, "cmdAddInformationTab4").PerformClick();
             Assert.Equal("Edited design", Scalar("SELECT Overskrift FROM Information WHERE RowGUID = @ID", design));
             Assert.Equal(title, Scalar("SELECT Overskrift FROM Information WHERE RowGUID = @ID", concept));
+
+            // Page Up and Page Down browse from the shown design; the concept tab keeps its concept.
+            var next = Ui.NewItem(4, Ui.Unique("Design"), "", "Admin");
+            var tabs = Ui.Find<TabControl>(sheet, "tabSteps");
+            tabs.SelectedIndex = 3;
+            Ui.Key(sheet, Keys.PageUp);
+            Assert.Equal("Concept [" + next + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab4").Text);
+            Ui.Key(sheet, Keys.PageDown);
+            Assert.Equal("Concept [" + design + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab4").Text);
+            tabs.SelectedIndex = 2;
+            Assert.Equal("Concept [" + concept + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab3").Text);
         }
 
         [Fact]

@@ -13,8 +13,8 @@ namespace PRIRAVEL
             string ID1 = "";
             int index_a = 0;
             // RefreshIdeas stays true while the checked list is being rebuilt, so handlers that
-            // react to item checks can tell a rebuild from a user click. It is reset at the end
-            // only if the connection opened; the early return leaves it true.
+            // react to item checks can tell a rebuild from a user click. It is reset at the end,
+            // and also on the early return when the connection does not open.
             RefreshIdeas = true;
             System.Data.SqlClient.SqlConnection SQLconnection;
             try
@@ -25,6 +25,7 @@ namespace PRIRAVEL
             catch (Exception Ex)
             {
                 MessageBox.Show(Ex.Message.ToString());
+                RefreshIdeas = false;
                 return;
             }
             // Step 2 items of the current project are the ideas that can be linked to the item on

@@ -380,9 +380,9 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
 
             if (e.KeyCode == Keys.Escape)
 			 {
-                 // After Dispose the form must not be touched again, so the method returns at
-                 // once.
-                 this.Dispose();
+                 // Close raises FormClosing, which saves the edits of all tabs. After it the form
+                 // must not be touched again, so the method returns at once.
+                 this.Close();
                  return;
 			 }
 			if (e.KeyCode == Keys.F && e.Control==true)

@@ -523,7 +523,13 @@ namespace PRIRAVEL
             {
                 try
                 {
-                    pictureBox1Tab3.Image = new Bitmap(dFile.FileName);
+                    // A copy is shown, so the chosen file is not kept locked, and the picture it
+                    // replaces is released.
+                    Image OldPicture = pictureBox1Tab3.Image;
+                    using (Bitmap Picture = new Bitmap(dFile.FileName))
+                        pictureBox1Tab3.Image = new Bitmap(Picture);
+                    if (OldPicture != null)
+                        OldPicture.Dispose();
                     pictureBox1Tab3.SizeMode = PictureBoxSizeMode.StretchImage;
 
                     string FileName = InformationIDTab3.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(dFile.FileName);

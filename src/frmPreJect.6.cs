@@ -451,7 +451,13 @@ namespace PRIRAVEL
 
 					// The image is loaded before anything is uploaded, so a file that cannot be
 					// read as a bitmap fails before a blob or a database row is created.
-					pictureBox1Tab4.Image = new Bitmap(fdl.FileName);
+					// A copy is shown, so the chosen file is not kept locked, and the picture it
+					// replaces is released.
+					Image OldPicture = pictureBox1Tab4.Image;
+					using (Bitmap Picture = new Bitmap(fdl.FileName))
+						pictureBox1Tab4.Image = new Bitmap(Picture);
+					if (OldPicture != null)
+						OldPicture.Dispose();
 					pictureBox1Tab4.SizeMode = PictureBoxSizeMode.StretchImage;
 					
 					// The blob name is the design id, then the local time to the second, then the

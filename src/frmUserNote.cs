@@ -27,8 +27,8 @@ public class frmUserNote : Form
 	{
 		if (e.KeyCode == Keys.Escape)
 		{
+			// SaveNote closes the form once the note is stored; on a failure the form and its text stay.
 			SaveNote();
-			Dispose(disposing: true);
 		}
 	}
 
@@ -37,11 +37,15 @@ public class frmUserNote : Form
 		try
 		{
 			clsDatabase clsDatabase = new clsDatabase();
-			string sql = "SELECT UserNote FROM Kontakt WHERE RowGUID = " + frmLogin.UserID;
-			DataSet dataSet = clsDatabase.GetDataSet(sql);
-			if (dataSet.Tables["Result"].Rows.Count > 0 && dataSet.Tables["Result"].Rows[0][0] != DBNull.Value)
+			DataTable result = clsDatabase.RunSQL("SELECT UserNote FROM Kontakt WHERE RowGUID = @RowGUID", "@RowGUID", frmLogin.UserID);
+			if (result == null)
 			{
-				rtbNote.Text = dataSet.Tables["Result"].Rows[0][0].ToString();
+				// RunSQL has shown the error; a note that was not loaded must not be saved over the stored one.
+				Close();
+			}
+			else if (result.Rows.Count > 0 && result.Rows[0][0] != DBNull.Value)
+			{
+				rtbNote.Text = result.Rows[0][0].ToString();
 			}
 		}
 		catch (Exception)
@@ -64,8 +68,9 @@ public class frmUserNote : Form
 			}
 			Dispose();
 		}
-		catch (Exception)
+		catch (Exception ex)
 		{
+			MessageBox.Show(ex.Message, "Database Error");
 		}
 	}
 

@@ -44,7 +44,33 @@ namespace PRIRAVEL.Tests
             var again = new frmUserNote();
             again.Show();
             Assert.Equal("remember the prototype", Ui.Find<RichTextBox>(again, "rtbNote").Text);
-            again.Dispose();
+
+            // The save fails: the error is shown and the form keeps the text, so Escape can save it later.
+            Ui.Find<RichTextBox>(again, "rtbNote").Text = "call the supplier";
+            var shown = WithoutDatabase(() => Ui.Answering(() => Ui.Key(again, Keys.Escape)));
+            Assert.Contains(shown, s => s.StartsWith("Database Error: "));
+            Assert.False(again.IsDisposed);
+            Assert.Equal("call the supplier", Ui.Find<RichTextBox>(again, "rtbNote").Text);
+            Ui.Key(again, Keys.Escape);
+            Assert.True(again.IsDisposed);
+            Assert.Equal("call the supplier", Ui.Scalar("SELECT UserNote FROM Kontakt WHERE RowGUID = @U", ("@U", frmLogin.UserID)));
+
+            // The load fails: the error is shown and the form closes, so no empty note is saved over the stored one.
+            var failed = new frmUserNote();
+            shown = WithoutDatabase(() => Ui.Answering(() => failed.Show()));
+            Assert.Contains(shown, s => s.StartsWith("Database Error: "));
+            Assert.True(failed.IsDisposed);
+            Assert.Equal("call the supplier", Ui.Scalar("SELECT UserNote FROM Kontakt WHERE RowGUID = @U", ("@U", frmLogin.UserID)));
+        }
+
+        /// <summary>Runs the action while the program's connection string points at a port where no database listens.</summary>
+        static T WithoutDatabase<T>(Func<T> action)
+        {
+            var settings = (System.Configuration.SettingsBase)typeof(frmLogin).Assembly.GetType("PRIRAVEL.Properties.Settings").GetProperty("Default").GetValue(null);
+            var kept = settings["SqlConnectionString"];
+            settings["SqlConnectionString"] = "Server=127.0.0.1,1;Initial Catalog=Priravel3;User Id=Priravel;Password=stub;Connect Timeout=3;";
+            try { return action(); }
+            finally { settings["SqlConnectionString"] = kept; }
         }
 
         [Fact]

@@ -26,6 +26,8 @@ namespace PRIRAVEL
 
 		private string ResponsibelFilter = "";
 		private string ReportSheetName = "";
+		// The responsible filter the list was loaded with; the colour tag buttons keep it.
+		private string ResponsibleValue = null;
 		public frmListInformation(int ListID, long RowStart, string sResponsibelFilter)
 		{
 			
@@ -49,7 +51,6 @@ namespace PRIRAVEL
 				this.cmdRedTab1.Visible = false;
 			}
 			string SqlSelect = "";
-			string ResponsibleValue = null;
 
 			switch (ListType)
 			{
@@ -166,8 +167,7 @@ namespace PRIRAVEL
 			}
 			// Procestrin is ListType + 1. For example, ListType 1 gives Procestrin=2 (Ideas). Each
 			// active tag adds another AND, so green plus red lists only rows tagged with both.
-			// This query carries no @Responsible parameter, so a responsible filter applied at
-			// load time is dropped here.
+			// A responsible filter applied at load time is kept.
 			string SqlSelect = "SELECT RowGUID as ID,Overskrift as Inputs, Beskrivelse as Description ,GreenIdea as Green,BlueIdea as Blue,RedIdea as Red " + "FROM Information WHERE Procestrin=" + Convert.ToString(ListType + 1) + " AND ProjectID=" + frmLogin.ProjectID.ToString();
 			if (this.cmdGreenTab1.BackColor != Color.Transparent)
 			{
@@ -181,7 +181,11 @@ namespace PRIRAVEL
 			{
 				SqlSelect = SqlSelect + " AND RedIdea = 1";
 			}
-			int ResultRows = UpdateDataGridView(SqlSelect);
+			if (ResponsibleValue != null)
+			{
+				SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
+			}
+			int ResultRows = UpdateDataGridView(SqlSelect, ResponsibleValue);
 			
 		}
 		
@@ -208,7 +212,11 @@ namespace PRIRAVEL
 			{
 				SqlSelect = SqlSelect + " AND RedIdea = 1";
 			}
-			int ResultRows = UpdateDataGridView(SqlSelect);
+			if (ResponsibleValue != null)
+			{
+				SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
+			}
+			int ResultRows = UpdateDataGridView(SqlSelect, ResponsibleValue);
 		}
 		
 		private void cmdRedTab1_Click(object eventSender, EventArgs eventArgs)
@@ -234,7 +242,11 @@ namespace PRIRAVEL
 			{
 				SqlSelect = SqlSelect + " AND RedIdea = 1";
 			}
-			int ResultRows = UpdateDataGridView(SqlSelect);
+			if (ResponsibleValue != null)
+			{
+				SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
+			}
+			int ResultRows = UpdateDataGridView(SqlSelect, ResponsibleValue);
 		}
 		private int UpdateDataGridView(string SQL, string Responsible = null)
 		{
@@ -261,9 +273,9 @@ namespace PRIRAVEL
 				SqlDataAdapter ad = new SqlDataAdapter(cmd);
 				dt = new DataTable();
 				ad.Fill(dt);
+				this.dataGridView1.DataSource = dt;
 				if ((dt.Rows.Count > 0))
 				{
-					this.dataGridView1.DataSource = dt;
 					// StartRow must be a valid row index for the new result. If it is not, the
 					// exception is swallowed below, but the grid keeps the new data and the row
 					// count is still returned.
@@ -301,7 +313,7 @@ namespace PRIRAVEL
 			if (SaveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				string strFile = SaveFileDialog1.FileName;
-                var workbook = new XLWorkbook();
+                using var workbook = new XLWorkbook();
                 var ws = workbook.Worksheets.Add(SheetName);
 
                 int Numberfields = this.dataGridView1.ColumnCount;

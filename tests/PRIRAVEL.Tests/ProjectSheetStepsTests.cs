@@ -209,6 +209,11 @@ namespace PRIRAVEL.Tests
             var ids = Ui.Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["ID"].Value)).ToList();
             Assert.Contains(green, ids);
             Assert.DoesNotContain(plain, ids);
+            // Green and red together match no input: the grid is emptied, not left showing the green ones.
+            Ui.Find<Button>(list, "cmdRedTab1").PerformClick();
+            Assert.Equal(0, Ui.Find<DataGridView>(list, "dataGridView1").Rows.Count);
+            Ui.Find<Button>(list, "cmdRedTab1").PerformClick();
+            Assert.Contains(green, Ui.Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["ID"].Value)));
 
             var file = Path.Combine(Path.GetTempPath(), Ui.Unique("Inputs").Replace(' ', '_') + ".xlsx");
             Ui.Answering(() => Ui.Find<Button>(list, "cmdMakeReport").PerformClick(), file);
@@ -273,6 +278,17 @@ namespace PRIRAVEL.Tests
                 Ui.Raise(Ui.Find<PictureBox>(sheet, "picForwardTab3"), "OnClick", EventArgs.Empty);
                 Assert.Equal("Concept [" + own + "]:", Ui.Find<Label>(sheet, "lblOverskriftTab3").Text);
                 Assert.Equal("[1 of 1]", Ui.Find<Label>(sheet, "lblIndexPosTab3").Text);
+
+                // The ideas list keeps the responsible filter when a colour tag is clicked.
+                var ownIdea = Ui.NewItem(2, Ui.Unique("Own idea"), responsible);
+                var otherIdea = Ui.NewItem(2, Ui.Unique("Other idea"), "Admin");
+                Ui.Query("UPDATE Information SET GreenIdea = 1 WHERE RowGUID IN (@A, @B)", ("@A", ownIdea), ("@B", otherIdea));
+                var ideas = new frmListInformation(1, 0, responsible);
+                ideas.Show();
+                Ui.Find<Button>(ideas, "cmdGreenTab1").PerformClick();
+                var listed = Ui.Find<DataGridView>(ideas, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["ID"].Value)).ToList();
+                Assert.Equal(new[] { ownIdea }, listed);
+                ideas.Dispose();
 
                 Ui.Find<Button>(sheet, "cmdFilterTab3").PerformClick();
                 Ui.Find<Button>(Ui.Opened<frmResponsibleFilter>(), "cmdOK").PerformClick();

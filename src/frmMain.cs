@@ -683,19 +683,25 @@ namespace PRIRAVEL
                     int lLoop = 0;
                     int lLines = 0;
                     clsDatabase Database = new clsDatabase();
-                    System.IO.StreamReader objReader = new System.IO.StreamReader(ofdImport.FileName);
+                    using System.IO.StreamReader objReader = new System.IO.StreamReader(ofdImport.FileName);
 
                     LineText = objReader.ReadLine();            //Read headline
 
                     while ((LineText = objReader.ReadLine()) != null)
                     {
+                        // A blank line (e.g. at the end of the file) holds no contact
+                        if (LineText.Trim() == "")
+                        {
+                            continue;
+                        }
                         Columns = LineText.Split(';');
 
                         InsertInto = "INSERT INTO Kontakt (Navn,Tittel,Firma,Afdeling,Adresse,PostNr,ByNavn,Land,Web,Email,Telefon1,Telefon2,Mobil) VALUES (";
 
                         for (lLoop = 0; lLoop < 13; lLoop++)
                         {
-                            InsertInto = InsertInto + "'" + Columns[lLoop].ToString().Replace("'", "''") + "'";
+                            // Fields missing at the end of a line are imported empty
+                            InsertInto = InsertInto + "'" + (lLoop < Columns.Length ? Columns[lLoop] : "").Replace("'", "''") + "'";
                             if (lLoop < 12)
                             {
                                 InsertInto = InsertInto + ",";
@@ -716,8 +722,6 @@ namespace PRIRAVEL
                 {
                     System.Windows.Forms.MessageBox.Show("Error during import of contacts: " + thrown.Message.ToString());
                 }
-
-                System.IO.File.Delete("import.csv");
             }
         }
 
@@ -813,6 +817,12 @@ namespace PRIRAVEL
             long InformationID = 0;
             long Procestrin = 0;
 
+            // After a rebuild of the tree no node is selected
+            if (treeMain.SelectedNode == null)
+            {
+                return;
+            }
+
             switch (e.KeyCode)
             {
                 case Keys.Enter:
@@ -888,7 +898,7 @@ namespace PRIRAVEL
                 frmCreateClass.Show(this);
             }
 
-            if (InformationID >= PREFIX_SCORE && InformationID < PREFIX_KONTAKT)
+            if (InformationID > PREFIX_SCORE && InformationID < PREFIX_KONTAKT)
             {
                 frmCreateScore frmCreateScore = new frmCreateScore(InformationID-PREFIX_SCORE,false);
                 frmCreateScore.Show(this);

@@ -73,6 +73,10 @@ namespace PRIRAVEL.Tests
             Ui.Pump(400);
             Assert.False(frmMain.UpdateMainTree);
             Assert.Contains("Competence " + tag, tree.Nodes["500000"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            // After the rebuild no node is selected: Enter, Delete and Insert do nothing.
+            Assert.Null(tree.SelectedNode);
+            foreach (var key in new[] { Keys.Enter, Keys.Delete, Keys.Insert }) Ui.Key(tree, key);
+            Assert.True(admin.Visible);
             admin.Dispose();
         }
 
@@ -450,6 +454,28 @@ namespace PRIRAVEL.Tests
             Assert.Equal(new object[] { "Buyer", "Tilehouse", "Copenhagen", "ann@th.dk", "6" }, ann.Rows[0].ItemArray);
             Ui.Pump(400);
             Assert.Contains("Ole " + tag, Tree(admin).Nodes["400000"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            // A file named import.csv, chosen from the working folder (where the file dialog leaves it), with a
+            // short line and a blank last line: both contacts are imported and the file is kept.
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "import" + tag)).FullName;
+            file = Path.Combine(folder, "import.csv");
+            File.WriteAllLines(file, new[]
+            {
+                "Navn;Tittel;Firma;Afdeling;Adresse;PostNr;ByNavn;Land;Web;Email;Telefon1;Telefon2;Mobil",
+                $"Kim {tag};Designer;Roofix",
+                $"Lis {tag};CEO;Tilehouse;Sales;Road 2;1000;Copenhagen;DK;th.dk;lis@th.dk;7;8;9",
+                "",
+            });
+            var kept = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try { shown = Ui.Answering(() => Menu(admin, "mnuFiler", "mnuFilesImport", "mnuImportContacts").PerformClick(), file); }
+            finally { Environment.CurrentDirectory = kept; }
+            Assert.Equal(new[] { "file: " + file, "Import Contacts: 2 contacts succesfully imported." }, shown);
+            var kim = Ui.Query("SELECT Tittel, Firma, ByNavn, Mobil FROM Kontakt WHERE Navn = @N", ("@N", $"Kim {tag}"));
+            Assert.Equal(new object[] { "Designer", "Roofix", "", "" }, kim.Rows[0].ItemArray);
+            Assert.True(File.Exists(file));
+            Ui.Pump(400);
+            Assert.Contains("Lis " + tag, Tree(admin).Nodes["400000"].Nodes.Cast<TreeNode>().Select(n => n.Text));
             admin.Dispose();
         }
 

@@ -153,7 +153,14 @@ namespace PRIRAVEL
 				// update nothing.
 				SqlDataAdapter Cmd = new SqlDataAdapter("SELECT * FROM Klasse WHERE RowGUID=" + ClassID.ToString(), LocalCon);
 				LocalDS = new DataSet();
-				Cmd.Fill(LocalDS, "Result");
+				try
+				{
+					Cmd.Fill(LocalDS, "Result");
+				}
+				finally
+				{
+					LocalCon.Dispose();
+				}
 				// Testing for data
 				if (LocalDS.Tables["Result"].Rows.Count > 0)
 				{
@@ -167,8 +174,6 @@ namespace PRIRAVEL
 						txtDescription.Text = LocalDS.Tables["Result"].Rows[0]["Beskrivelse"].ToString();
 					}
 				}
-
-				LocalCon.Dispose();
 
 			}
 		}

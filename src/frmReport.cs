@@ -71,6 +71,11 @@ public class frmReport : Form
                     return;
                 }
                 File.Copy(openFileDialog.FileName, text, overwrite: true);
+                // An overwritten report is already in the table and the list.
+                if (lbReports.Items.Contains(openFileDialog.SafeFileName))
+                {
+                    return;
+                }
                 text2 = "INSERT INTO Rapporter (ExcelRapport) VALUES (";
                 // Quotes are doubled so a name such as it's.xlsx stays one SQL string literal.
                 text2 = text2 + "'" + openFileDialog.SafeFileName.Replace("'", "''") + "')";

@@ -50,9 +50,13 @@ public class frmSearch : Form
 				MessageBox.Show("ID not found. Try again", "ID not found");
 			}
 		}
-		catch (Exception)
+		catch (Exception ex) when (ex is FormatException || ex is OverflowException)
 		{
 			MessageBox.Show("Wrong format. Try again", "ID Error");
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(ex.Message, "Database Error");
 		}
 	}
 

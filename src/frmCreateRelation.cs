@@ -14,7 +14,7 @@ namespace PRIRAVEL
 	public class frmCreateRelation : Form
 	{
 		long InformationID;
-		long[] TableInformationID = new long[10000];
+		List<long> TableInformationID = new List<long>();
 		// The items related by OK, so the opening item editor can tick them on its Relations tab.
 		public List<long> NewRelations = new List<long>();
 		private CheckedListBox clbNewRelations;
@@ -119,7 +119,7 @@ namespace PRIRAVEL
 				// Inserting into listbox
 				clbNewRelations.Items.Add("[" + Procestrin + "] " + Overskrift);
 				// Building ID list
-				TableInformationID[Count] = System.Convert.ToUInt32(LocalDS.Tables["Result"].Rows[Count][3]);
+				TableInformationID.Add(System.Convert.ToUInt32(LocalDS.Tables["Result"].Rows[Count][3]));
 				Count += 1;
 				Number -= 1;
 			}

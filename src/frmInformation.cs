@@ -20,13 +20,13 @@ namespace PRIRAVEL
 
         /// <summary>
         /// Set by other forms to ask this dialog to reload its Links tab. Because it is static, it
-        /// is shared by every open frmInformation, and whichever instance's timer ticks first
-        /// clears it.
+        /// is shared by every open frmInformation: whichever instance's timer ticks first reloads
+        /// all open instances and clears it.
         /// </summary>
         public static bool UpdateLinks;
         /// <summary>
         /// Set by other forms to ask for a reload of the Score tree. Like UpdateLinks it is static,
-        /// so only one open instance sees each request before it is cleared.
+        /// and the first instance to see it reloads all open instances before clearing it.
         /// </summary>
         public static bool UpdateScoreTab;
         /// <summary>
@@ -435,17 +435,28 @@ namespace PRIRAVEL
         #endregion Update Data Methods
 
         /// <summary>
-        /// Loads the selected picture from the same path that cmdAddPicture_Click produced. A
-        /// missing file or an empty selection makes the read throw, and nothing here catches it.
+        /// Loads the selected picture from the same path that cmdAddPicture_Click produced. An
+        /// empty selection, as while the list is rebuilt, shows nothing new; a missing or unreadable
+        /// file clears the picture and says so.
         /// The file is read through System.IO, whose path handling also serves the backslash path
         /// under Mono; the Bitmap(path) constructor there passes the path on unmapped.
         /// </summary>
         private void lbBillede_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (lbBillede.SelectedIndex < 0)
+                return;
             string sFileName = "";
             sFileName = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + lbBillede.Text;
-            pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(sFileName)));
-            pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            try
+            {
+                pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(sFileName)));
+                pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            }
+            catch (Exception ex)
+            {
+                pictureBox1.Image = null;
+                MessageBox.Show("Error - could not show picture: " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -538,6 +549,8 @@ namespace PRIRAVEL
                     this.txtHeadLine.Text = sqlDataSet.Tables["Result"].Rows[0]["Overskrift"].ToString();
                 if (sqlDataSet.Tables["Result"].Rows[0]["Beskrivelse"] != DBNull.Value)
                     this.rtbDescription.Text = sqlDataSet.Tables["Result"].Rows[0]["Beskrivelse"].ToString();
+                else
+                    this.rtbDescription.Text = "";
             }
 
             // If any query below throws, the remaining Dispose calls and sqlConnection.Dispose are
@@ -619,8 +632,8 @@ namespace PRIRAVEL
         }
 
         /// <summary>
-        /// Refills the picture list ordered by Oprettet and shows the first picture. Every error,
-        /// including a missing image file, is swallowed, so the list can stop partway through.
+        /// Refills the picture list ordered by Oprettet and shows the first picture. A database
+        /// error is shown and leaves the list partway filled.
         /// </summary>
         private void TabBillederUpdate()
         {
@@ -647,18 +660,26 @@ namespace PRIRAVEL
                 sqlDataAdapter.Fill(sqlDataSet, "Result");
 
                 this.lbBillede.Items.Clear();
+                pictureBox1.Image = null;
                 int numrows = 0;
                 int i = 0;
                 numrows = sqlDataSet.Tables["Result"].Rows.Count;
                 while (numrows > 0)
                 {
-                    // Only the first row is displayed. A NULL Overskrift there produces the path
-                    // "<ID>_", which throws and ends the loop.
+                    // Only the first row is displayed. A missing file, or a NULL Overskrift there
+                    // (the path "<ID>_"), is reported and the list is still filled.
                     if (i == 0)
                     {
                         string filename = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + sqlDataSet.Tables["Result"].Rows[i]["Overskrift"].ToString();
-                        pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(filename)));
-                        pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+                        try
+                        {
+                            pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(filename)));
+                            pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Error - could not show picture: " + ex.Message);
+                        }
                     }
                     if (sqlDataSet.Tables["Result"].Rows[i]["Overskrift"] != DBNull.Value)
                         this.lbBillede.Items.Add(sqlDataSet.Tables["Result"].Rows[i]["Overskrift"].ToString());
@@ -669,8 +690,9 @@ namespace PRIRAVEL
                 sqlDataAdapter.Dispose();
                 sqlDataSet.Dispose();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString());
             }
 
             sqlConnection.Dispose();
@@ -840,18 +862,20 @@ namespace PRIRAVEL
             sqlDataAdapter.Fill(sqlDataSet, "Result");
 
             clsDatabase sqlHandler = new clsDatabase();
+            // Emptied first, because Save + New loads the list again for the new entry.
+            this.clbContacts.Items.Clear();
 
             int numrows = 0;
             long ID = 0;
             int iCnt = 0;
             numrows = sqlDataSet.Tables["Result"].Rows.Count;
-            // sCompany is not reset on each row, so a contact with a NULL Firma shows the previous
-            // contact's company.
+            // sCompany is reset on each row, so a contact with a NULL Firma shows no company.
             string sCompany = "";
             while (numrows > 0)
             {
                 NewCheckboxListItem item = new NewCheckboxListItem();
                 item.Text = "";
+                sCompany = "";
                 if (sqlDataSet.Tables["Result"].Rows[iCnt]["Firma"] != DBNull.Value)
                     sCompany = sqlDataSet.Tables["Result"].Rows[iCnt]["Firma"].ToString();
                 if (sqlDataSet.Tables["Result"].Rows[iCnt]["Navn"] != DBNull.Value)
@@ -966,6 +990,8 @@ namespace PRIRAVEL
             sqlDataAdapter.Fill(sqlDataSet, "Result");
 
             clsDatabase sqlHandler = new clsDatabase();
+            // Emptied first, because Save + New loads the list again for the new entry.
+            this.clbRelations.Items.Clear();
 
             int numrows = 0;
             int iCnt = 0;
@@ -1383,18 +1409,21 @@ namespace PRIRAVEL
 
         /// <summary>
         /// Polls the static refresh requests set by child dialogs, at the designer's default timer
-        /// interval.
+        /// interval. The requests are shared, so every open item editor is reloaded before one is
+        /// cleared.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
             if (UpdateLinks)
             {
-                this.TabLinkUpdate();
+                for (int i = 0; i < Application.OpenForms.Count; ++i)
+                    if (Application.OpenForms[i] is frmInformation) ((frmInformation)Application.OpenForms[i]).TabLinkUpdate();
                 UpdateLinks = false;
             }
             if (UpdateScoreTab)
             {
-                this.TabScoreUpdate();
+                for (int i = 0; i < Application.OpenForms.Count; ++i)
+                    if (Application.OpenForms[i] is frmInformation) ((frmInformation)Application.OpenForms[i]).TabScoreUpdate();
                 UpdateScoreTab = false;
             }
         }
@@ -1524,6 +1553,12 @@ namespace PRIRAVEL
             {
                 UpdateScore();
             }
+            // The saved areas count as unchanged, so the next save does not write them into the new entry.
+            this.DataChangedGeneral = false;
+            this.DataChangedClass = false;
+            this.DataChangedContact = false;
+            this.DataChangedRelations = false;
+            this.DataChangedScore = false;
 
             // Create a new information with the same ProcessStep as the current one
             clsDatabase sqlHandler = new clsDatabase();
@@ -1540,8 +1575,10 @@ namespace PRIRAVEL
             long MaxID = sqlHandler.GetNewestInformation(procesTrin.ToString(), frmLogin.UserID.ToString());
             this.InformationID = MaxID;
 
-            // Only the General tab is reloaded. The other tabs keep their "init" Tag and the
-            // previous entry's contents, so they will not reload for the new ID.
+            // The General tab is reloaded now. The other tabs still show the previous entry, so
+            // their "init" Tag is cleared and each is loaded for the new ID when it is shown.
+            for (int i = 1; i < tabControl1.TabPages.Count; ++i)
+                tabControl1.TabPages[i].Tag = null;
             TabGeneralUpdate();
 
             tabControl1.SelectedIndex = 0;

@@ -325,8 +325,26 @@ namespace PRIRAVEL.Tests
             Ui.Find<TabControl>(editor, "tabControl1").SelectedTab = Ui.Find<TabPage>(editor, "tabKontakter");
             var contacts = Ui.Find<CheckedListBox>(editor, "clbContacts");
             contacts.SetItemChecked(contacts.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("Admin[")), true);
-            Assert.Empty(Ui.Answering(() => Ui.Find<Button>(editor, "cmdSaveExit").PerformClick()));
+            var description = Ui.Find<RichTextBox>(editor, "rtbDescription");
+            description.Text = "Glazed " + tag;
+            Ui.Raise(description, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.S));
+            Assert.Empty(Ui.Answering(() => Ui.Find<Button>(editor, "cmdSaveAddNew").PerformClick()));
 
+            // Save + New shows a new, empty entry of the step: its tabs are its own, and saving it writes nothing of the entry before.
+            var next = Convert.ToInt64(Ui.Scalar("SELECT MAX(RowGUID) FROM Information WHERE Procestrin = 1"));
+            Assert.NotEqual(item, next);
+            Assert.Equal("", description.Text);
+            Ui.Find<TabControl>(editor, "tabControl1").SelectedTab = Ui.Find<TabPage>(editor, "tabKlasser");
+            Assert.False(classes.Nodes.Cast<TreeNode>().Single(n => n.Text == "Class " + tag).Checked);
+            Ui.Find<TabControl>(editor, "tabControl1").SelectedTab = Ui.Find<TabPage>(editor, "tabKontakter");
+            Assert.Equal(Convert.ToInt32(Ui.Scalar("SELECT COUNT(*) FROM Kontakt")), contacts.Items.Count);
+            Assert.Empty(contacts.CheckedItems);
+            Assert.Empty(Ui.Answering(() => Ui.Find<Button>(editor, "cmdSaveExit").PerformClick()));
+            Assert.Equal(0, Convert.ToInt32(Ui.Scalar("SELECT (SELECT COUNT(*) FROM KlasseTilknytning WHERE InformationID = @I) + (SELECT COUNT(*) FROM KontaktTilknytning WHERE InformationID = @I)", ("@I", next))));
+            Assert.Equal(DBNull.Value, Scalar("SELECT Beskrivelse FROM Information WHERE RowGUID = @I", "@I", next));
+            Ui.Query("DELETE FROM Information WHERE RowGUID = @I", ("@I", next));
+
+            Assert.Equal("Glazed " + tag, Scalar("SELECT Beskrivelse FROM Information WHERE RowGUID = @I", "@I", item));
             Assert.Equal("Tiles " + tag, Scalar("SELECT Overskrift FROM Information WHERE RowGUID = @I", "@I", item));
             Assert.Equal("Class " + tag, Scalar("SELECT Navn FROM Klasse JOIN KlasseTilknytning ON KlasseID = Klasse.RowGUID WHERE InformationID = @I", "@I", item));
             Assert.Equal("Admin", Scalar("SELECT Navn FROM Kontakt JOIN KontaktTilknytning ON KontaktID = Kontakt.RowGUID WHERE InformationID = @I", "@I", item));
@@ -356,11 +374,17 @@ namespace PRIRAVEL.Tests
             Assert.Equal(new[] { "file: " + document, "Create Document: Document exists. Do you want to overwrite ?" }, Ui.Answering(() => Ui.Find<Button>(editor, "cmdAddDocuments").PerformClick(), document, DialogResult.No));
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Dokumenter WHERE InformationID = @I", "@I", item)));
             editor.Dispose();
+            // A second picture whose file is not in the folder.
+            Ui.Query("INSERT INTO Billeder (Overskrift, InformationID, Oprettet, OprettetAf) VALUES (@O, @I, @D, @U)", ("@O", "gone" + tag + ".png"), ("@I", item), ("@D", DateTime.Now.AddMinutes(1)), ("@U", frmLogin.UserID));
 
             editor = Editor(item, "tabBilleder");
             var pictures = Ui.Find<ListBox>(editor, "lbBillede");
-            Assert.Equal(new object[] { Path.GetFileName(picture) }, pictures.Items.Cast<object>());
+            Assert.Equal(new object[] { Path.GetFileName(picture), "gone" + tag + ".png" }, pictures.Items.Cast<object>());
             Assert.Equal(new Size(30, 20), Ui.Find<PictureBox>(editor, "pictureBox1").Image.Size);
+            // Choosing the missing one says so and shows no picture, instead of ending the program.
+            Assert.StartsWith(": Error - could not show picture: ", Assert.Single(Ui.Answering(() => pictures.SelectedIndex = 1)));
+            Assert.Null(Ui.Find<PictureBox>(editor, "pictureBox1").Image);
+            Ui.Query("DELETE FROM Billeder WHERE Overskrift = @O", ("@O", "gone" + tag + ".png"));
             pictures.SelectedIndex = 0;
             Ui.Answering(() => Ui.Key(pictures, Keys.Delete), DialogResult.Yes);
             Assert.Empty(pictures.Items);

@@ -713,6 +713,12 @@ namespace PRIRAVEL
 			string strSQL = "UPDATE Information SET Attribut2=@Value WHERE RowGUID=" + InformationIDTab2;
 			ExecuteTextCommand(strSQL, cbResponsibleTab2.Text);
 			long l = DB.CreateConceptFromIdea(InformationIDTab2);
+			// A failed create has shown its error; nothing is related or copied to it.
+			if (l <= 0)
+			{
+				this.Cursor = Cursors.Arrow;
+				return;
+			}
 			
 			strSQL = "INSERT INTO InformationTilknytning (ParentID,ChildID,Oprettet,OprettetAf) VALUES (";
 			strSQL = strSQL + l;
@@ -755,6 +761,12 @@ namespace PRIRAVEL
 			string strSQL = "UPDATE Information SET Attribut16=@Value WHERE RowGUID=" + InformationIDTab3;
 			ExecuteTextCommand(strSQL, cbResponsible2Tab3.Text);
 			long l = DB.CreateDesignFromConcept(InformationIDTab3);
+			// A failed create has shown its error; nothing is related or copied to it.
+			if (l <= 0)
+			{
+				this.Cursor = Cursors.Arrow;
+				return;
+			}
 
 			strSQL = "INSERT INTO InformationTilknytning (ParentID,ChildID,Oprettet,OprettetAf) VALUES (";
 			strSQL = strSQL + l;

@@ -25,6 +25,15 @@ namespace PRIRAVEL.Tests
             }
         }
 
+        /// <summary>The tables of a client database that the import reads.</summary>
+        const string ClientTables = @"CREATE TABLE Kontakt (RowGUID INTEGER, Navn TEXT, Pwd TEXT, UserNote MEMO, IndexInformation INTEGER);
+                    CREATE TABLE Information (RowGUID INTEGER, ProjectID INTEGER, Procestrin INTEGER, Overskrift TEXT, Attribut2 TEXT, Attribut16 TEXT);
+                    CREATE TABLE InformationTilknytning (RowGUID INTEGER, ParentID INTEGER, ChildID INTEGER);
+                    CREATE TABLE Hyperlinks (RowGUID INTEGER, InformationID INTEGER, Link TEXT);
+                    CREATE TABLE Billeder (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
+                    CREATE TABLE Dokumenter (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
+                    ";
+
         [Fact]
         public void ImportFromClientDatabaseUpdatesTickedUsersCopiesRowsAndFiles()
         {
@@ -40,13 +49,7 @@ namespace PRIRAVEL.Tests
             File.WriteAllText(Path.Combine(dir, "billeder", tag + "_foto.png"), "picture");
             File.WriteAllText(Path.Combine(dir, "dokumenter", tag + "_notat.txt"), "document");
             var mdb = Path.Combine(dir, "client.mdb");
-            Sqlite(mdb, $@"CREATE TABLE Kontakt (RowGUID INTEGER, Navn TEXT, Pwd TEXT, UserNote MEMO, IndexInformation INTEGER);
-                    CREATE TABLE Information (RowGUID INTEGER, ProjectID INTEGER, Procestrin INTEGER, Overskrift TEXT, Attribut2 TEXT, Attribut16 TEXT);
-                    CREATE TABLE InformationTilknytning (RowGUID INTEGER, ParentID INTEGER, ChildID INTEGER);
-                    CREATE TABLE Hyperlinks (RowGUID INTEGER, InformationID INTEGER, Link TEXT);
-                    CREATE TABLE Billeder (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
-                    CREATE TABLE Dokumenter (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
-                    INSERT INTO Kontakt VALUES (1, '{anna}', 'a', 'client note', 7), (2, '{bo}', 'b', 'bo note', 3), (3, 'Carl', '', NULL, 0);
+            Sqlite(mdb, ClientTables + $@"INSERT INTO Kontakt VALUES (1, '{anna}', 'a', 'client note', 7), (2, '{bo}', 'b', 'bo note', 3), (3, 'Carl', '', NULL, 0);
                     INSERT INTO Information VALUES ({idea + 1000000}, 1, 1, 'client input', NULL, NULL), ({idea}, 1, 2, 'client idea', '{anna}', NULL);
                     INSERT INTO Billeder VALUES (1, {idea + 1000000}, '{tag}_foto.png')");
             var local = Path.Combine(Application.StartupPath, "PRIRAVEL2.mdb");
@@ -85,13 +88,7 @@ namespace PRIRAVEL.Tests
             Directory.CreateDirectory(Path.Combine(dir, "billeder"));
             Directory.CreateDirectory(Path.Combine(dir, "dokumenter"));
             var mdb = Path.Combine(dir, "client.mdb");
-            Sqlite(mdb, $@"CREATE TABLE Kontakt (RowGUID INTEGER, Navn TEXT, Pwd TEXT, UserNote MEMO, IndexInformation INTEGER);
-                    CREATE TABLE Information (RowGUID INTEGER, ProjectID INTEGER, Procestrin INTEGER, Overskrift TEXT, Attribut2 TEXT, Attribut16 TEXT);
-                    CREATE TABLE InformationTilknytning (RowGUID INTEGER, ParentID INTEGER, ChildID INTEGER);
-                    CREATE TABLE Hyperlinks (RowGUID INTEGER, InformationID INTEGER, Link TEXT);
-                    CREATE TABLE Billeder (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
-                    CREATE TABLE Dokumenter (RowGUID INTEGER, InformationID INTEGER, Overskrift TEXT);
-                    INSERT INTO Kontakt VALUES (1, '{anna}', 'a', NULL, 0);
+            Sqlite(mdb, ClientTables + $@"INSERT INTO Kontakt VALUES (1, '{anna}', 'a', NULL, 0);
                     INSERT INTO Information VALUES ({idea}, 1, 2, 'client idea', '{anna}', NULL)");
             // PRIRAVEL2.mdb is left from an earlier import of a client database whose Information table had other columns,
             // so the copy of the idea into it fails.

@@ -30,10 +30,10 @@ namespace PRIRAVEL
             try
             {
                 using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
-                SqlCommand insertCommand = new SqlCommand(SQL, conSQLServer);
-                insertCommand.Connection.Open();
-                insertCommand.ExecuteNonQuery();
-                insertCommand.Dispose();
+                SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
+                myCommand.Connection.Open();
+                myCommand.ExecuteNonQuery();
+                myCommand.Dispose();
                 conSQLServer.Close();
                 conSQLServer.Dispose();
                 return true;
@@ -83,10 +83,10 @@ namespace PRIRAVEL
             try
             {
                 using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
-                SqlCommand insertCommand = new SqlCommand(SQL, conSQLServer);
-                insertCommand.Connection.Open();
-                Result = (int)insertCommand.ExecuteScalar();
-                insertCommand.Dispose();
+                SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
+                myCommand.Connection.Open();
+                Result = (int)myCommand.ExecuteScalar();
+                myCommand.Dispose();
                 conSQLServer.Close();
                 conSQLServer.Dispose();
                 return Result;
@@ -349,8 +349,7 @@ namespace PRIRAVEL
                 if (pNo < 0)
                 {
                     MessageBox.Show("Undefinded process step [" + ProcessStep + "]");
-                    ds = new DataSet();
-                    return ds;
+                    return new DataSet();
                 }
             }
             else
@@ -377,8 +376,7 @@ namespace PRIRAVEL
             catch (Exception ex)
             {
                 MessageBox.Show("Error: " + ex.Message + "\nSQL:" + SQL, "Database Error");
-                ds = new DataSet();
-                return ds;
+                return new DataSet();
             }
         }
         /// <summary>
@@ -407,8 +405,7 @@ namespace PRIRAVEL
             catch (Exception ex)
             {
                 MessageBox.Show("Error: " + ex.Message + "\nSQL:" + SQL, "Database Error");
-                ds = new DataSet();
-                return ds;
+                return new DataSet();
             }
         }
         /// <summary>
@@ -465,13 +462,12 @@ namespace PRIRAVEL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
-                ds = new DataSet();
-                return ds;
+                return new DataSet();
             }
 
-            using SqlDataAdapter myCommand = new SqlDataAdapter(SQL, conSQLServer);
+            using SqlDataAdapter adapter = new SqlDataAdapter(SQL, conSQLServer);
             ds = new DataSet();
-            myCommand.Fill(ds, "Result");
+            adapter.Fill(ds, "Result");
 
             conSQLServer.Dispose();
 
@@ -501,9 +497,9 @@ namespace PRIRAVEL
                 return new DataTable();
             }
 
-            using SqlDataAdapter myCommand = new SqlDataAdapter(SQL, conSQLServer);
+            using SqlDataAdapter adapter = new SqlDataAdapter(SQL, conSQLServer);
             ds = new DataSet();
-            myCommand.Fill(ds, TableName);
+            adapter.Fill(ds, TableName);
 
             conSQLServer.Dispose();
 
@@ -524,14 +520,13 @@ namespace PRIRAVEL
             {
                 long retnr = 0;
     
-                long SProcessName = 0;
-                SProcessName = GetProcesStepID(ProcessName);
+                long ProcessStepID = GetProcesStepID(ProcessName);
 
                 using SqlConnection conSQLServer = new SqlConnection(DbConnectionString());
                 conSQLServer.Open();
                 if (direction == 0)
                 {
-                    SQL = "SELECT RowGUID FROM Information WHERE Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString()  +  " ORDER BY RowGUID ASC";
+                    SQL = "SELECT RowGUID FROM Information WHERE Procestrin = " + ProcessStepID.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString()  +  " ORDER BY RowGUID ASC";
                     SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                     SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
                     DataSet Result = new DataSet();
@@ -547,7 +542,7 @@ namespace PRIRAVEL
 
                 if (direction == 1)
                 {
-                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID > " + InformationID.ToString() + " AND Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID ASC";
+                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID > " + InformationID.ToString() + " AND Procestrin = " + ProcessStepID.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID ASC";
                     SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                     SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
                     DataSet Result = new DataSet();
@@ -559,7 +554,7 @@ namespace PRIRAVEL
                     }
                     else
                     {
-                        SQL = "SELECT RowGUID FROM Information WHERE Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID ASC";
+                        SQL = "SELECT RowGUID FROM Information WHERE Procestrin = " + ProcessStepID.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID ASC";
                         myCommand = new SqlCommand(SQL, conSQLServer);
                         adapter = new SqlDataAdapter(myCommand);
                         Result = new DataSet();
@@ -579,7 +574,7 @@ namespace PRIRAVEL
 
                 if (direction == -1)
                 {
-                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID < " + InformationID.ToString() + " AND Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID DESC";
+                    SQL = "SELECT RowGUID FROM Information WHERE RowGUID < " + InformationID.ToString() + " AND Procestrin = " + ProcessStepID.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID DESC";
                     SqlCommand myCommand = new SqlCommand(SQL, conSQLServer);
                     SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
                     DataSet Result = new DataSet();
@@ -591,7 +586,7 @@ namespace PRIRAVEL
                     }
                     else
                     {
-                        SQL = "SELECT RowGUID FROM Information WHERE Procestrin = " + SProcessName.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID DESC";
+                        SQL = "SELECT RowGUID FROM Information WHERE Procestrin = " + ProcessStepID.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString() + " ORDER BY RowGUID DESC";
                         myCommand = new SqlCommand(SQL, conSQLServer);
                         adapter = new SqlDataAdapter(myCommand);
                         Result = new DataSet();
@@ -865,7 +860,7 @@ namespace PRIRAVEL
             string SQL = "";
             long retnr = -1;
 
-            int st = 0;
+            int ProcessStep = 0;
 
             try
             {
@@ -885,14 +880,14 @@ namespace PRIRAVEL
             adapter.Fill(ds, "Result");
             if (ds.Tables["Result"].Rows.Count > 0)
             {
-                st = System.Convert.ToInt32(ds.Tables["Result"].Rows[0]["ProcesTrin"]);
+                ProcessStep = System.Convert.ToInt32(ds.Tables["Result"].Rows[0]["ProcesTrin"]);
                 myCommand.Dispose();
                 adapter.Dispose();
                 ds.Dispose();
 
                 if (Direction > 0)
                 {
-                    SQL = "SELECT * FROM Information WHERE Procestrin = " + st.ToString() + " AND RowGUID > " + CurrentInformation.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                    SQL = "SELECT * FROM Information WHERE Procestrin = " + ProcessStep.ToString() + " AND RowGUID > " + CurrentInformation.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
                     if (ActTab == 4)
                     {
                         SQL = SQL + " AND Attribut16 <> ''";
@@ -916,7 +911,7 @@ namespace PRIRAVEL
                         myCommand.Dispose();
                         adapter.Dispose();
                         ds.Dispose();
-                        SQL = "SELECT * FROM Information WHERE Procestrin = " + st.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                        SQL = "SELECT * FROM Information WHERE Procestrin = " + ProcessStep.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
                         if (ActTab == 4)
                         {
                             SQL = SQL + " AND Attribut16 <> ''";
@@ -942,7 +937,7 @@ namespace PRIRAVEL
 
                 if (Direction < 0)
                 {
-                    SQL = "SELECT * FROM Information WHERE Procestrin = " + st.ToString() + " AND RowGUID < " + CurrentInformation.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                    SQL = "SELECT * FROM Information WHERE Procestrin = " + ProcessStep.ToString() + " AND RowGUID < " + CurrentInformation.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
                     if (ActTab == 4)
                     {
                         SQL = SQL + " AND Attribut16 <> ''";
@@ -966,7 +961,7 @@ namespace PRIRAVEL
                         myCommand.Dispose();
                         adapter.Dispose();
                         ds.Dispose();
-                        SQL = "SELECT * FROM Information WHERE Procestrin = " + st.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
+                        SQL = "SELECT * FROM Information WHERE Procestrin = " + ProcessStep.ToString() + " AND ProjectID=" + frmLogin.ProjectID.ToString();
                         if (ActTab == 4)
                         {
                             SQL = SQL + " AND Attribut16 <> ''";
@@ -1283,7 +1278,6 @@ namespace PRIRAVEL
             string SQL = "";
             try
             {
-                clsDatabase db = new clsDatabase();
                 SQL = "SELECT * FROM ScoreTilknytning WHERE ScoreID =" + ScoreID.ToString() + " AND InformationID=" + InformationID.ToString();
                 DataSet ds = GetDataSet(SQL);
                 if (ds.Tables["Result"].Rows.Count > 0)
@@ -1306,24 +1300,23 @@ namespace PRIRAVEL
         {
             DataSet ds;
             string strConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data source=" + DatabaseName;
-            using OleDbConnection conSQLServer = new OleDbConnection(strConn);
+            using OleDbConnection conClientDatabase = new OleDbConnection(strConn);
 
             try
             {
-                conSQLServer.Open();
+                conClientDatabase.Open();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
-                ds = new DataSet();
-                return ds;
+                return new DataSet();
             }
 
-            OleDbDataAdapter myCommand = new OleDbDataAdapter(SQL, conSQLServer);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(SQL, conClientDatabase);
             ds = new DataSet();
-            myCommand.Fill(ds, "Result");
+            adapter.Fill(ds, "Result");
 
-            conSQLServer.Dispose();
+            conClientDatabase.Dispose();
 
             return ds;
         }
@@ -1332,13 +1325,13 @@ namespace PRIRAVEL
         {
             try
             {
-                using OleDbConnection conSQLServer = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data source=" + DatabaseName);
-                OleDbCommand insertCommand = new OleDbCommand(SQL, conSQLServer);
-                insertCommand.Connection.Open();
-                insertCommand.ExecuteNonQuery();
-                insertCommand.Dispose();
-                conSQLServer.Close();
-                conSQLServer.Dispose();
+                using OleDbConnection conExternalDatabase = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data source=" + DatabaseName);
+                OleDbCommand myCommand = new OleDbCommand(SQL, conExternalDatabase);
+                myCommand.Connection.Open();
+                myCommand.ExecuteNonQuery();
+                myCommand.Dispose();
+                conExternalDatabase.Close();
+                conExternalDatabase.Dispose();
                 return 0;
             }
             catch (Exception ex)

@@ -47,11 +47,9 @@ public class frmReport : Form
         {
             try
             {
-                string text = "";
-                string text2 = "";
                 // Copies are keyed by file name alone, so two sources with the same name share one
                 // target; hence the overwrite prompt.
-                text = Application.StartupPath + "\\rapporter\\" + openFileDialog.SafeFileName;
+                string targetPath = Application.StartupPath + "\\rapporter\\" + openFileDialog.SafeFileName;
                 // A failure here is only shown; the copy below then throws and is reported by the
                 // outer handler.
                 try
@@ -66,21 +64,21 @@ public class frmReport : Form
                 {
                     MessageBox.Show("Error during creation of directory for rapporter:" + ex.Message);
                 }
-                if (File.Exists(text) && MessageBox.Show(this, "Repport exists. Do you want to overwrite ?", "Create Document", MessageBoxButtons.YesNo) == DialogResult.No)
+                if (File.Exists(targetPath) && MessageBox.Show(this, "Repport exists. Do you want to overwrite ?", "Create Document", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     return;
                 }
-                File.Copy(openFileDialog.FileName, text, overwrite: true);
+                File.Copy(openFileDialog.FileName, targetPath, overwrite: true);
                 // An overwritten report is already in the table and the list.
                 if (lbReports.Items.Contains(openFileDialog.SafeFileName))
                 {
                     return;
                 }
-                text2 = "INSERT INTO Rapporter (ExcelRapport) VALUES (";
+                string sql = "INSERT INTO Rapporter (ExcelRapport) VALUES (";
                 // Quotes are doubled so a name such as it's.xlsx stays one SQL string literal.
-                text2 = text2 + "'" + openFileDialog.SafeFileName.Replace("'", "''") + "')";
-                clsDatabase clsDatabase2 = new clsDatabase();
-                clsDatabase2.ExecuteSQLCommand(text2);
+                sql = sql + "'" + openFileDialog.SafeFileName.Replace("'", "''") + "')";
+                clsDatabase Database = new clsDatabase();
+                Database.ExecuteSQLCommand(sql);
                 lbReports.Items.Add(openFileDialog.SafeFileName);
             }
             catch (Exception ex)
@@ -95,10 +93,10 @@ public class frmReport : Form
         // Any failure, such as no selection or a missing file, is ignored.
         try
         {
-            string text = Application.StartupPath + "\\rapporter\\" + lbReports.SelectedItem.ToString();
-            if (text != "")
+            string reportPath = Application.StartupPath + "\\rapporter\\" + lbReports.SelectedItem.ToString();
+            if (reportPath != "")
             {
-                Process.Start(text);
+                Process.Start(reportPath);
             }
         }
         catch (Exception)
@@ -113,10 +111,10 @@ public class frmReport : Form
         {
             return;
         }
-        clsDatabase clsDatabase2 = new clsDatabase();
+        clsDatabase Database = new clsDatabase();
         // Matching by name removes every row with that name, and the row goes before the file.
-        string sQLCommand = "DELETE FROM Rapporter WHERE ExcelRapport = '" + lbReports.Text.Replace("'", "''") + "'";
-        clsDatabase2.ExecuteSQLCommand(sQLCommand);
+        string sql = "DELETE FROM Rapporter WHERE ExcelRapport = '" + lbReports.Text.Replace("'", "''") + "'";
+        Database.ExecuteSQLCommand(sql);
         File.Delete(Application.StartupPath + "\\rapporter\\" + lbReports.Text);
         UpdateReportList();
     }
@@ -124,19 +122,19 @@ public class frmReport : Form
     private void UpdateReportList()
     {
         lbReports.Items.Clear();
-        clsDatabase clsDatabase2 = new clsDatabase();
-        DataSet dataSet = clsDatabase2.GetDataSet("SELECT * FROM Rapporter ORDER BY ExcelRapport");
-        // num counts the remaining rows while num2 indexes them; NULL names are skipped.
-        int num = dataSet.Tables["Result"].Rows.Count;
-        int num2 = 0;
-        while (num > 0)
+        clsDatabase Database = new clsDatabase();
+        DataSet dataSet = Database.GetDataSet("SELECT * FROM Rapporter ORDER BY ExcelRapport");
+        // rowsLeft counts the remaining rows while rowIndex indexes them; NULL names are skipped.
+        int rowsLeft = dataSet.Tables["Result"].Rows.Count;
+        int rowIndex = 0;
+        while (rowsLeft > 0)
         {
-            if (dataSet.Tables["Result"].Rows[num2]["ExcelRapport"] != DBNull.Value)
+            if (dataSet.Tables["Result"].Rows[rowIndex]["ExcelRapport"] != DBNull.Value)
             {
-                lbReports.Items.Add(dataSet.Tables["Result"].Rows[num2]["ExcelRapport"].ToString());
+                lbReports.Items.Add(dataSet.Tables["Result"].Rows[rowIndex]["ExcelRapport"].ToString());
             }
-            num--;
-            num2++;
+            rowsLeft--;
+            rowIndex++;
         }
     }
 

@@ -36,23 +36,22 @@ public class frmResponsibleFilter : Form
 
     private void frmResponsibleFilter_Load(object sender, EventArgs e)
     {
-        clsDatabase clsDatabase2 = new clsDatabase();
+        clsDatabase Database = new clsDatabase();
         // Only contacts linked to the current project are offered, and NULL names are skipped. The
         // combo also accepts typed text.
-        string sQLCommand = "select Kontakt.Navn from Kontakt inner join ProjektTilknytning on Kontakt.RowGUID = ProjektTilknytning.KontaktId where ProjektTilknytning.ProjektId = " + frmLogin.ProjectID;
-        DataSet dataSet = clsDatabase2.GetDataSet(sQLCommand);
-        int num = 0;
-        int num2 = 0;
-        num = dataSet.Tables["Result"].Rows.Count;
+        string sql = "select Kontakt.Navn from Kontakt inner join ProjektTilknytning on Kontakt.RowGUID = ProjektTilknytning.KontaktId where ProjektTilknytning.ProjektId = " + frmLogin.ProjectID;
+        DataSet dataSet = Database.GetDataSet(sql);
+        int rowIndex = 0;
+        int rowsLeft = dataSet.Tables["Result"].Rows.Count;
         cbResponsibleTab3.Items.Clear();
-        while (num > 0)
+        while (rowsLeft > 0)
         {
-            if (dataSet.Tables["Result"].Rows[num2]["Navn"] != DBNull.Value)
+            if (dataSet.Tables["Result"].Rows[rowIndex]["Navn"] != DBNull.Value)
             {
-                cbResponsibleTab3.Items.Add(dataSet.Tables["Result"].Rows[num2]["Navn"].ToString());
+                cbResponsibleTab3.Items.Add(dataSet.Tables["Result"].Rows[rowIndex]["Navn"].ToString());
             }
-            num--;
-            num2++;
+            rowsLeft--;
+            rowIndex++;
         }
     }
 

@@ -41,17 +41,17 @@ public class frmScoreValue : Form
 
 	private void cmdOK_Click(object sender, EventArgs e)
 	{
-		clsDatabase clsDatabase = new();
+		clsDatabase Database = new();
 		// Always deleted first: an empty box just clears the score, and a filled one replaces it
 		// rather than adding a row.
-		string text = "DELETE FROM ScoreTilknytning WHERE ScoreID =" + ScoreID + " AND InformationID=" + InformationID;
-		clsDatabase.ExecuteSQLCommand(text);
+		string sql = "DELETE FROM ScoreTilknytning WHERE ScoreID =" + ScoreID + " AND InformationID=" + InformationID;
+		Database.ExecuteSQLCommand(sql);
 		if (txtScoreValue.Text != "")
 		{
-			text = "INSERT INTO ScoreTilknytning (ScoreID,InformationID,ScoreValue) VALUES (";
+			sql = "INSERT INTO ScoreTilknytning (ScoreID,InformationID,ScoreValue) VALUES (";
 			// Doubled quotes keep the text inside the SQL literal: O'Neil becomes 'O''Neil'.
-			text = text + ScoreID + "," + InformationID + ",'" + txtScoreValue.Text.Replace("'", "''") + "')";
-			clsDatabase.ExecuteSQLCommand(text);
+			sql = sql + ScoreID + "," + InformationID + ",'" + txtScoreValue.Text.Replace("'", "''") + "')";
+			Database.ExecuteSQLCommand(sql);
 		}
 		// Set only on OK, never on Cancel.
 		frmInformation.UpdateScoreTab = true;

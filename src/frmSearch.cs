@@ -34,15 +34,15 @@ public class frmSearch : Form
 		try
 		{
 			// Empty, non-numeric or out-of-int-range text throws and shows the format message.
-			long num = Convert.ToInt32(txtSearchID.Text);
-			clsDatabase clsDatabase = new clsDatabase();
-			string commandText = "SELECT * FROM Information WHERE RowGUID=" + num;
-			DataSet dataSet = clsDatabase.GetDataSet(commandText);
+			long informationID = Convert.ToInt32(txtSearchID.Text);
+			clsDatabase Database = new clsDatabase();
+			string commandText = "SELECT * FROM Information WHERE RowGUID=" + informationID;
+			DataSet dataSet = Database.GetDataSet(commandText);
 			if (dataSet.Tables["Result"].Rows.Count > 0)
 			{
-				long num2 = Convert.ToInt32(dataSet.Tables["Result"].Rows[0]["Procestrin"]);
-				frmPreJect.SearchInformationStep = num2;
-				frmPreJect.SearchInformation = num;
+				long processStep = Convert.ToInt32(dataSet.Tables["Result"].Rows[0]["Procestrin"]);
+				frmPreJect.SearchInformationStep = processStep;
+				frmPreJect.SearchInformation = informationID;
 				Dispose();
 			}
 			else

@@ -36,8 +36,8 @@ public class frmUserNote : Form
 	{
 		try
 		{
-			clsDatabase clsDatabase = new clsDatabase();
-			DataTable result = clsDatabase.RunSQL("SELECT UserNote FROM Kontakt WHERE RowGUID = @RowGUID", "@RowGUID", frmLogin.UserID);
+			clsDatabase Database = new clsDatabase();
+			DataTable result = Database.RunSQL("SELECT UserNote FROM Kontakt WHERE RowGUID = @RowGUID", "@RowGUID", frmLogin.UserID);
 			if (result == null)
 			{
 				// RunSQL has shown the error; a note that was not loaded must not be saved over the stored one.

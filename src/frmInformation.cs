@@ -177,11 +177,9 @@ namespace PRIRAVEL
                     // before anything is copied or inserted.
                     pictureBox1.Image = new System.Drawing.Bitmap(openFileDialog1.FileName);
                     pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
-                    string filename = "";
-                    string sSQL = "";
                     // For example, InformationID 42 and photo.jpg give
                     // <StartupPath>\billeder\42_photo.jpg.
-                    filename = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + openFileDialog1.SafeFileName;
+                    string filename = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + openFileDialog1.SafeFileName;
 
                     // Create directory if it does not exits
                     try
@@ -201,7 +199,7 @@ namespace PRIRAVEL
                     // Overwrite is true, so a second picture with the same file name replaces the
                     // file on disk, but a second Billeder row is still inserted.
                     System.IO.File.Copy(openFileDialog1.FileName, filename, true);
-                    sSQL = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
+                    string sSQL = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
                     // The file name goes in as a parameter. The ID, timestamp and user ID are
                     // numbers or formatted dates built in code.
                     sSQL = sSQL + "@Overskrift";
@@ -445,8 +443,7 @@ namespace PRIRAVEL
         {
             if (lbBillede.SelectedIndex < 0)
                 return;
-            string sFileName = "";
-            sFileName = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + lbBillede.Text;
+            string sFileName = Application.StartupPath + "\\billeder\\" + InformationID.ToString() + "_" + lbBillede.Text;
             try
             {
                 pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(sFileName)));
@@ -661,9 +658,8 @@ namespace PRIRAVEL
 
                 this.lbBillede.Items.Clear();
                 pictureBox1.Image = null;
-                int numrows = 0;
                 int i = 0;
-                numrows = sqlDataSet.Tables["Result"].Rows.Count;
+                int numrows = sqlDataSet.Tables["Result"].Rows.Count;
                 while (numrows > 0)
                 {
                     // Only the first row is displayed. A missing file, or a NULL Overskrift there
@@ -725,9 +721,8 @@ namespace PRIRAVEL
             sqlDataAdapter.Fill(sqlDataSet, "Result");
 
             this.lbDokumenter.Items.Clear();
-            int numrows = 0;
             int i = 0;
-            numrows = sqlDataSet.Tables["Result"].Rows.Count;
+            int numrows = sqlDataSet.Tables["Result"].Rows.Count;
             while (numrows > 0)
             {
                 if (sqlDataSet.Tables["Result"].Rows[i]["Overskrift"] != DBNull.Value)
@@ -865,10 +860,9 @@ namespace PRIRAVEL
             // Emptied first, because Save + New loads the list again for the new entry.
             this.clbContacts.Items.Clear();
 
-            int numrows = 0;
             long ID = 0;
             int iCnt = 0;
-            numrows = sqlDataSet.Tables["Result"].Rows.Count;
+            int numrows = sqlDataSet.Tables["Result"].Rows.Count;
             // sCompany is reset on each row, so a contact with a NULL Firma shows no company.
             string sCompany = "";
             while (numrows > 0)
@@ -934,9 +928,8 @@ namespace PRIRAVEL
             sqlDataSet = new DataSet();
             sqlDataAdapter.Fill(sqlDataSet, "Result");
 
-            int numrows = 0;
             int i = 0;
-            numrows = sqlDataSet.Tables["Result"].Rows.Count;
+            int numrows = sqlDataSet.Tables["Result"].Rows.Count;
             while (numrows > 0)
             {
                 if (sqlDataSet.Tables["Result"].Rows[i]["Overskrift"] != DBNull.Value)
@@ -993,9 +986,8 @@ namespace PRIRAVEL
             // Emptied first, because Save + New loads the list again for the new entry.
             this.clbRelations.Items.Clear();
 
-            int numrows = 0;
             int iCnt = 0;
-            numrows = sqlDataSet.Tables["Result"].Rows.Count;
+            int numrows = sqlDataSet.Tables["Result"].Rows.Count;
             string sProcessTrin = "";
             string sOverskrift = "";
             string sRowGUID = "";
@@ -1192,9 +1184,7 @@ namespace PRIRAVEL
             {
                 try
                 {
-                    string filename = "";
-                    string sSQL = "";
-                    filename = Application.StartupPath + "\\dokumenter\\" + InformationID.ToString() + "_" + openFileDialog1.SafeFileName;
+                    string filename = Application.StartupPath + "\\dokumenter\\" + InformationID.ToString() + "_" + openFileDialog1.SafeFileName;
 
                     // Create directory if it does not exits
                     try
@@ -1227,7 +1217,7 @@ namespace PRIRAVEL
                     {
                         System.IO.File.Copy(openFileDialog1.FileName, filename, true);
                     }
-                    sSQL = "INSERT INTO Dokumenter (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
+                    string sSQL = "INSERT INTO Dokumenter (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
                     sSQL = sSQL + "@Overskrift";
                     sSQL = sSQL + "," + InformationID.ToString();
                     sSQL = sSQL + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
@@ -1270,8 +1260,7 @@ namespace PRIRAVEL
         /// </summary>
         private void frmInformation_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            int iRes = CheckBeforeExit();
-            if (iRes != 0)
+            if (CheckBeforeExit() != 0)
             {
                 e.Cancel = true;
             }
@@ -1286,8 +1275,8 @@ namespace PRIRAVEL
             DialogResult dialogResult = MessageBox.Show(this, "Do you want to delete this input and all its relations ?", "Delete Input", MessageBoxButtons.YesNoCancel);
             if (dialogResult == DialogResult.Yes)
             {
-                clsDatabase checkit = new clsDatabase();
-                checkit.DeleteInformation(InformationID);
+                clsDatabase sqlHandler = new clsDatabase();
+                sqlHandler.DeleteInformation(InformationID);
                 frmMain.UpdateMainTree = true;
                 Dispose();
             }
@@ -1392,10 +1381,10 @@ namespace PRIRAVEL
             clsDatabase sqlHandler = new clsDatabase();
             // The link is looked up by its displayed headline, so two links with the same headline
             // resolve to the same target.
-            string sFileName = sqlHandler.GetHyperlink(this.InformationID, lbLinks.SelectedItem.ToString());
-            if (sFileName != "")
+            string sLink = sqlHandler.GetHyperlink(this.InformationID, lbLinks.SelectedItem.ToString());
+            if (sLink != "")
             {
-                Process.Start(sFileName);
+                Process.Start(sLink);
             }
         }
 
@@ -1572,8 +1561,7 @@ namespace PRIRAVEL
             sqlHandler.ExecuteSQLCommand(sSQL);
             // The new ID is found as the newest row for this step and user, not from the insert
             // itself.
-            long MaxID = sqlHandler.GetNewestInformation(procesTrin.ToString(), frmLogin.UserID.ToString());
-            this.InformationID = MaxID;
+            this.InformationID = sqlHandler.GetNewestInformation(procesTrin.ToString(), frmLogin.UserID.ToString());
 
             // The General tab is reloaded now. The other tabs still show the previous entry, so
             // their "init" Tag is cleared and each is loaded for the new ID when it is shown.
@@ -1677,7 +1665,7 @@ namespace PRIRAVEL
         /// </summary>
         private void treeScores_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            long ScoreID = System.Convert.ToInt32(e.Node.ImageIndex);
+            long ScoreID = e.Node.ImageIndex;
             frmScoreValue frm = new frmScoreValue("", InformationID, ScoreID);
             frm.Show(this);
         }

@@ -50,7 +50,7 @@ namespace PRIRAVEL
 		}
 		private void cmdOK_Click(System.Object sender, System.EventArgs e)
 		{
-			int Number = 0;
+			int NewClassID = 0;
 
 			// An empty name blocks both create and update, but a name of spaces only is accepted.
 			if (txtName.Text != "")
@@ -76,7 +76,7 @@ namespace PRIRAVEL
 							// user, which assumes keys grow and the user makes no other row at the
 							// same moment. The cast to int requires that column to be an int.
 							cmd.CommandText = "select top(1) RowGUID from Klasse where OprettetAf=@OprettetAf order by RowGUID desc";
-							Number = (int)cmd.ExecuteScalar();
+							NewClassID = (int)cmd.ExecuteScalar();
 						}
 					}
 
@@ -84,7 +84,7 @@ namespace PRIRAVEL
 					var db = new clsDatabase();
 					// The log call runs after the connection is closed, so a failure while logging
 					// leaves the class created.
-					db.LogChangeInformation(2, Number, "Class Created");
+					db.LogChangeInformation(2, NewClassID, "Class Created");
 				}
 				else
 				{
@@ -151,11 +151,11 @@ namespace PRIRAVEL
 
 				// When no row matches, both boxes keep their empty defaults and a later OK will
 				// update nothing.
-				SqlDataAdapter Cmd = new SqlDataAdapter("SELECT * FROM Klasse WHERE RowGUID=" + ClassID.ToString(), LocalCon);
+				SqlDataAdapter LocalAdapter = new SqlDataAdapter("SELECT * FROM Klasse WHERE RowGUID=" + ClassID.ToString(), LocalCon);
 				LocalDS = new DataSet();
 				try
 				{
-					Cmd.Fill(LocalDS, "Result");
+					LocalAdapter.Fill(LocalDS, "Result");
 				}
 				finally
 				{

@@ -62,72 +62,72 @@ namespace PRIRAVEL
 			SqlCommand Cmd = new SqlCommand("SELECT InformationTilknytning.ChildID, Procestrin.Navn, Information.Overskrift, Information.Beskrivelse" +
 																			" FROM InformationTilknytning INNER JOIN (Information INNER JOIN Procestrin ON Information.Procestrin = Procestrin.Procestrin) ON InformationTilknytning.ChildID = Information.RowGUID" +
 																			" WHERE ParentID=" + InformationID.ToString() + " ORDER BY ChildID", LocalCon);
-			SqlDataAdapter DataS = new SqlDataAdapter(Cmd);
+			SqlDataAdapter LocalAdapter = new SqlDataAdapter(Cmd);
 			DataSet LocalDS = new DataSet();
-			DataS.Fill(LocalDS, "Result");
+			LocalAdapter.Fill(LocalDS, "Result");
 
 			// Building list information
-			int Number = 0;
-			int Count = 0;
+			int RowsLeft = 0;
+			int RowIndex = 0;
 			string Procestrin = "";
             string Overskrift = "";
-            Number = LocalDS.Tables["Result"].Rows.Count;
-			// Number counts down the rows left while Count indexes the current row. An empty
+            RowsLeft = LocalDS.Tables["Result"].Rows.Count;
+			// RowsLeft counts down the rows left while RowIndex indexes the current row. An empty
 			// result adds nothing.
-			while (Number > 0)
+			while (RowsLeft > 0)
 			{
 				// A null column keeps the value from the previous row rather than clearing it.
-				if (LocalDS.Tables["Result"].Rows[Count][1] != DBNull.Value)
+				if (LocalDS.Tables["Result"].Rows[RowIndex][1] != DBNull.Value)
 				{
-					Procestrin = LocalDS.Tables["Result"].Rows[Count][1].ToString();
+					Procestrin = LocalDS.Tables["Result"].Rows[RowIndex][1].ToString();
 				}
-				if (LocalDS.Tables["Result"].Rows[Count][2] != DBNull.Value)
+				if (LocalDS.Tables["Result"].Rows[RowIndex][2] != DBNull.Value)
 				{
-					Overskrift = LocalDS.Tables["Result"].Rows[Count][2].ToString();
+					Overskrift = LocalDS.Tables["Result"].Rows[RowIndex][2].ToString();
 				}
 				// Inserting into listbox
 				lbRelations.Items.Add("[" + Procestrin + "] " + Overskrift);
-				Count += 1;
-				Number -= 1;
+				RowIndex += 1;
+				RowsLeft -= 1;
 			}
 
 			Cmd.Dispose();
-			DataS.Dispose();
+			LocalAdapter.Dispose();
 			LocalDS.Dispose();
-			DataS.Dispose();
+			LocalAdapter.Dispose();
 
 			// Getting list over informations
 			Cmd = new SqlCommand("SELECT Information.Overskrift, Procestrin.Navn, Procestrin.Procestrin, Information.RowGUID" +
 													" FROM Information INNER JOIN Procestrin ON Information.Procestrin = Procestrin.Procestrin" + " ORDER BY Procestrin.Procestrin,Information.Overskrift", LocalCon);
-			DataS = new SqlDataAdapter(Cmd);
+			LocalAdapter = new SqlDataAdapter(Cmd);
 			LocalDS = new DataSet();
-			DataS.Fill(LocalDS, "Result");
+			LocalAdapter.Fill(LocalDS, "Result");
 
 			// Building list information
-			Count = 0;
-			Number = LocalDS.Tables["Result"].Rows.Count;
-			while (Number > 0)
+			RowIndex = 0;
+			RowsLeft = LocalDS.Tables["Result"].Rows.Count;
+			while (RowsLeft > 0)
 			{
-				if (LocalDS.Tables["Result"].Rows[Count][1] != DBNull.Value)
+				if (LocalDS.Tables["Result"].Rows[RowIndex][1] != DBNull.Value)
 				{
-					Procestrin = LocalDS.Tables["Result"].Rows[Count][1].ToString();
+					Procestrin = LocalDS.Tables["Result"].Rows[RowIndex][1].ToString();
 				}
-				if (LocalDS.Tables["Result"].Rows[Count][0] != DBNull.Value)
+				if (LocalDS.Tables["Result"].Rows[RowIndex][0] != DBNull.Value)
 				{
-					Overskrift = LocalDS.Tables["Result"].Rows[Count][0].ToString();
+					Overskrift = LocalDS.Tables["Result"].Rows[RowIndex][0].ToString();
 				}
 				// Inserting into listbox
 				clbNewRelations.Items.Add("[" + Procestrin + "] " + Overskrift);
 				// Building ID list
-				TableInformationID.Add(System.Convert.ToUInt32(LocalDS.Tables["Result"].Rows[Count][3]));
-				Count += 1;
-				Number -= 1;
+				TableInformationID.Add(System.Convert.ToUInt32(LocalDS.Tables["Result"].Rows[RowIndex][3]));
+				RowIndex += 1;
+				RowsLeft -= 1;
 			}
 
 			Cmd.Dispose();
-			DataS.Dispose();
+			LocalAdapter.Dispose();
 			LocalDS.Dispose();
-			DataS.Dispose();
+			LocalAdapter.Dispose();
 			LocalCon.Dispose();
 		}
 		#endregion

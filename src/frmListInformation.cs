@@ -18,8 +18,8 @@ namespace PRIRAVEL
 		
 		private string ConnectionString()
 		{
-			clsDatabase clsDatabase = new clsDatabase();
-			return clsDatabase.ConnectionString;
+			clsDatabase Database = new clsDatabase();
+			return Database.ConnectionString;
 		}
 
 
@@ -185,7 +185,7 @@ namespace PRIRAVEL
 			{
 				SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
 			}
-			int ResultRows = UpdateDataGridView(SqlSelect, ResponsibleValue);
+			UpdateDataGridView(SqlSelect, ResponsibleValue);
 			
 		}
 		
@@ -216,7 +216,7 @@ namespace PRIRAVEL
 			{
 				SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
 			}
-			int ResultRows = UpdateDataGridView(SqlSelect, ResponsibleValue);
+			UpdateDataGridView(SqlSelect, ResponsibleValue);
 		}
 		
 		private void cmdRedTab1_Click(object eventSender, EventArgs eventArgs)
@@ -246,16 +246,16 @@ namespace PRIRAVEL
 			{
 				SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
 			}
-			int ResultRows = UpdateDataGridView(SqlSelect, ResponsibleValue);
+			UpdateDataGridView(SqlSelect, ResponsibleValue);
 		}
 		private int UpdateDataGridView(string SQL, string Responsible = null)
 		{
 			
 			DataTable dt = new DataTable();
-			SqlConnection cs;
+			SqlConnection cn;
 			try {
-				cs = new SqlConnection(ConnectionString());
-				cs.Open();
+				cn = new SqlConnection(ConnectionString());
+				cn.Open();
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message.ToString());
 				return 0;
@@ -263,7 +263,7 @@ namespace PRIRAVEL
 			
 			try
 			{
-				SqlCommand cmd = new SqlCommand(SQL, cs);
+				SqlCommand cmd = new SqlCommand(SQL, cn);
 				// The parameter is added only when a value is given. Callers whose SQL names
 				// @Responsible must pass a non-null value.
 				if (Responsible != null)
@@ -289,7 +289,7 @@ namespace PRIRAVEL
 			}
 			finally
 			{
-				cs.Dispose();
+				cn.Dispose();
 			}
 
 			// Returns 0 both when the connection cannot be opened and when the query finds
@@ -341,10 +341,9 @@ namespace PRIRAVEL
 
 		private void frmListInformation_KeyDown(object eventSender, KeyEventArgs eventArgs)
 		{
-			KeyEventArgs e = eventArgs;
 			// This works only because KeyPreview is on, which lets the form see Escape before the
 			// grid does.
-			if ((e.KeyCode == Keys.Escape))
+			if ((eventArgs.KeyCode == Keys.Escape))
 			{
 				this.Dispose();
 			}
@@ -361,8 +360,7 @@ namespace PRIRAVEL
 			try
 			{
 				// Set current row
-                DataGridViewRow Row;
-                Row = dataGridView1.Rows[eventArgs.RowIndex];
+                DataGridViewRow Row = dataGridView1.Rows[eventArgs.RowIndex];
 
 				switch (ListType)
 				{

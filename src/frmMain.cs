@@ -16,8 +16,8 @@ namespace PRIRAVEL
         // Connection String 
         string ConnectionString()
         {
-            clsDatabase ConString = new clsDatabase();
-            return ConString.ConnectionString;
+            clsDatabase Database = new clsDatabase();
+            return Database.ConnectionString;
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace PRIRAVEL
             int SecondLevel = 0;
             string Titel = "";
             string tmpBeskrivelse = "";
-            string tmpBilledPath = "";
+            string tmpChildBeskrivelse = "";
             int tmpProcestrin;
             long tmpRowGUID = 0;
             long tmpRowGUIDChild;
@@ -189,11 +189,11 @@ namespace PRIRAVEL
                                     {
                                         Titel = Convert.ToString(ds3.Tables["InformationTilknytning"].Rows[arrayIndex3][1]);
                                         tmpBeskrivelse = Convert.ToString(ds3.Tables["InformationTilknytning"].Rows[arrayIndex3][2]);
-                                        tmpBilledPath = Convert.ToString(ds3.Tables["InformationTilknytning"].Rows[arrayIndex3][3]);
+                                        tmpChildBeskrivelse = Convert.ToString(ds3.Tables["InformationTilknytning"].Rows[arrayIndex3][3]);
                                         tmpRowGUIDChild = Convert.ToInt32(ds3.Tables["InformationTilknytning"].Rows[arrayIndex3][0]);
 
                                         TreeNode tn3 = treeMain.Nodes[GrundNo].Nodes[FirstLevel].Nodes.Add(tmpRowGUIDChild.ToString(), "[" + Titel + "] " + tmpBeskrivelse);
-                                        tn3.Tag = tmpBilledPath;
+                                        tn3.Tag = tmpChildBeskrivelse;
                                     }
 
                                     arrayIndex3++;
@@ -223,10 +223,10 @@ namespace PRIRAVEL
                 da.Dispose();
                 ds.Dispose();
             }
-            catch (System.Exception thrown2)
+            catch (System.Exception thrown)
             {
                 cn.Dispose();
-                System.Windows.Forms.MessageBox.Show(thrown2.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(thrown.Message.ToString());
                 return;
             }
 
@@ -238,7 +238,7 @@ namespace PRIRAVEL
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, "Klasse");
-                TreeNode tn0 = treeMain.Nodes.Add(PREFIX_KLASSE.ToString(), "Classes");
+                treeMain.Nodes.Add(PREFIX_KLASSE.ToString(), "Classes");
 
                 FirstLevel = 0;
                 SecondLevel = 0;
@@ -326,10 +326,10 @@ namespace PRIRAVEL
                 GrundNo++;
                 FirstLevel=0;
             }
-            catch (System.Exception thrown3)
+            catch (System.Exception thrown)
             {
                 cn.Dispose();
-                System.Windows.Forms.MessageBox.Show(thrown3.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(thrown.Message.ToString());
                 return;
             }
 
@@ -340,10 +340,10 @@ namespace PRIRAVEL
             {
                 SqlDataAdapter da = new SqlDataAdapter(new SqlCommand("SELECT * from Score WHERE ParentID = 0 ORDER BY Navn", cn));
                 DataSet ds = new DataSet();
-                string IdentNr = "";
+                string tmpWeight = "";
 
                 da.Fill(ds, "Score");
-                TreeNode tn0 = treeMain.Nodes.Add(PREFIX_SCORE.ToString(), "Scores");
+                treeMain.Nodes.Add(PREFIX_SCORE.ToString(), "Scores");
                 FirstLevel = 0;
 
                 int loopIndex;
@@ -356,18 +356,18 @@ namespace PRIRAVEL
                     {
                         Titel = Convert.ToString(ds.Tables["Score"].Rows[arrayIndex]["Navn"]);
                         tmpBeskrivelse = Convert.ToString(ds.Tables["Score"].Rows[arrayIndex]["Beskrivelse"]);
-                        IdentNr = Convert.ToString(ds.Tables["Score"].Rows[arrayIndex]["Weight"]);
+                        tmpWeight = Convert.ToString(ds.Tables["Score"].Rows[arrayIndex]["Weight"]);
                         tmpRowGUID = Convert.ToInt32(ds.Tables["Score"].Rows[arrayIndex]["RowGUID"]);
 
                         TreeNode tn1;
-                        if (IdentNr == "")
+                        if (tmpWeight == "")
                         {
                             tn1 = treeMain.Nodes[GrundNo].Nodes.Add((tmpRowGUID+PREFIX_SCORE).ToString(), Titel);
                             
                         }
                         else
                         {
-                            tn1 = treeMain.Nodes[GrundNo].Nodes.Add((tmpRowGUID+PREFIX_SCORE).ToString(), Titel + " [" + IdentNr + "]");
+                            tn1 = treeMain.Nodes[GrundNo].Nodes.Add((tmpRowGUID+PREFIX_SCORE).ToString(), Titel + " [" + tmpWeight + "]");
                         }
                         tn1.Tag = tmpBeskrivelse;
 
@@ -387,18 +387,18 @@ namespace PRIRAVEL
                             {
                                 Titel = Convert.ToString(ds3.Tables["Score"].Rows[arrayIndex3]["Navn"]);
                                 tmpBeskrivelse = Convert.ToString(ds3.Tables["Score"].Rows[arrayIndex3]["Beskrivelse"]);
-                                IdentNr = Convert.ToString(ds3.Tables["Score"].Rows[arrayIndex3]["Weight"]);
+                                tmpWeight = Convert.ToString(ds3.Tables["Score"].Rows[arrayIndex3]["Weight"]);
                                 tmpRowGUIDGrandChild = Convert.ToInt32(ds3.Tables["Score"].Rows[arrayIndex3]["RowGUID"]) + PREFIX_SCORE;
 
                                 TreeNode tn3;
-                                if (IdentNr == "")
+                                if (tmpWeight == "")
                                 {
                                     tn3 = treeMain.Nodes[GrundNo].Nodes[FirstLevel].Nodes.Add(tmpRowGUIDGrandChild.ToString(), Titel);
 
                                 }
                                 else
                                 {
-                                    tn3 = treeMain.Nodes[GrundNo].Nodes[FirstLevel].Nodes.Add(tmpRowGUIDGrandChild.ToString(), Titel + " [" + IdentNr + "]");
+                                    tn3 = treeMain.Nodes[GrundNo].Nodes[FirstLevel].Nodes.Add(tmpRowGUIDGrandChild.ToString(), Titel + " [" + tmpWeight + "]");
                                 }
                                 tn3.Tag = tmpBeskrivelse;
                             }
@@ -417,10 +417,10 @@ namespace PRIRAVEL
                 GrundNo++;
                 FirstLevel = 0;
             }
-            catch (System.Exception thrown6)
+            catch (System.Exception thrown)
             {
                 cn.Dispose();
-                System.Windows.Forms.MessageBox.Show(thrown6.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(thrown.Message.ToString());
                 return;
             }
 
@@ -433,7 +433,7 @@ namespace PRIRAVEL
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, "Kontakt");
-                TreeNode tn0 = treeMain.Nodes.Add(PREFIX_KONTAKT.ToString(), "Contacts");
+                treeMain.Nodes.Add(PREFIX_KONTAKT.ToString(), "Contacts");
                 FirstLevel = 0;
 
                 int loopIndex;
@@ -472,7 +472,7 @@ namespace PRIRAVEL
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, "Kompetence");
-                TreeNode tn0 = treeMain.Nodes.Add(PREFIX_KOMPETENCE.ToString(), "Competences");
+                treeMain.Nodes.Add(PREFIX_KOMPETENCE.ToString(), "Competences");
 
                 int loopIndex;
                 int rowsCount = ds.Tables["Kompetence"].Rows.Count;
@@ -734,8 +734,8 @@ namespace PRIRAVEL
 
         private void scoreValuesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmScore frmCreateScore = new frmScore();
-            frmCreateScore.Show(this);
+            frmScore frmScore = new frmScore();
+            frmScore.Show(this);
         }
 
         private void competencesToolStripMenuItem_Click(object sender, EventArgs e)

@@ -4,7 +4,7 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using System.Media;
-using System.Data.SqlClient; // Added for SQL database access
+using System.Data.SqlClient;
 using ClosedXML.Excel;
 
 namespace PRIRAVEL
@@ -541,7 +541,7 @@ namespace PRIRAVEL
 
         // The seeks run after the placeholder input is added, so InformationIDTab1 can pick it up.
         // Each call takes the step number 1 to 4 and the static ResponsibleFilter, which stays
-        // null until something assigns it.
+        // "" (no filter) until something assigns it.
         InformationIDTab1 = Database.SeekFirstInformation(1, ResponsibleFilter);
         InformationIDTab2 = Database.SeekFirstInformation(2, ResponsibleFilter);
         InformationIDTab3 = Database.SeekFirstInformation(3, ResponsibleFilter);

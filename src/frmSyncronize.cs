@@ -88,7 +88,6 @@ public class frmSyncronize : Form
 
 	private void cmdImport_Click(object sender, EventArgs e)
 	{
-		int num = 0;
 		if (!File.Exists(txtImportDatabase.Text))
 		{
 			MessageBox.Show("Could not find file '" + txtImportDatabase.Text + "'.");
@@ -98,18 +97,18 @@ public class frmSyncronize : Form
 		base.Cursor = Cursors.WaitCursor;
 		txtResult.Clear();
 		txtResult.Text = DateTime.Now.ToLongTimeString() + "  import started ...\n\r";
-		num = ImportInputs();
-		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + num.ToString() + " new inputs imported\n\r");
-		num = ImportIdeas();
-		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + num.ToString() + " ideas updated\n\r");
-		num = ImportConcepts();
-		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + num.ToString() + " concepts & design updated\n\r");
+		int count = ImportInputs();
+		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + count.ToString() + " new inputs imported\n\r");
+		count = ImportIdeas();
+		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + count.ToString() + " ideas updated\n\r");
+		count = ImportConcepts();
+		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + count.ToString() + " concepts & design updated\n\r");
 		ImportNotes();
 		ImportIndexInformation();
-		num = CopyPictures();
-		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + num.ToString() + " pictures updated\n\r");
-		num = CopyDocuments();
-		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + num.ToString() + " documents updated\n\r");
+		count = CopyPictures();
+		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + count.ToString() + " pictures updated\n\r");
+		count = CopyDocuments();
+		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  " + count.ToString() + " documents updated\n\r");
 		txtResult.AppendText("\n\r" + DateTime.Now.ToLongTimeString() + "  import finished\n\r");
 		base.Cursor = Cursors.Default;
 	}
@@ -119,18 +118,18 @@ public class frmSyncronize : Form
 		try
 		{
 			string sql = "SELECT * from Kontakt WHERE Pwd <> '' ORDER BY Navn";
-			clsDatabase clsDatabase = new clsDatabase();
-			DataSet dataSetFromClientDatabase = clsDatabase.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
+			clsDatabase Database = new clsDatabase();
+			DataSet dataSetFromClientDatabase = Database.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
 			int count = dataSetFromClientDatabase.Tables["Result"].Rows.Count;
-			int num = 0;
+			int row = 0;
 			clbResponsible.Items.Clear();
 			while (count > 0)
 			{
-				if (dataSetFromClientDatabase.Tables["Result"].Rows[num]["Navn"] != DBNull.Value)
+				if (dataSetFromClientDatabase.Tables["Result"].Rows[row]["Navn"] != DBNull.Value)
 				{
-					clbResponsible.Items.Add(dataSetFromClientDatabase.Tables["Result"].Rows[num]["Navn"].ToString());
+					clbResponsible.Items.Add(dataSetFromClientDatabase.Tables["Result"].Rows[row]["Navn"].ToString());
 				}
-				num++;
+				row++;
 				count--;
 			}
 		}
@@ -142,158 +141,157 @@ public class frmSyncronize : Form
 
 	private int ImportInputs()
 	{
-		clsDatabase clsDatabase = new clsDatabase();
+		clsDatabase Database = new clsDatabase();
 		string sql = "";
 		DataSet dataSetFromClientDatabase;
-		int num;
-		int num2 = 0;
-		int num3 = 0;
+		int rowsLeft;
+		int row = 0;
+		int imported = 0;
 		sql = "SELECT * FROM Information WHERE Procestrin = 1";
-		dataSetFromClientDatabase = clsDatabase.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
-		num = dataSetFromClientDatabase.Tables["Result"].Rows.Count;
-		num2 = 0;
-		while (num > 0)
+		dataSetFromClientDatabase = Database.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
+		rowsLeft = dataSetFromClientDatabase.Tables["Result"].Rows.Count;
+		while (rowsLeft > 0)
 		{
-			sql = "SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-			if (clsDatabase.GetDataSet(sql).Tables["Result"].Rows.Count != 1)
+			sql = "SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+			if (Database.GetDataSet(sql).Tables["Result"].Rows.Count != 1)
 			{
-				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
-				num3++;
+				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
+				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
+				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
+				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text);
+				imported++;
 			}
-			num2++;
-			num--;
+			row++;
+			rowsLeft--;
 		}
-		return num3;
+		return imported;
 	}
 
 	private int ImportIdeas()
 	{
-		clsDatabase clsDatabase = new clsDatabase();
+		clsDatabase Database = new clsDatabase();
 		string sql = "";
 		DataSet dataSetFromClientDatabase;
-		int num;
-		int num2 = 0;
-		int num3 = 0;
+		int rowsLeft;
+		int row = 0;
+		int updated = 0;
 		foreach (object checkedItem in clbResponsible.CheckedItems)
 		{
 			sql = "SELECT * FROM Information WHERE Procestrin = 2 AND Attribut2 = '" + EscapeSql(checkedItem.ToString()) + "'";
-			dataSetFromClientDatabase = clsDatabase.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
-			num = dataSetFromClientDatabase.Tables["Result"].Rows.Count;
-			num2 = 0;
-			while (num > 0)
+			dataSetFromClientDatabase = Database.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
+			rowsLeft = dataSetFromClientDatabase.Tables["Result"].Rows.Count;
+			row = 0;
+			while (rowsLeft > 0)
 			{
-				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO InformationTilknytning IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO InformationTilknytning IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				num2++;
-				num3++;
-				num--;
+				row++;
+				updated++;
+				rowsLeft--;
 			}
 		}
-		return num3;
+		return updated;
 	}
 
 	private int ImportConcepts()
 	{
-		clsDatabase clsDatabase = new clsDatabase();
+		clsDatabase Database = new clsDatabase();
 		string sql = "";
 		DataSet dataSetFromClientDatabase;
-		int num;
-		int num2 = 0;
-		int num3 = 0;
+		int rowsLeft;
+		int row = 0;
+		int updated = 0;
 		foreach (object checkedItem in clbResponsible.CheckedItems)
 		{
 			sql = "SELECT * FROM Information WHERE Procestrin = 3 AND ((Attribut2 = '" + EscapeSql(checkedItem.ToString()) + "' AND Attribut16 is null) OR (Attribut16 = '" + EscapeSql(checkedItem.ToString()) + "'))";
-			dataSetFromClientDatabase = clsDatabase.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
-			num = dataSetFromClientDatabase.Tables["Result"].Rows.Count;
-			num2 = 0;
-			while (num > 0)
+			dataSetFromClientDatabase = Database.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
+			rowsLeft = dataSetFromClientDatabase.Tables["Result"].Rows.Count;
+			row = 0;
+			while (rowsLeft > 0)
 			{
-				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Information IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Information WHERE RowGUID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO InformationTilknytning IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO InformationTilknytning IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM InformationTilknytning WHERE ParentID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Hyperlinks IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Hyperlinks WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Billeder IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Billeder WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-				if (clsDatabase.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
+				sql = "INSERT INTO Dokumenter IN '" + Application.StartupPath + "\\PRIRAVEL2.mdb' SELECT * FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+				if (Database.ExecuteSQLCommandOnExternalDatabase(sql, txtImportDatabase.Text) == 0)
 				{
-					sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[num2]["RowGUID"]);
-					clsDatabase.ExecuteSQLCommand(sql);
+					sql = "DELETE FROM Dokumenter WHERE InformationID = " + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[row]["RowGUID"]);
+					Database.ExecuteSQLCommand(sql);
 				}
-				num2++;
-				num3++;
-				num--;
+				row++;
+				updated++;
+				rowsLeft--;
 			}
 		}
-		return num3;
+		return updated;
 	}
 
 	private int ImportNotes()
 	{
-		clsDatabase clsDatabase = new clsDatabase();
+		clsDatabase Database = new clsDatabase();
 		string sql = "";
 		DataSet dataSetFromClientDatabase;
 		foreach (object checkedItem in clbResponsible.CheckedItems)
 		{
 			sql = "SELECT UserNote FROM Kontakt WHERE Navn = '" + EscapeSql(checkedItem.ToString()) + "'";
-			dataSetFromClientDatabase = clsDatabase.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
+			dataSetFromClientDatabase = Database.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
 			if (dataSetFromClientDatabase.Tables["Result"].Rows.Count > 0 && dataSetFromClientDatabase.Tables["Result"].Rows[0]["UserNote"] != DBNull.Value)
 			{
 				sql = "UPDATE Kontakt SET UserNote ='" + EscapeSql(dataSetFromClientDatabase.Tables["Result"].Rows[0]["UserNote"].ToString()) + "' WHERE Navn = '" + EscapeSql(checkedItem.ToString()) + "'";
-				clsDatabase.ExecuteSQLCommand(sql);
+				Database.ExecuteSQLCommand(sql);
 			}
 		}
 		return 0;
@@ -301,17 +299,17 @@ public class frmSyncronize : Form
 
 	private int ImportIndexInformation()
 	{
-		clsDatabase clsDatabase = new clsDatabase();
+		clsDatabase Database = new clsDatabase();
 		string sql = "";
 		DataSet dataSetFromClientDatabase;
 		foreach (object checkedItem in clbResponsible.CheckedItems)
 		{
 			sql = "SELECT IndexInformation FROM Kontakt WHERE Navn = '" + EscapeSql(checkedItem.ToString()) + "'";
-			dataSetFromClientDatabase = clsDatabase.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
+			dataSetFromClientDatabase = Database.GetDataSetFromClientDatabase(sql, txtImportDatabase.Text);
 			if (dataSetFromClientDatabase.Tables["Result"].Rows.Count > 0 && dataSetFromClientDatabase.Tables["Result"].Rows[0]["IndexInformation"] != DBNull.Value)
 			{
 				sql = "UPDATE Kontakt SET IndexInformation =" + SqlValue(dataSetFromClientDatabase.Tables["Result"].Rows[0]["IndexInformation"]) + " WHERE Navn = '" + EscapeSql(checkedItem.ToString()) + "'";
-				clsDatabase.ExecuteSQLCommand(sql);
+				Database.ExecuteSQLCommand(sql);
 			}
 		}
 		return 0;
@@ -320,7 +318,7 @@ public class frmSyncronize : Form
 	private int CopyPictures()
 	{
 		DirectoryInfo directoryInfo = new DirectoryInfo(ImportDatabasePath + "\\billeder");
-		int num = 0;
+		int copied = 0;
 		try
 		{
 			Directory.CreateDirectory(Application.StartupPath + "\\billeder");
@@ -328,21 +326,21 @@ public class frmSyncronize : Form
 			foreach (FileInfo fileInfo in files)
 			{
 				fileInfo.CopyTo(Application.StartupPath + "\\billeder\\" + fileInfo.Name, overwrite: true);
-				num++;
+				copied++;
 			}
-			return num;
+			return copied;
 		}
 		catch (Exception ex)
 		{
 			MessageBox.Show(ex.Message.ToString());
 		}
-		return num;
+		return copied;
 	}
 
 	private int CopyDocuments()
 	{
 		DirectoryInfo directoryInfo = new DirectoryInfo(ImportDatabasePath + "\\dokumenter");
-		int num = 0;
+		int copied = 0;
 		try
 		{
 			Directory.CreateDirectory(Application.StartupPath + "\\dokumenter");
@@ -350,15 +348,15 @@ public class frmSyncronize : Form
 			foreach (FileInfo fileInfo in files)
 			{
 				fileInfo.CopyTo(Application.StartupPath + "\\dokumenter\\" + fileInfo.Name, overwrite: true);
-				num++;
+				copied++;
 			}
-			return num;
+			return copied;
 		}
 		catch (Exception ex)
 		{
 			MessageBox.Show(ex.Message.ToString());
 		}
-		return num;
+		return copied;
 	}
 
 	protected override void Dispose(bool disposing)

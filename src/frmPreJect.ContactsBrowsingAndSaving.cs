@@ -50,7 +50,7 @@ namespace PRIRAVEL
 				long ID=0;
 				NoRows = ds.Tables["Result"].Rows.Count;
 
-                string com = "";
+                string company = "";
 
                 clbContacts.Items.Clear();
                 int i = 0;
@@ -60,17 +60,17 @@ namespace PRIRAVEL
 				{
                     NewCheckboxListItem newLI = new NewCheckboxListItem();
                     newLI.Text = "";
-                    com = "";
+                    company = "";
                     if (ds.Tables["Result"].Rows[i]["Firma"] != DBNull.Value)
-                        com = ds.Tables["Result"].Rows[i]["Firma"].ToString();
+                        company = ds.Tables["Result"].Rows[i]["Firma"].ToString();
 
                     if (ds.Tables["Result"].Rows[i]["Navn"] != DBNull.Value)
                         newLI.Text = ds.Tables["Result"].Rows[i]["Navn"].ToString();
 
                     // A contact with company "Acme" shows as "Name [Acme]". Without a company only the
                     // name is shown.
-                    if (com != "")
-                        newLI.Text = newLI.Text + " [" + com + "]";
+                    if (company != "")
+                        newLI.Text = newLI.Text + " [" + company + "]";
 
                     // RowGUID is read as a 32-bit value before it is widened to long, so an id outside
                     // the int range throws here.
@@ -102,8 +102,8 @@ namespace PRIRAVEL
 
 			if (e.KeyCode == Keys.Return && clbContacts.SelectedIndex >= 0)
 			{
-				frmContact New = new frmContact(Convert.ToInt32(((NewCheckboxListItem) clbContacts.Items[clbContacts.SelectedIndex]).Tag), true, InformationIDTab3);
-				New.Show(this);
+				frmContact Contact = new frmContact(Convert.ToInt32(((NewCheckboxListItem) clbContacts.Items[clbContacts.SelectedIndex]).Tag), true, InformationIDTab3);
+				Contact.Show(this);
 			}
 		}
 
@@ -440,11 +440,11 @@ namespace PRIRAVEL
 
 		private void cmdAddPictureTab4_Click(System.Object sender, System.EventArgs e)
 		{
-			OpenFileDialog fdl = new OpenFileDialog();
+			OpenFileDialog fileDialog = new OpenFileDialog();
 
-			fdl.Filter = "Image files|*.bmp;*.jpg;*.jpeg;*.gif;*.png;*.tif|All files|*.*";
+			fileDialog.Filter = "Image files|*.bmp;*.jpg;*.jpeg;*.gif;*.png;*.tif|All files|*.*";
 
-			if (fdl.ShowDialog() == DialogResult.OK)
+			if (fileDialog.ShowDialog() == DialogResult.OK)
 			{
 				try
 				{
@@ -454,7 +454,7 @@ namespace PRIRAVEL
 					// A copy is shown, so the chosen file is not kept locked, and the picture it
 					// replaces is released.
 					Image OldPicture = pictureBox1Tab4.Image;
-					using (Bitmap Picture = new Bitmap(fdl.FileName))
+					using (Bitmap Picture = new Bitmap(fileDialog.FileName))
 						pictureBox1Tab4.Image = new Bitmap(Picture);
 					if (OldPicture != null)
 						OldPicture.Dispose();
@@ -464,7 +464,7 @@ namespace PRIRAVEL
 					// original extension. For example, id 42 and a .png file give
 					// "42_<yyyyMMddHHmmss>.png". Two uploads for the same id within one second get
 					// the same name.
-					string fileName = InformationIDTab4 + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(fdl.FileName);
+					string fileName = InformationIDTab4 + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(fileDialog.FileName);
 
 					string connectionString = Properties.Settings.Default.BlobConnectionString;
 					string containerName = "aubilleder";
@@ -473,11 +473,10 @@ namespace PRIRAVEL
 					BlobClient blobClient = new BlobClient(connectionString, containerName, blobName);
 					// The upload happens before the database insert, so if the insert fails the
 					// blob stays in the container without a Billeder row.
-					blobClient.Upload(fdl.FileName);
+					blobClient.Upload(fileDialog.FileName);
 
 					clsDatabase DB = new clsDatabase();
-					string SQLStr = "";
-					SQLStr = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
+					string SQLStr = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
 					SQLStr = SQLStr + "@Value";
 					SQLStr = SQLStr + "," + InformationIDTab4;
 					SQLStr = SQLStr + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
@@ -636,8 +635,8 @@ namespace PRIRAVEL
 
 		private void cmdFilterTab1_Click(object sender, System.EventArgs e)
 		{
-			frmResponsibleFilter UserNote = new frmResponsibleFilter();
-			UserNote.Show(this);
+			frmResponsibleFilter FilterWindow = new frmResponsibleFilter();
+			FilterWindow.Show(this);
 		}
 
 		private void cmdNoteTab2_Click(object sender, System.EventArgs e)
@@ -648,8 +647,8 @@ namespace PRIRAVEL
 
 		private void cmdFilterTab2_Click(object sender, System.EventArgs e)
 		{
-			frmResponsibleFilter UserNote = new frmResponsibleFilter();
-			UserNote.Show(this);
+			frmResponsibleFilter FilterWindow = new frmResponsibleFilter();
+			FilterWindow.Show(this);
 		}
 
 		private void cmdNoteTab3_Click(object sender, System.EventArgs e)
@@ -660,8 +659,8 @@ namespace PRIRAVEL
 
 		private void cmdFilterTab3_Click(object sender, System.EventArgs e)
 		{
-			frmResponsibleFilter UserNote = new frmResponsibleFilter();
-			UserNote.Show(this);
+			frmResponsibleFilter FilterWindow = new frmResponsibleFilter();
+			FilterWindow.Show(this);
 		}
 
 		private void cmdNoteTab4_Click(object sender, System.EventArgs e)
@@ -672,8 +671,8 @@ namespace PRIRAVEL
 
 		private void cmdFilterTab4_Click(object sender, System.EventArgs e)
 		{
-			frmResponsibleFilter UserNote = new frmResponsibleFilter();
-			UserNote.Show(this);
+			frmResponsibleFilter FilterWindow = new frmResponsibleFilter();
+			FilterWindow.Show(this);
 		}
 
 
@@ -712,28 +711,28 @@ namespace PRIRAVEL
 			clsDatabase DB = new clsDatabase();
 			string strSQL = "UPDATE Information SET Attribut2=@Value WHERE RowGUID=" + InformationIDTab2;
 			ExecuteTextCommand(strSQL, cbResponsibleTab2.Text);
-			long l = DB.CreateConceptFromIdea(InformationIDTab2);
+			long ConceptID = DB.CreateConceptFromIdea(InformationIDTab2);
 			// A failed create has shown its error; nothing is related or copied to it.
-			if (l <= 0)
+			if (ConceptID <= 0)
 			{
 				this.Cursor = Cursors.Arrow;
 				return;
 			}
 			
 			strSQL = "INSERT INTO InformationTilknytning (ParentID,ChildID,Oprettet,OprettetAf) VALUES (";
-			strSQL = strSQL + l;
+			strSQL = strSQL + ConceptID;
 			strSQL = strSQL + "," + InformationIDTab2 + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
 			strSQL = strSQL + "," + frmLogin.UserID + ")";
 			DB.ExecuteSQLCommand(strSQL);
 
-			DB.CopyInformationLinks(InformationIDTab2, l);
-			DB.CopyInformationPictures(InformationIDTab2, l);
-			DB.CopyInformationDocuments(InformationIDTab2, l);
-			DB.LogChangeInformation(1, l, "Created");
+			DB.CopyInformationLinks(InformationIDTab2, ConceptID);
+			DB.CopyInformationPictures(InformationIDTab2, ConceptID);
+			DB.CopyInformationDocuments(InformationIDTab2, ConceptID);
+			DB.LogChangeInformation(1, ConceptID, "Created");
 			
 			// The new concept is loaded into tab 3 before the optional jump, so switching to that
 			// tab shows it.
-			UpdateTab3(l);
+			UpdateTab3(ConceptID);
 			this.Cursor = Cursors.Arrow;
 			if (chkJumpTab2.Checked)
 				tabSteps.SelectedIndex = 2;
@@ -760,25 +759,25 @@ namespace PRIRAVEL
 			clsDatabase DB = new clsDatabase();
 			string strSQL = "UPDATE Information SET Attribut16=@Value WHERE RowGUID=" + InformationIDTab3;
 			ExecuteTextCommand(strSQL, cbResponsible2Tab3.Text);
-			long l = DB.CreateDesignFromConcept(InformationIDTab3);
+			long DesignID = DB.CreateDesignFromConcept(InformationIDTab3);
 			// A failed create has shown its error; nothing is related or copied to it.
-			if (l <= 0)
+			if (DesignID <= 0)
 			{
 				this.Cursor = Cursors.Arrow;
 				return;
 			}
 
 			strSQL = "INSERT INTO InformationTilknytning (ParentID,ChildID,Oprettet,OprettetAf) VALUES (";
-			strSQL = strSQL + l;
+			strSQL = strSQL + DesignID;
 			strSQL = strSQL + "," + InformationIDTab3 + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
 			strSQL = strSQL + "," + frmLogin.UserID + ")";
 			DB.ExecuteSQLCommand(strSQL);
 
-			DB.CopyInformationLinks(InformationIDTab3, l);
-			DB.CopyInformationPictures(InformationIDTab3, l);
-			DB.CopyInformationDocuments(InformationIDTab3, l);
-			DB.LogChangeInformation(1, l, "Created");
-			UpdateTab4(l);
+			DB.CopyInformationLinks(InformationIDTab3, DesignID);
+			DB.CopyInformationPictures(InformationIDTab3, DesignID);
+			DB.CopyInformationDocuments(InformationIDTab3, DesignID);
+			DB.LogChangeInformation(1, DesignID, "Created");
+			UpdateTab4(DesignID);
 			this.Cursor = Cursors.Arrow;
 			MessageBox.Show("Design has been created.", "Concept");
 			frmStepView.RefreshMainScreen = true;
@@ -833,8 +832,7 @@ namespace PRIRAVEL
 		/// </summary>
 		private void UpdateTextField(long  InformationID, string Field,string NewValue)
 		{
-			string SQLStr;
-			SQLStr = "UPDATE Information SET " + Field + "=@Value WHERE RowGUID = " + InformationID;
+			string SQLStr = "UPDATE Information SET " + Field + "=@Value WHERE RowGUID = " + InformationID;
 			ExecuteTextCommand(SQLStr, NewValue);
 		}
 

@@ -261,13 +261,13 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
 		private void UpdateTab5(long RowGUID)
 		{
 			clsDatabase MyDB = new clsDatabase();
-			string Overskrift="";
+			string FilePath="";
 			string SQLCommand = "SELECT * from Billeder WHERE InformationID = " + InformationIDTab3.ToString() + @" ORDER BY Oprettet ASC";
 			DataSet ds = MyDB.GetDataSet(SQLCommand);
 			int i=0;
 			int DSCounter=0;
 			int PictureCounter=0;
-			int Counter=0;
+			int FirstRow=0;
 			i = ds.Tables["Result"].Rows.Count;
 			// There are six picture boxes, so the scroll buttons are only shown when at least six
 			// pictures exist.
@@ -294,47 +294,47 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
 			i-=PictureStartTab5;
 			for (;i>0;i--)
 			{
-				Counter = PictureStartTab5;
+				FirstRow = PictureStartTab5;
 				try {
 					switch (DSCounter)
 					{
 						case 0:
 							// Local files are expected under the application folder as
 							// "<InformationID>_<Overskrift>" in a billeder subfolder.
-							Overskrift = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter+Counter]["Overskrift"].ToString();
-							pic1Tab5.Image = (Image)new Bitmap(Overskrift);
+							FilePath = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter+FirstRow]["Overskrift"].ToString();
+							pic1Tab5.Image = new Bitmap(FilePath);
 							pic1Tab5.SizeMode = PictureBoxSizeMode.StretchImage;
-							pic1Tab5.Tag = Overskrift;
+							pic1Tab5.Tag = FilePath;
 							break;
 						case 1:
-							Overskrift = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + Counter]["Overskrift"].ToString();
-							pic2Tab5.Image = (Image)new Bitmap(Overskrift);
+							FilePath = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + FirstRow]["Overskrift"].ToString();
+							pic2Tab5.Image = new Bitmap(FilePath);
 							pic2Tab5.SizeMode = PictureBoxSizeMode.StretchImage;
-							pic2Tab5.Tag = Overskrift;
+							pic2Tab5.Tag = FilePath;
 							break;
 						case 2:
-							Overskrift = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + Counter]["Overskrift"].ToString();
-							pic3Tab5.Image = (Image)new Bitmap(Overskrift);
+							FilePath = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + FirstRow]["Overskrift"].ToString();
+							pic3Tab5.Image = new Bitmap(FilePath);
 							pic3Tab5.SizeMode = PictureBoxSizeMode.StretchImage;
-							pic3Tab5.Tag = Overskrift;
+							pic3Tab5.Tag = FilePath;
 							break;
 						case 3:
-							Overskrift = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + Counter]["Overskrift"].ToString();
-							pic4Tab5.Image = (Image)new Bitmap(Overskrift);
+							FilePath = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + FirstRow]["Overskrift"].ToString();
+							pic4Tab5.Image = new Bitmap(FilePath);
 							pic4Tab5.SizeMode = PictureBoxSizeMode.StretchImage;
-							pic4Tab5.Tag = Overskrift;
+							pic4Tab5.Tag = FilePath;
 							break;
 						case 4:
-							Overskrift = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + Counter]["Overskrift"].ToString();
-							pic5Tab5.Image = (Image)new Bitmap(Overskrift);
+							FilePath = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + FirstRow]["Overskrift"].ToString();
+							pic5Tab5.Image = new Bitmap(FilePath);
 							pic5Tab5.SizeMode = PictureBoxSizeMode.StretchImage;
-							pic5Tab5.Tag = Overskrift;
+							pic5Tab5.Tag = FilePath;
 							break;
 						case 5:
-							Overskrift = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + Counter]["Overskrift"].ToString();
-							pic6Tab5.Image = (Image)new Bitmap(Overskrift);
+							FilePath = Application.StartupPath + @"\billeder\" + InformationIDTab3.ToString() + @"_" + ds.Tables["Result"].Rows[DSCounter  + FirstRow]["Overskrift"].ToString();
+							pic6Tab5.Image = new Bitmap(FilePath);
 							pic6Tab5.SizeMode = PictureBoxSizeMode.StretchImage;
-							pic6Tab5.Tag = Overskrift;
+							pic6Tab5.Tag = FilePath;
 							break;
 					}
 				}
@@ -503,8 +503,8 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                         AutoUpdateTab3Values();
                         break;
                     case Keys.F4:
-                        frmResponsibleFilter f1 = new frmResponsibleFilter();
-                        f1.Show(this);
+                        frmResponsibleFilter Filter = new frmResponsibleFilter();
+                        Filter.Show(this);
                         break;
                     case Keys.F5:
                         UpdateInformationTab3();
@@ -556,8 +556,8 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                     case Keys.F3:
                         break;
                     case Keys.F4:
-                        frmResponsibleFilter f1 = new frmResponsibleFilter();
-                        f1.Show(this);
+                        frmResponsibleFilter Filter = new frmResponsibleFilter();
+                        Filter.Show(this);
                         break;
                     case Keys.F5:
                         UpdateInformationTab4();
@@ -606,10 +606,9 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                     ///#################################################
                     /// Save picture as new picture in Picture Table
                     /// #################################################
-                    string SQLCommand = "";
                     // The row is inserted only after the upload succeeded, so every inserted row
                     // refers to a stored blob.
-                    SQLCommand = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
+                    string SQLCommand = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
                     // Single quotes are doubled so the name fits inside the SQL string literal.
                     SQLCommand = SQLCommand + "'" + FilePath.Replace("'", "''") + "'";
                     SQLCommand = SQLCommand + "," + InformationIDTab1.ToString();
@@ -635,8 +634,8 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
 
         private void cmdAddLinkTab1_Click(object sender, EventArgs e)
         {
-            frmAddLink MyNote = new frmAddLink(InformationIDTab1,0);
-            MyNote.Show(this);
+            frmAddLink LinkDialog = new frmAddLink(InformationIDTab1,0);
+            LinkDialog.Show(this);
         }
 
         private void lbLinksTab1_DoubleClick(object sender, EventArgs e)
@@ -841,19 +840,19 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                     parentCommand.CommandText = "SELECT * from [CreativityTechnique] ORDER BY GroupName,TechniqueName";
                     var parentTableAdapter =
             new SqlDataAdapter(parentCommand);
-                    DataTable dataTable =
+                    DataTable parentTable =
             new DataTable();
-                    parentTableAdapter.Fill(dataTable);
+                    parentTableAdapter.Fill(parentTable);
                     // --- Create the child command ---
                     parentCommand.CommandText = "SELECT * from [TechniqueTilknytning] WHERE [ProjectID]=" + frmLogin.ProjectID.ToString();
                     var childTableAdapter =
             new SqlDataAdapter(parentCommand);
-                    DataTable dataTable2 =
+                    DataTable childTable =
             new DataTable();
-                    childTableAdapter.Fill(dataTable2);
+                    childTableAdapter.Fill(childTable);
                     // --- Fill the parent table ---
 
-                    foreach (DataRow parentRow in dataTable.Rows)
+                    foreach (DataRow parentRow in parentTable.Rows)
                     {
                         NewCheckboxListItem NewItem = new NewCheckboxListItem();
                         string GroupName = parentRow["GroupName"] != DBNull.Value ? (string)parentRow["GroupName"] : "";
@@ -866,13 +865,13 @@ rtbPerspectiveTab4.Text = DS.Tables["Result"].Rows[0]["Attribut15"].ToString();
                         bool addedToCurrent = false;
                         // isUsed means any record in the project links to the technique.
                         // addedToCurrent means the current record does.
-                        foreach (DataRow childRow in dataTable2.Rows)
+                        foreach (DataRow childRow in childTable.Rows)
                         {
-                            int infomrationID = Convert.ToInt32(childRow["InformationID"]);
+                            int informationID = Convert.ToInt32(childRow["InformationID"]);
                             string techniqueId = Convert.ToString(childRow["TechniqueID"]);
                             if(currentId == techniqueId)
                                 isUsed = true;
-                            if (infomrationID == InformationIDTab1 && currentId == techniqueId)
+                            if (informationID == InformationIDTab1 && currentId == techniqueId)
                             {
                                 addedToCurrent = true;
                             }

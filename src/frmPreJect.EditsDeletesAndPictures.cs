@@ -311,7 +311,7 @@ namespace PRIRAVEL
 	        {
 				string sFileName = lbPicturesTab3.GetItemText(lbPicturesTab3.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
+				var blobClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				// The tab number in front of the name keeps downloads from different tabs in
 				// separate temp files. For example, "cat.png" opened from step 3 becomes
@@ -320,7 +320,7 @@ namespace PRIRAVEL
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
 				// The picture is downloaded in full before the viewer opens it, so the viewer
 				// reads only the local copy.
-				blobServiceClient.DownloadTo(sLocalFileName);
+				blobClient.DownloadTo(sLocalFileName);
 			    frmShowPicture PictureShow = new frmShowPicture(sLocalFileName);
 				PictureShow.Show(this);
 	        }
@@ -345,11 +345,11 @@ namespace PRIRAVEL
 				// opens it in a separate window.
 				string sFileName = lbPicturesTab1.GetItemText(lbPicturesTab1.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
+				var blobClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "1_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
-				blobServiceClient.DownloadTo(sLocalFileName);
+				blobClient.DownloadTo(sLocalFileName);
 		        // The image is read from the local temp copy and copied into a bitmap of its own, so
 		        // the file stream can be closed after reading, also when reading fails.
 		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
@@ -370,11 +370,11 @@ namespace PRIRAVEL
 			{
 				string sFileName = lbPicturesTab2.GetItemText(lbPicturesTab2.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
+				var blobClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "2_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
-				blobServiceClient.DownloadTo(sLocalFileName);
+				blobClient.DownloadTo(sLocalFileName);
 		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
 		        using (Image MyImage = Image.FromStream(MyFileStream))
 		            pictureBox1Tab2.Image = new Bitmap(MyImage);
@@ -392,11 +392,11 @@ namespace PRIRAVEL
 			{
 				string sFileName = lbPicturesTab3.GetItemText(lbPicturesTab3.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
+				var blobClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "3_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
-				blobServiceClient.DownloadTo(sLocalFileName);
+				blobClient.DownloadTo(sLocalFileName);
 		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
 		        using (Image MyImage = Image.FromStream(MyFileStream))
 		            pictureBox1Tab3.Image = new Bitmap(MyImage);
@@ -414,11 +414,11 @@ namespace PRIRAVEL
 			{
 				string sFileName = lbPicturesTab4.GetItemText(lbPicturesTab4.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
+				var blobClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "4_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
-				blobServiceClient.DownloadTo(sLocalFileName);
+				blobClient.DownloadTo(sLocalFileName);
 		        using (FileStream MyFileStream = new FileStream(sLocalFileName, FileMode.Open, FileAccess.Read))
 		        using (Image MyImage = Image.FromStream(MyFileStream))
 		            pictureBox1Tab4.Image = new Bitmap(MyImage);
@@ -540,8 +540,8 @@ namespace PRIRAVEL
         {
 	        // The first argument selects which list frmListInformation shows, here for the current
 	        // concept and responsible filter.
-	        frmListInformation fHistoryList = new frmListInformation(5, InformationIDTab3, ResponsibleFilter);
-	        fHistoryList.Show(this);
+	        frmListInformation ListInformation = new frmListInformation(5, InformationIDTab3, ResponsibleFilter);
+	        ListInformation.Show(this);
         }
 
         void cmdCreateDesignFromConcept_Click(object sender, System.EventArgs e)
@@ -551,8 +551,8 @@ namespace PRIRAVEL
 
         void cmdClassListing_Click(object sender, System.EventArgs e)
         {
-	        frmListInformation fHistoryList = new frmListInformation(8, InformationIDTab1, ResponsibleFilter);
-	        fHistoryList.Show(this);
+	        frmListInformation ListInformation = new frmListInformation(8, InformationIDTab1, ResponsibleFilter);
+	        ListInformation.Show(this);
         }
 
         void cmdSave_Click(object sender, System.EventArgs e)
@@ -618,8 +618,8 @@ namespace PRIRAVEL
 
         void button1_Click(object sender, System.EventArgs e)
         {
-	        frmListInformation fHistoryList = new frmListInformation(9, InformationIDTab1, ResponsibleFilter);
-	        fHistoryList.Show(this);
+	        frmListInformation ListInformation = new frmListInformation(9, InformationIDTab1, ResponsibleFilter);
+	        ListInformation.Show(this);
         }
 
         /// <summary>
@@ -735,11 +735,11 @@ namespace PRIRAVEL
 				// local temp copy.
 				string sFileName = lbPicturesTab1.GetItemText(lbPicturesTab1.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
+				var blobClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "1_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
-				blobServiceClient.DownloadTo(sLocalFileName);
+				blobClient.DownloadTo(sLocalFileName);
 			    frmShowPicture PictureShow = new frmShowPicture(sLocalFileName);
 				PictureShow.Show(this);
 	        }
@@ -755,11 +755,11 @@ namespace PRIRAVEL
 	        {
 				string sFileName = lbPicturesTab2.GetItemText(lbPicturesTab2.SelectedItem);
 
-				var blobServiceClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
+				var blobClient = new Azure.Storage.Blobs.BlobClient(Properties.Settings.Default.BlobConnectionString, 
 					"aubilleder", sFileName);
 				string sLocalFileName = "2_" + sFileName;
 				sLocalFileName = Path.Combine(Path.GetTempPath(), sLocalFileName);
-				blobServiceClient.DownloadTo(sLocalFileName);
+				blobClient.DownloadTo(sLocalFileName);
 			    frmShowPicture PictureShow = new frmShowPicture(sLocalFileName);
 				PictureShow.Show(this);
 	        }
@@ -772,32 +772,32 @@ namespace PRIRAVEL
 	    {
             // Help text for the picture list. It is shown for as long as the mouse stays over the
             // icon.
-            string informStr1 = "Often an idea and a concept advantageously can be supplemented with a picture, illustration, or/and drawing.\r\nSeveral pictures and images can be supplemented with the idea (listed). The form has to be any picture\r\nformate such as png, jpg etc.";
+            string txtToolTip = "Often an idea and a concept advantageously can be supplemented with a picture, illustration, or/and drawing.\r\nSeveral pictures and images can be supplemented with the idea (listed). The form has to be any picture\r\nformate such as png, jpg etc.";
 
             // A new ToolTip is made on each hover and kept in tt, so the matching MouseLeave
             // handler can dispose of it.
             tt = new ToolTip();
             // The tip is shown 20 pixels below the icon's top-left corner for at most 60000 ms,
             // which is one minute, unless the mouse leaves first.
-            tt.Show(informStr1, picInfo103, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo103, 0, 20, 60000);
             return;
 	    }
 
         void picInfo100_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "Input is any type of thoughts, suggestions, injunctions, or inspirations that appears the working with a challenge.\r\nOften it's not only one input that appears in a given situation, and all will be listed here.\r\nInput appears by three different inspirations sources: \r\n1. Just by knowing, experiencing, or feeling for also called 'everyday creativity'\r\n2. by using different creativity techniques for getting inspiration also called 'Applied Creativity' and \r\n3. by acting, testing (experimenting), and doing with yourselves, the situation or the stage, also called \r\n'Beyond Creativity'. It is not important if input is misunderstood - the importance lies in how the \r\nmisunderstanding is used (next step).";
+            string txtToolTip = "Input is any type of thoughts, suggestions, injunctions, or inspirations that appears the working with a challenge.\r\nOften it's not only one input that appears in a given situation, and all will be listed here.\r\nInput appears by three different inspirations sources: \r\n1. Just by knowing, experiencing, or feeling for also called 'everyday creativity'\r\n2. by using different creativity techniques for getting inspiration also called 'Applied Creativity' and \r\n3. by acting, testing (experimenting), and doing with yourselves, the situation or the stage, also called \r\n'Beyond Creativity'. It is not important if input is misunderstood - the importance lies in how the \r\nmisunderstanding is used (next step).";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo100, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo100, 0, 20, 60000);
             return;
 	    }
 
         void picInfo101_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "The description is the elaboration of the input, the idea, the concept, and the design, and can be typed and modified continuously.\r\nThe description should continuously be modified and changed in relation to acquired new knowledge through the various steps.\r\nLikewise, if completely new views arise during the work with description, the idea, the concept, or the design be copied\r\nand continued with two or three parallels - but  different title and different descriptions and even originality.";
+            string txtToolTip = "The description is the elaboration of the input, the idea, the concept, and the design, and can be typed and modified continuously.\r\nThe description should continuously be modified and changed in relation to acquired new knowledge through the various steps.\r\nLikewise, if completely new views arise during the work with description, the idea, the concept, or the design be copied\r\nand continued with two or three parallels - but  different title and different descriptions and even originality.";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo101, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo101, 0, 20, 60000);
             return;
 	    }
 
@@ -805,64 +805,64 @@ namespace PRIRAVEL
 	    {
             // Help text for the colour box. Green, blue and red mark how feasible and how original
             // an idea or concept is.
-            string informStr1 = "The Color box is based on the Boston Matrix as a portfolio model for communicating a given idea's practicability,\r\nthere the use of color codes for each idea provides the team members with a common language of the perceived\r\nrelationship of the idea to feasibility.\r\nGREEN refers to an idea or a concept that is considered to be immediately feasible and also ordinary\r\nBLUE also refers to an idea or a concept that is considered to be immediately feasible but also being original often even with patent potential\r\nRED refer to an idea or a concept that is considered to be Not immediately feasible but still - if it becomes feasible also is original.\r\nIdeas or concepts being ordinary and at the same time not feasible is not considered in the portfolio model,\r\nast doesn't make sense. C-box creates a language between the team members regarding the practical ideas by eliminating\r\nthe possibility of sorting, adding, and voting on favorites. Thus assessments and decision-making processes can be postponed.";
+            string txtToolTip = "The Color box is based on the Boston Matrix as a portfolio model for communicating a given idea's practicability,\r\nthere the use of color codes for each idea provides the team members with a common language of the perceived\r\nrelationship of the idea to feasibility.\r\nGREEN refers to an idea or a concept that is considered to be immediately feasible and also ordinary\r\nBLUE also refers to an idea or a concept that is considered to be immediately feasible but also being original often even with patent potential\r\nRED refer to an idea or a concept that is considered to be Not immediately feasible but still - if it becomes feasible also is original.\r\nIdeas or concepts being ordinary and at the same time not feasible is not considered in the portfolio model,\r\nast doesn't make sense. C-box creates a language between the team members regarding the practical ideas by eliminating\r\nthe possibility of sorting, adding, and voting on favorites. Thus assessments and decision-making processes can be postponed.";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo102, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo102, 0, 20, 60000);
             return;
 	    }
 
         void pictureBox33_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "After choosing a technique from the list of techniques the there are now saved in this sheet, ready to use.\r\nIt wil be shown in this windows for all inputs, easy to connect to an idea.";
+            string txtToolTip = "After choosing a technique from the list of techniques the there are now saved in this sheet, ready to use.\r\nIt wil be shown in this windows for all inputs, easy to connect to an idea.";
 
             tt = new ToolTip();
-            tt.Show(informStr1, pictureBox33, 0, 20, 60000);
+            tt.Show(txtToolTip, pictureBox33, 0, 20, 60000);
             return;
 	    }
 
         void picInfo107_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "For getting ideas different techniques are used to get inspiration, use each other's inspiration,\r\nand break the existing pattern. The used technichnique is placed on the input by clicking on the\r\ntechniques, and now this techniques is moved to the 'Creative Techniques to be used field ready for use.'";
+            string txtToolTip = "For getting ideas different techniques are used to get inspiration, use each other's inspiration,\r\nand break the existing pattern. The used technichnique is placed on the input by clicking on the\r\ntechniques, and now this techniques is moved to the 'Creative Techniques to be used field ready for use.'";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo107, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo107, 0, 20, 60000);
             return;
 	    }
 
         void picInfo108_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "Here all the created ideas are visible. One input can result in more than one idea, partly because\r\nit can be perceived differently, partly because different people and different competencies might\r\nsee different possibilities. At the same time - one input can be relevant in relation to other ideas,\r\nand to add an input to a specific idea the square has to be activated (click on it and a √ appears).\r\nThose ideas the input relates is marked with an √ and is placed in the top automatikly.\r\n";
+            string txtToolTip = "Here all the created ideas are visible. One input can result in more than one idea, partly because\r\nit can be perceived differently, partly because different people and different competencies might\r\nsee different possibilities. At the same time - one input can be relevant in relation to other ideas,\r\nand to add an input to a specific idea the square has to be activated (click on it and a √ appears).\r\nThose ideas the input relates is marked with an √ and is placed in the top automatikly.\r\n";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo108, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo108, 0, 20, 60000);
             return;
 	    }
 
         void picInfo104_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "Links from the internet can be added with descriptions and connections by pressing the + bottom and inserting the link,\r\nadvantageously with a descriptive name. Often this link has to be used by others who have to understand or take over.";
+            string txtToolTip = "Links from the internet can be added with descriptions and connections by pressing the + bottom and inserting the link,\r\nadvantageously with a descriptive name. Often this link has to be used by others who have to understand or take over.";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo104, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo104, 0, 20, 60000);
             return;
 	    }
 
         void picInfo105_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "This field shows who has added something to the input. Hereby it is possible to go back and\r\nask for something unclear, follow up upon something interesting and ensure all are involved.";
+            string txtToolTip = "This field shows who has added something to the input. Hereby it is possible to go back and\r\nask for something unclear, follow up upon something interesting and ensure all are involved.";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo105, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo105, 0, 20, 60000);
             return;
 	    }
 
         void picInfo109_MouseHover(object sender, System.EventArgs e)
 	    {
-            string informStr1 = "Classes are common denominators. Common by technology, market- or segment, company, person, interest, etc. \r\nThe main use is to register the platform it's based on, and by a list of all those with the same platform\r\nnew pattern accords, Triz can be used for finding principles, area for patent search appears, etc.\r\nClasses can be defined free - and can also relate to other things e.g. in a specific area there it\r\nis expected one person has an interest and by making this registration this person (or department) can\r\nreceive all the listed input for this class. By typing list all created classes is listed and can be sorted.";
+            string txtToolTip = "Classes are common denominators. Common by technology, market- or segment, company, person, interest, etc. \r\nThe main use is to register the platform it's based on, and by a list of all those with the same platform\r\nnew pattern accords, Triz can be used for finding principles, area for patent search appears, etc.\r\nClasses can be defined free - and can also relate to other things e.g. in a specific area there it\r\nis expected one person has an interest and by making this registration this person (or department) can\r\nreceive all the listed input for this class. By typing list all created classes is listed and can be sorted.";
 
             tt = new ToolTip();
-            tt.Show(informStr1, picInfo109, 0, 20, 60000);
+            tt.Show(txtToolTip, picInfo109, 0, 20, 60000);
             return;
 	    }
 

@@ -238,17 +238,17 @@ namespace PRIRAVEL
             try
             {
                 // The next section use the name in "listboxTab4"
-                string Text = lbPicturesTab4.GetItemText(this.lbPicturesTab4.SelectedItem);
+                string blobName = lbPicturesTab4.GetItemText(this.lbPicturesTab4.SelectedItem);
 
                 // The third argument is the blob name, taken exactly as the list box shows it. The
                 // list text must match the stored blob name character for character, or the
                 // download throws and is caught below.
-                BlobClient blobClient = new BlobClient(Properties.Settings.Default.BlobConnectionString, "aubilleder", Text);
+                BlobClient blobClient = new BlobClient(Properties.Settings.Default.BlobConnectionString, "aubilleder", blobName);
 
                 // The int 4 is promoted to a string by the concatenation. A list entry
                 // "sketch.png" becomes "4_sketch.png", so pictures opened from this tab stay apart
                 // from same-named files saved with another prefix.
-                string fileName = 4 + "_" + Text;
+                string fileName = 4 + "_" + blobName;
                 // The local copy goes into the user's temp folder. Opening the same picture twice
                 // reuses the same path.
                 fileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), fileName);
@@ -257,11 +257,11 @@ namespace PRIRAVEL
                 // to the catch and no viewer is created. When the file already exists at this
                 // path, DownloadTo(string) replaces its contents.
                 blobClient.DownloadTo(fileName); // download
-                frmShowPicture f = new frmShowPicture(fileName);
+                frmShowPicture PictureShow = new frmShowPicture(fileName);
 
                 // Passing this form as owner keeps the viewer above it and ties the viewer's
                 // lifetime to the form. It is modeless, so several pictures can be open at once.
-                f.Show(this);
+                PictureShow.Show(this);
             }
             catch (Exception ex)
             {
@@ -280,18 +280,18 @@ namespace PRIRAVEL
             try
             {
                 // The next section use the name in "listboxTab4"
-                string Text = lbPicturesTab4.GetItemText(this.lbPicturesTab4.SelectedItem);
+                string blobName = lbPicturesTab4.GetItemText(this.lbPicturesTab4.SelectedItem);
 
-                BlobClient blobClient = new BlobClient(Properties.Settings.Default.BlobConnectionString, "aubilleder", Text);
+                BlobClient blobClient = new BlobClient(Properties.Settings.Default.BlobConnectionString, "aubilleder", blobName);
 
                 // Gives "4_" plus the list text, placed in the temp folder on the next line.
-                string fileName = 4 + "_" + Text;
+                string fileName = 4 + "_" + blobName;
                 fileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), fileName);
                 // Must finish before frmShowPicture is constructed with the path.
                 blobClient.DownloadTo(fileName); // download
-                frmShowPicture f = new frmShowPicture(fileName);
+                frmShowPicture PictureShow = new frmShowPicture(fileName);
 
-                f.Show(this);
+                PictureShow.Show(this);
             }
             catch (Exception ex)
             {

@@ -227,8 +227,7 @@ namespace PRIRAVEL
                         FileName);
                     blob.Upload(dFile.FileName);
 
-                    string ssql = "";
-                    ssql = "INSERT INTO Dokumenter (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
+                    string ssql = "INSERT INTO Dokumenter (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
                     ssql = ssql + "'" + FileName.Replace("'", "''") + "'";
                     ssql = ssql + "," + InformationIDTab2.ToString();
                     ssql = ssql + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
@@ -261,8 +260,7 @@ namespace PRIRAVEL
                         FileName);
                     blob.Upload(dFile.FileName);
 
-                    string ssql = "";
-                    ssql = "INSERT INTO Dokumenter (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
+                    string ssql = "INSERT INTO Dokumenter (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
                     ssql = ssql + "'" + FileName.Replace("'", "''") + "'";
                     ssql = ssql + "," + InformationIDTab3.ToString();
                     ssql = ssql + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
@@ -539,8 +537,7 @@ namespace PRIRAVEL
                         FileName);
                     blob.Upload(dFile.FileName);
 
-                    string ssql = "";
-                    ssql = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
+                    string ssql = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
                     ssql = ssql + "'" + FileName.Replace("'", "''") + "'";
                     ssql = ssql + "," + InformationIDTab3.ToString();
                     ssql = ssql + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";

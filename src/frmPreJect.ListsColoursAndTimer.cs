@@ -10,8 +10,8 @@ namespace PRIRAVEL
     {
         private void DisplayIdeasTab1()
         {
-            string ID1 = "";
-            int index_a = 0;
+            string IdeaID = "";
+            int indexIdeas = 0;
             // RefreshIdeas stays true while the checked list is being rebuilt, so handlers that
             // react to item checks can tell a rebuild from a user click. It is reset at the end,
             // and also on the early return when the connection does not open.
@@ -42,18 +42,18 @@ namespace PRIRAVEL
             try
             {
                 int antalfund = DataSetResult.Tables["Result"].Rows.Count;
-                index_a = 0;
+                indexIdeas = 0;
                 var liste = new List<NewCheckboxListItem>();
-                // antalfund counts down while index_a counts up, so every row of the result is
+                // antalfund counts down while indexIdeas counts up, so every row of the result is
                 // visited once in order. An empty result adds nothing.
                 while (antalfund > 0)
                 {
                     var NewItem = new NewCheckboxListItem();
-                    NewItem.Text = DataSetResult.Tables["Result"].Rows[index_a]["Overskrift"].ToString();
-                    NewItem.Tag = ID1 = Convert.ToString(DataSetResult.Tables["Result"].Rows[index_a]["RowGUID"]);
+                    NewItem.Text = DataSetResult.Tables["Result"].Rows[indexIdeas]["Overskrift"].ToString();
+                    NewItem.Tag = IdeaID = Convert.ToString(DataSetResult.Tables["Result"].Rows[indexIdeas]["RowGUID"]);
                     // A link row has the tab 1 item as child and the idea as parent. A row found
                     // here means the idea is already connected.
-                    strsql = "SELECT * FROM InformationTilknytning WHERE ChildID=" + InformationIDTab1 + " AND ParentID = " + ID1;
+                    strsql = "SELECT * FROM InformationTilknytning WHERE ChildID=" + InformationIDTab1 + " AND ParentID = " + IdeaID;
                     if (DB.Related(strsql))
                     {
                         // Connected ideas are added straight away, already checked. Unconnected
@@ -66,7 +66,7 @@ namespace PRIRAVEL
                         liste.Add(NewItem);
                     }
 
-                    index_a = index_a + 1;
+                    indexIdeas = indexIdeas + 1;
                     antalfund = antalfund - 1;
                 }
 
@@ -111,16 +111,15 @@ namespace PRIRAVEL
             var DB = new clsDatabase();
             lbIdeasTab2.Items.Clear();
             int antalfund = DataSetResult.Tables["Result"].Rows.Count;
-            int index_a = 0;
-            string ID1 = "";
+            int indexIdeas = 0;
             while (antalfund > 0)
             {
                 var NewItem = new NewListBoxItem();
-                NewItem.Text = DataSetResult.Tables["Result"].Rows[index_a]["Overskrift"].ToString();
-                NewItem.Tag1 = ID1 = Convert.ToString(DataSetResult.Tables["Result"].Rows[index_a]["RowGUID"]);
+                NewItem.Text = DataSetResult.Tables["Result"].Rows[indexIdeas]["Overskrift"].ToString();
+                NewItem.Tag1 = Convert.ToString(DataSetResult.Tables["Result"].Rows[indexIdeas]["RowGUID"]);
                 lbIdeasTab2.Items.Add(NewItem);
                 NewItem = null;
-                index_a = index_a + 1;
+                indexIdeas = indexIdeas + 1;
                 antalfund = antalfund - 1;
             }
 
@@ -294,8 +293,7 @@ namespace PRIRAVEL
             }
             else
             {
-                var buttons = MessageBoxButtons.OK;
-                MessageBox.Show("Error: AddInformationTab1", "Internal Error", buttons, MessageBoxIcon.Error);
+                MessageBox.Show("Error: AddInformationTab1", "Internal Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -504,43 +502,43 @@ namespace PRIRAVEL
         {
             // The main screen is asked to reload whenever this form closes, however it was closed.
             frmStepView.RefreshMainScreen = true;
-            string[] test1;
+            string[] PictureFiles;
             // Picture files are removed from the startup folder on close. Any file there with
             // these extensions is deleted, whether this form wrote it or not.
-            test1 = Directory.GetFiles(Application.StartupPath, "*.jpg");
-            foreach (string cr in test1)
+            PictureFiles = Directory.GetFiles(Application.StartupPath, "*.jpg");
+            foreach (string PictureFile in PictureFiles)
             {
-                File.Delete(cr);
+                File.Delete(PictureFile);
             }
 
-            test1 = Directory.GetFiles(Application.StartupPath, "*.jpeg");
-            foreach (string cr in test1)
+            PictureFiles = Directory.GetFiles(Application.StartupPath, "*.jpeg");
+            foreach (string PictureFile in PictureFiles)
             {
-                File.Delete(cr);
+                File.Delete(PictureFile);
             }
 
-            test1 = Directory.GetFiles(Application.StartupPath, "*.bmp");
-            foreach (string cr in test1)
+            PictureFiles = Directory.GetFiles(Application.StartupPath, "*.bmp");
+            foreach (string PictureFile in PictureFiles)
             {
-                File.Delete(cr);
+                File.Delete(PictureFile);
             }
 
-            test1 = Directory.GetFiles(Application.StartupPath, "*.png");
-            foreach (string cr in test1)
+            PictureFiles = Directory.GetFiles(Application.StartupPath, "*.png");
+            foreach (string PictureFile in PictureFiles)
             {
-                File.Delete(cr);
+                File.Delete(PictureFile);
             }
 
-            test1 = Directory.GetFiles(Application.StartupPath, "*.bmp");
-            foreach (string cr in test1)
+            PictureFiles = Directory.GetFiles(Application.StartupPath, "*.bmp");
+            foreach (string PictureFile in PictureFiles)
             {
-                File.Delete(cr);
+                File.Delete(PictureFile);
             }
 
-            test1 = Directory.GetFiles(Application.StartupPath, "*.gif");
-            foreach (string cr in test1)
+            PictureFiles = Directory.GetFiles(Application.StartupPath, "*.gif");
+            foreach (string PictureFile in PictureFiles)
             {
-                File.Delete(cr);
+                File.Delete(PictureFile);
             }
         }
 
@@ -645,8 +643,7 @@ namespace PRIRAVEL
             {
                 // Steps are numbered from 1 and tabs from 0, so step 1 selects tab index 0. A step
                 // outside 1 to 4 loads nothing, but the request is still cleared.
-                long switchExpr = SearchInformationStep;
-                long step = switchExpr - 1;
+                long step = SearchInformationStep - 1;
                 switch (step)
                 {
                     case 0L:

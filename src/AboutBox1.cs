@@ -21,10 +21,10 @@ public class AboutBox1 : Form
 	public AboutBox1()
 	{
 		InitializeComponent();
-		AssemblyName Name = Assembly.GetExecutingAssembly().GetName();
-		this.Text = "About " + AssemblyAttribute<AssemblyTitleAttribute>(a => a.Title, Name.Name);
-		this.labelProductName.Text = AssemblyAttribute<AssemblyProductAttribute>(a => a.Product, Name.Name);
-		this.labelVersion.Text = "Version " + Name.Version.ToString();
+		AssemblyName AssemblyName = Assembly.GetExecutingAssembly().GetName();
+		this.Text = "About " + AssemblyAttribute<AssemblyTitleAttribute>(a => a.Title, AssemblyName.Name);
+		this.labelProductName.Text = AssemblyAttribute<AssemblyProductAttribute>(a => a.Product, AssemblyName.Name);
+		this.labelVersion.Text = "Version " + AssemblyName.Version.ToString();
 		this.labelCopyright.Text = AssemblyAttribute<AssemblyCopyrightAttribute>(a => a.Copyright, "");
 		this.labelCompanyName.Text = AssemblyAttribute<AssemblyCompanyAttribute>(a => a.Company, "");
 		this.textBoxDescription.Text = AssemblyAttribute<AssemblyDescriptionAttribute>(a => a.Description,

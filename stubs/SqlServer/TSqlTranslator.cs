@@ -145,28 +145,28 @@ namespace SqlServerStub
             }
             for (int i = 0; i < t.Count; i++)
             {
-                var k = t[i];
+                var tok = t[i];
                 bool call = i + 1 < t.Count && t[i + 1].Op("(");
-                if ((k.Is("dbo") || k.Is("[dbo]")) && i + 2 < t.Count && t[i + 1].Op(".") && t[i + 2].K == 'i') { t.RemoveRange(i, 2); i--; }
-                else if (k.Is("CLUSTERED") || k.Is("NONCLUSTERED")) { t.RemoveAt(i); i--; }
-                else if (k.K == 'i' && i + 3 < t.Count && t[i + 1].Op("(") && t[i + 2].Is("MAX") && t[i + 3].Op(")")) t.RemoveRange(i + 1, 3);
-                else if ((k.Is("GETDATE") || k.Is("SYSDATETIME")) && call && i + 2 < t.Count && t[i + 2].Op(")")) { t.RemoveRange(i + 1, 2); t[i] = new Tok('n', Now); }
-                else if (k.Is("CURRENT_TIMESTAMP")) t[i] = new Tok('n', Now);
-                else if (k.Is("ISNULL") && call) t[i] = new Tok('i', "IFNULL");
-                else if (k.Is("LEN") && call)         // LEN ignores trailing blanks
+                if ((tok.Is("dbo") || tok.Is("[dbo]")) && i + 2 < t.Count && t[i + 1].Op(".") && t[i + 2].K == 'i') { t.RemoveRange(i, 2); i--; }
+                else if (tok.Is("CLUSTERED") || tok.Is("NONCLUSTERED")) { t.RemoveAt(i); i--; }
+                else if (tok.K == 'i' && i + 3 < t.Count && t[i + 1].Op("(") && t[i + 2].Is("MAX") && t[i + 3].Op(")")) t.RemoveRange(i + 1, 3);
+                else if ((tok.Is("GETDATE") || tok.Is("SYSDATETIME")) && call && i + 2 < t.Count && t[i + 2].Op(")")) { t.RemoveRange(i + 1, 2); t[i] = new Tok('n', Now); }
+                else if (tok.Is("CURRENT_TIMESTAMP")) t[i] = new Tok('n', Now);
+                else if (tok.Is("ISNULL") && call) t[i] = new Tok('i', "IFNULL");
+                else if (tok.Is("LEN") && call)         // LEN ignores trailing blanks
                 {
                     t.Insert(Match(t, i + 1), new Tok('o', ")"));
                     t.InsertRange(i + 2, new[] { new Tok('i', "rtrim"), new Tok('o', "(") });
                     t[i] = new Tok('i', "length");
                 }
-                else if (k.K == 'v' && k.T.ToUpperInvariant() == "@@IDENTITY") t[i] = new Tok('i', "_identity()");
-                else if (k.K == 'v' && k.T.ToUpperInvariant() == "@@ROWCOUNT") t[i] = new Tok('i', "changes()");
-                else if (k.Is("COLLATE") && i + 1 < t.Count && t[i + 1].T.Contains('_'))   // Danish_Norwegian_CI_AS etc.
+                else if (tok.K == 'v' && tok.T.ToUpperInvariant() == "@@IDENTITY") t[i] = new Tok('i', "_identity()");
+                else if (tok.K == 'v' && tok.T.ToUpperInvariant() == "@@ROWCOUNT") t[i] = new Tok('i', "changes()");
+                else if (tok.Is("COLLATE") && i + 1 < t.Count && t[i + 1].T.Contains('_'))   // Danish_Norwegian_CI_AS etc.
                     t[i + 1] = new Tok('i', t[i + 1].T.ToUpperInvariant().Contains("_CS") ? "BINARY" : "NOCASE");
-                else if (k.K == 'p')        // names are case-insensitive: one spelling per statement
+                else if (tok.K == 'p')        // names are case-insensitive: one spelling per statement
                 {
-                    string known = st.Params.FirstOrDefault(x => x.Equals(k.T, StringComparison.OrdinalIgnoreCase));
-                    if (known == null) st.Params.Add(k.T); else t[i] = new Tok('p', known);
+                    string known = st.Params.FirstOrDefault(x => x.Equals(tok.T, StringComparison.OrdinalIgnoreCase));
+                    if (known == null) st.Params.Add(tok.T); else t[i] = new Tok('p', known);
                 }
             }
             Top(t);

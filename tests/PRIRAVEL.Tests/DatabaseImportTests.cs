@@ -66,8 +66,8 @@ namespace PRIRAVEL.Tests
             foreach (var line in new[] { "1 new inputs imported", "1 ideas updated", "1 pictures updated", "1 documents updated", "import finished" })
                 Assert.Contains(line, log);
 
-            var users2 = Ui.Query("SELECT Navn, UserNote, IndexInformation FROM Kontakt WHERE Navn IN (@A, @B) ORDER BY Navn", ("@A", anna), ("@B", bo));
-            Assert.Equal(new object[] { "client note", 7, "old", 0 }, new[] { users2.Rows[0][1], users2.Rows[0][2], users2.Rows[1][1], users2.Rows[1][2] });
+            var storedUsers = Ui.Query("SELECT Navn, UserNote, IndexInformation FROM Kontakt WHERE Navn IN (@A, @B) ORDER BY Navn", ("@A", anna), ("@B", bo));
+            Assert.Equal(new object[] { "client note", 7, "old", 0 }, new[] { storedUsers.Rows[0][1], storedUsers.Rows[0][2], storedUsers.Rows[1][1], storedUsers.Rows[1][2] });
             // As the code says: the ticked user's ideas leave SQL Server and, like the new input, are copied into PRIRAVEL2.mdb.
             Assert.Equal(0, Convert.ToInt32(Ui.Scalar("SELECT COUNT(*) FROM Information WHERE RowGUID = @I", ("@I", idea))));
             Assert.Equal(new object[] { "client input", "client idea" }, Sqlite(local, "SELECT Overskrift FROM Information ORDER BY Procestrin"));

@@ -250,9 +250,9 @@ namespace PRIRAVEL.Tests
             Ui.Answering(() => Ui.Find<Button>(list, "cmdMakeReport").PerformClick(), file);
             using (var workbook = new XLWorkbook(file))
             {
-                var sheetCells = workbook.Worksheet("Inputs");
-                Assert.Equal("Inputs", sheetCells.Cell(1, 2).GetString());
-                Assert.Contains(sheetCells.Column(1).CellsUsed(), c => c.GetString() == green.ToString());
+                var worksheet = workbook.Worksheet("Inputs");
+                Assert.Equal("Inputs", worksheet.Cell(1, 2).GetString());
+                Assert.Contains(worksheet.Column(1).CellsUsed(), c => c.GetString() == green.ToString());
             }
             File.Delete(file);
 

@@ -615,12 +615,12 @@ namespace PRIRAVEL
         /// <summary>
         /// Get document name for file based on information row and document headline
         /// </summary>
-        /// <param name="InformaionID">Informaion row RowGUID for file</param>
+        /// <param name="InformationID">Information row RowGUID for file</param>
         /// <param name="DocumentHeadline">Headline for document row</param>
         /// <returns>Document name based on informationID and Documentheadline</returns>
-        public string GetDocumentName(long InformaionID, string DocumentHeadline)
+        public string GetDocumentName(long InformationID, string DocumentHeadline)
         {
-            string SQL = "SELECT filnavn FROM Dokumenter WHERE InformationID = " + InformaionID.ToString() + " AND Overskrift = @Overskrift";
+            string SQL = "SELECT filnavn FROM Dokumenter WHERE InformationID = " + InformationID.ToString() + " AND Overskrift = @Overskrift";
             try
             {
                 string Result = "";
@@ -652,12 +652,12 @@ namespace PRIRAVEL
         /// <summary>
         /// Get hyperlink based on information row and link headline
         /// </summary>
-        /// <param name="InformaionID">Informaion row RowGUID for link</param>
+        /// <param name="InformationID">Information row RowGUID for link</param>
         /// <param name="DocumentHeadline">Headline for hyperlink row</param>
         /// <returns>Hyperlink based on informationID and headline</returns>
-        public string GetHyperlink(long InformaionID, string DocumentHeadline)
+        public string GetHyperlink(long InformationID, string DocumentHeadline)
         {
-            string SQL = "SELECT Link FROM Hyperlinks WHERE InformationID = " + InformaionID.ToString() + " AND Overskrift = @Overskrift";
+            string SQL = "SELECT Link FROM Hyperlinks WHERE InformationID = " + InformationID.ToString() + " AND Overskrift = @Overskrift";
             try
             {
                 string Result = "";
@@ -809,7 +809,7 @@ namespace PRIRAVEL
             string SQL = "";
             try
             {
-                SQL = "DELETE FROM Dokumenter WHERE InformationID=" + InformationID.ToString() + " AND Overskrift='" + StringParse(DocName ?? "") + "'";
+                SQL = "DELETE FROM Dokumenter WHERE InformationID=" + InformationID.ToString() + " AND Overskrift='" + EscapeQuotes(DocName ?? "") + "'";
                 if (!ExecuteSQLCommand(SQL)) return -1;
                 string DocumentFolder = Path.GetFullPath(Application.StartupPath + "\\dokumenter\\");
                 string DocumentPath = Path.GetFullPath(DocumentFolder + InformationID.ToString() + "_" + DocName);
@@ -832,7 +832,7 @@ namespace PRIRAVEL
             string SQL = "";
             try
             {
-                SQL = "DELETE FROM Billeder WHERE InformationID=" + InformationID.ToString() + " AND Overskrift='" + StringParse(PictureName ?? "") + "'";
+                SQL = "DELETE FROM Billeder WHERE InformationID=" + InformationID.ToString() + " AND Overskrift='" + EscapeQuotes(PictureName ?? "") + "'";
                 if (!ExecuteSQLCommand(SQL)) return -1;
 
                 return 1;
@@ -1101,7 +1101,7 @@ namespace PRIRAVEL
                 if (ds.Tables["Result"].Rows[0]["Attribut2"] != DBNull.Value) Kontakt = ds.Tables["Result"].Rows[0]["Attribut2"].ToString();
 
                 SQL = "INSERT INTO Information (ProjectID,Procestrin,Overskrift,Beskrivelse,Attribut2,Oprettet,OprettetAf,GreenIdea,BlueIdea,RedIdea) VALUES (";
-                SQL = SQL + frmLogin.ProjectID.ToString() + ",3,'" + StringParse(Overskrift) + "','" + StringParse(Beskrivelse) + "','" + StringParse(Kontakt) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ",0,0,0)";
+                SQL = SQL + frmLogin.ProjectID.ToString() + ",3,'" + EscapeQuotes(Overskrift) + "','" + EscapeQuotes(Beskrivelse) + "','" + EscapeQuotes(Kontakt) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ",0,0,0)";
                 if (!ExecuteSQLCommand(SQL)) return -1;
 
                 retnr = GetNewestInformation("3", frmLogin.UserID.ToString());
@@ -1180,7 +1180,7 @@ namespace PRIRAVEL
             string SQL = "";
             try
             {
-                SQL = "INSERT INTO Changes (ItemType,ItemRowGUID,Beskrivelse,Oprettet,OprettetAf) VALUES (" + ItemType.ToString() + "," + ItemRowGUID.ToString() + ",'" + StringParse(Description) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ")";
+                SQL = "INSERT INTO Changes (ItemType,ItemRowGUID,Beskrivelse,Oprettet,OprettetAf) VALUES (" + ItemType.ToString() + "," + ItemRowGUID.ToString() + ",'" + EscapeQuotes(Description) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ")";
                 if (!ExecuteSQLCommand(SQL)) return -1;
                 return 1;
             }
@@ -1203,7 +1203,7 @@ namespace PRIRAVEL
                 while (Recs > 0)
                 {
                     SQL = "INSERT INTO Hyperlinks (Overskrift,Link,InformationID,Oprettet,OprettetAf) VALUES (";
-                    SQL = SQL + "'" + StringParse(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Overskrift"])) + "','" + StringParse(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Link"])) + "'," + ToRowGUID.ToString() + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ")";
+                    SQL = SQL + "'" + EscapeQuotes(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Overskrift"])) + "','" + EscapeQuotes(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Link"])) + "'," + ToRowGUID.ToString() + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," + frmLogin.UserID.ToString() + ")";
                     db.ExecuteSQLCommand(SQL);
                     p++;
                     Recs = Recs - 1;
@@ -1229,7 +1229,7 @@ namespace PRIRAVEL
                 {
 
                     SQL = "INSERT INTO Billeder (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
-                    SQL = SQL + "'" + StringParse(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Overskrift"])) + "'";
+                    SQL = SQL + "'" + EscapeQuotes(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Overskrift"])) + "'";
                     SQL = SQL + "," + ToRowGUID.ToString();
                     SQL = SQL + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                     SQL = SQL + "," + frmLogin.UserID.ToString() + ")";
@@ -1258,7 +1258,7 @@ namespace PRIRAVEL
                 {
 
                     SQL = "INSERT INTO Dokumenter (Overskrift,InformationID,Oprettet,OprettetAf) VALUES (";
-                    SQL = SQL + "'" + StringParse(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Overskrift"])) + "'";
+                    SQL = SQL + "'" + EscapeQuotes(System.Convert.ToString(ds.Tables["Result"].Rows[p]["Overskrift"])) + "'";
                     SQL = SQL + "," + ToRowGUID.ToString();
                     SQL = SQL + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                     SQL = SQL + "," + frmLogin.UserID.ToString() + ")";
@@ -1378,7 +1378,7 @@ namespace PRIRAVEL
             return retnr;
         }
 
-        public string StringParse(string DataString)
+        public string EscapeQuotes(string DataString)
         {
             return DataString.Replace("'", "''");
         }

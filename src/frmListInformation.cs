@@ -24,18 +24,18 @@ namespace PRIRAVEL
 
 
 
-		private string ResponsibelFilter = "";
+		private string ResponsibleFilter = "";
 		private string ReportSheetName = "";
 		// The responsible filter the list was loaded with; the colour tag buttons keep it.
 		private string ResponsibleValue = null;
-		public frmListInformation(int ListID, long RowStart, string sResponsibelFilter)
+		public frmListInformation(int ListID, long RowStart, string sResponsibleFilter)
 		{
 			
 			this.InitializeComponent();
 			ListType = ListID;
 			// Convert.ToInt32 throws OverflowException when RowStart is outside the int range.
 			StartRow = Convert.ToInt32(RowStart);
-			ResponsibelFilter = sResponsibelFilter;
+			ResponsibleFilter = sResponsibleFilter;
 
 		}
 		
@@ -63,7 +63,7 @@ namespace PRIRAVEL
 					
 					SqlSelect = "SELECT RowGUID as ID,Overskrift as Ideas, Beskrivelse as Description ,GreenIdea as Green,BlueIdea as Blue,RedIdea as Red, Attribut2 as Responsible " + "FROM Information WHERE Procestrin=2 " + "AND ProjectID=" + frmLogin.ProjectID.ToString();
 					// Lists 1 to 4 filter on the shared frmPreJect.ResponsibleFilter. The
-					// constructor's sResponsibelFilter is used only by lists 6, 7 and 10.
+					// constructor's sResponsibleFilter is used only by lists 6, 7 and 10.
 					if (frmPreJect.ResponsibleFilter != "") {
 						SqlSelect = SqlSelect + " AND Attribut2 = @Responsible";
 						ResponsibleValue = frmPreJect.ResponsibleFilter;
@@ -115,12 +115,12 @@ namespace PRIRAVEL
 					SqlSelect = "SELECT RowGUID as ID,Overskrift as Concepts, Beskrivelse as Description,Attribut7 as SIP, Attribut16 as Responsible " + "FROM Information WHERE Procestrin=3 AND Attribut7 = @Responsible AND ProjectID=" + frmLogin.ProjectID.ToString();
 					// Null is turned into "" because the query always contains @Responsible. A
 					// null value would leave the parameter unset and the query would fail.
-					ResponsibleValue = ResponsibelFilter ?? "";
+					ResponsibleValue = ResponsibleFilter ?? "";
 					break;
 				case 7:
 					ReportSheetName = "Concepts";
 					SqlSelect = "SELECT RowGUID as ID,Overskrift as Concepts, Beskrivelse as Description,Attribut7 as SIP, Attribut16 as Responsible " + "FROM Information WHERE Procestrin=3 AND Attribut16 <> '' AND Attribut7 = @Responsible AND ProjectID=" + frmLogin.ProjectID.ToString();
-					ResponsibleValue = ResponsibelFilter ?? "";
+					ResponsibleValue = ResponsibleFilter ?? "";
 					break;
 				case 8:
 					ReportSheetName = "Classes";
@@ -139,7 +139,7 @@ namespace PRIRAVEL
 				case 10:
 					ReportSheetName = "Designs";
 					SqlSelect = "SELECT RowGUID as ID,Overskrift as Designs, Beskrivelse as Description,Attribut7 as SIP, Attribut16 as Responsible " + "FROM Information WHERE Procestrin=4 AND Attribut16 <> '' AND Attribut7 = @Responsible AND ProjectID=" + frmLogin.ProjectID.ToString();
-					ResponsibleValue = ResponsibelFilter ?? "";
+					ResponsibleValue = ResponsibleFilter ?? "";
 					break;
 			}
 			this.Text = ReportSheetName;

@@ -591,12 +591,12 @@ namespace PRIRAVEL
 
         private void treeMain_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            long InformationID;
+            long NodeID;
             //Doubleclick on tree node calls the edit screen
             
-            InformationID = Convert.ToInt32(e.Node.Name);
+            NodeID = Convert.ToInt32(e.Node.Name);
 
-            OpenItemsForEdit(InformationID);
+            OpenItemsForEdit(NodeID);
         }
 
         private void timer1_Tick(object sender, System.EventArgs e)
@@ -746,7 +746,7 @@ namespace PRIRAVEL
 
         private void treeMain_MouseDown(object sender, MouseEventArgs e)
         {
-            long InformationID = 0;
+            long NodeID = 0;
 
             if (e.Button == MouseButtons.Right)
             {
@@ -757,10 +757,10 @@ namespace PRIRAVEL
                     return;
                 }
                 treeMain.SelectedNode = treeNode;
-                InformationID = Convert.ToInt32(treeNode.Name);
+                NodeID = Convert.ToInt32(treeNode.Name);
                 
                 //Create new information if procestrin or information is clicked
-                if (InformationID >= PREFIX_INFORMATION && InformationID < PREFIX_KLASSE)
+                if (NodeID >= PREFIX_INFORMATION && NodeID < PREFIX_KLASSE)
                 {
                     clsDatabase Database = new clsDatabase();
                     string InsertInto;
@@ -774,25 +774,25 @@ namespace PRIRAVEL
                     frmInformation.Show(this);
                 }
 
-                if (InformationID >= PREFIX_KLASSE && InformationID < PREFIX_SCORE)
+                if (NodeID >= PREFIX_KLASSE && NodeID < PREFIX_SCORE)
                 {
-                    frmCreateClass frmCreateClass = new frmCreateClass(InformationID-PREFIX_KLASSE,true);
+                    frmCreateClass frmCreateClass = new frmCreateClass(NodeID-PREFIX_KLASSE,true);
                     frmCreateClass.Show(this);
                 }
 
-                if (InformationID >= PREFIX_SCORE && InformationID < PREFIX_KONTAKT)
+                if (NodeID >= PREFIX_SCORE && NodeID < PREFIX_KONTAKT)
                 {
-                    frmCreateScore frmCreateScore = new frmCreateScore(InformationID-PREFIX_SCORE, true);
+                    frmCreateScore frmCreateScore = new frmCreateScore(NodeID-PREFIX_SCORE, true);
                     frmCreateScore.Show(this);
                 }
 
-                if (InformationID == PREFIX_KONTAKT)
+                if (NodeID == PREFIX_KONTAKT)
                 {
                     frmContact frmContact = new frmContact(0,false,0);
                     frmContact.Show(this);
                 }
 
-                if (InformationID == PREFIX_KOMPETENCE)
+                if (NodeID == PREFIX_KOMPETENCE)
                 {
                     frmCreateCompetences frmCreateCompetence = new frmCreateCompetences(0);
                     frmCreateCompetence.Show(this);
@@ -814,7 +814,7 @@ namespace PRIRAVEL
 
         private void treeMain_KeyDown(object sender, KeyEventArgs e)
         {
-            long InformationID = 0;
+            long NodeID = 0;
             long Procestrin = 0;
 
             // After a rebuild of the tree no node is selected
@@ -826,25 +826,25 @@ namespace PRIRAVEL
             switch (e.KeyCode)
             {
                 case Keys.Enter:
-                    InformationID = Convert.ToInt32(treeMain.SelectedNode.Name);
-                    OpenItemsForEdit(InformationID);
+                    NodeID = Convert.ToInt32(treeMain.SelectedNode.Name);
+                    OpenItemsForEdit(NodeID);
                     return;
                 case Keys.Delete:
-                    InformationID = Convert.ToInt32(treeMain.SelectedNode.Name);
-                    DeleteItems(InformationID);
+                    NodeID = Convert.ToInt32(treeMain.SelectedNode.Name);
+                    DeleteItems(NodeID);
                     return;
                 case Keys.Insert:
-                    InformationID = Convert.ToInt32(treeMain.SelectedNode.Name);
+                    NodeID = Convert.ToInt32(treeMain.SelectedNode.Name);
                     long.TryParse(treeMain.SelectedNode.ToolTipText, out Procestrin);
-                    CreateNewItem(InformationID, Procestrin);
+                    CreateNewItem(NodeID, Procestrin);
                     return;
             }
 
         }
 
-        private void CreateNewItem(long InformationID, long ProcesTrin)
+        private void CreateNewItem(long NodeID, long ProcesTrin)
         {
-            if (InformationID >= PREFIX_INFORMATION && InformationID < PREFIX_KLASSE)
+            if (NodeID >= PREFIX_INFORMATION && NodeID < PREFIX_KLASSE)
             {
                 clsDatabase Database = new clsDatabase();
                 string InsertInto;
@@ -858,19 +858,19 @@ namespace PRIRAVEL
                 frmInformation.Show(this);
             }
 
-            if (InformationID == PREFIX_KLASSE)
+            if (NodeID == PREFIX_KLASSE)
             {
                 frmCreateClass frmCreateClass = new frmCreateClass(0, true);
                 frmCreateClass.Show(this);
             }
 
-            if (InformationID == PREFIX_KONTAKT)
+            if (NodeID == PREFIX_KONTAKT)
             {
                 frmContact frmContact = new frmContact(0, false, 0);
                 frmContact.Show(this);
             }
 
-            if (InformationID == PREFIX_KOMPETENCE)
+            if (NodeID == PREFIX_KOMPETENCE)
             {
                 frmCreateCompetences frmCreateCompetence = new frmCreateCompetences(0);
                 frmCreateCompetence.Show(this);
@@ -878,48 +878,48 @@ namespace PRIRAVEL
 
         }
 
-        private void OpenItemsForEdit(long InformationID)
+        private void OpenItemsForEdit(long NodeID)
         {
-            if (InformationID < PREFIX_INFORMATION)
+            if (NodeID < PREFIX_INFORMATION)
             {
-                frmInformation frmInformation = new frmInformation(InformationID);
+                frmInformation frmInformation = new frmInformation(NodeID);
                 frmInformation.Show(this);
             }
 
-            if (InformationID > PREFIX_INFORMATION && InformationID < PREFIX_KLASSE)
+            if (NodeID > PREFIX_INFORMATION && NodeID < PREFIX_KLASSE)
             {
-                frmCreateProcesStep frmCreateProcesStep = new frmCreateProcesStep(InformationID-PREFIX_INFORMATION);
+                frmCreateProcesStep frmCreateProcesStep = new frmCreateProcesStep(NodeID-PREFIX_INFORMATION);
                 frmCreateProcesStep.Show(this);
             }
 
-            if (InformationID > PREFIX_KLASSE && InformationID < PREFIX_SCORE)
+            if (NodeID > PREFIX_KLASSE && NodeID < PREFIX_SCORE)
             {
-                frmCreateClass frmCreateClass = new frmCreateClass(InformationID-PREFIX_KLASSE,false);
+                frmCreateClass frmCreateClass = new frmCreateClass(NodeID-PREFIX_KLASSE,false);
                 frmCreateClass.Show(this);
             }
 
-            if (InformationID > PREFIX_SCORE && InformationID < PREFIX_KONTAKT)
+            if (NodeID > PREFIX_SCORE && NodeID < PREFIX_KONTAKT)
             {
-                frmCreateScore frmCreateScore = new frmCreateScore(InformationID-PREFIX_SCORE,false);
+                frmCreateScore frmCreateScore = new frmCreateScore(NodeID-PREFIX_SCORE,false);
                 frmCreateScore.Show(this);
             }
 
-            if (InformationID > PREFIX_KONTAKT && InformationID < PREFIX_KOMPETENCE)
+            if (NodeID > PREFIX_KONTAKT && NodeID < PREFIX_KOMPETENCE)
             {
-                frmContact frmContact = new frmContact(InformationID-PREFIX_KONTAKT, false,0);
+                frmContact frmContact = new frmContact(NodeID-PREFIX_KONTAKT, false,0);
                 frmContact.Show(this);
             }
 
-            if (InformationID > PREFIX_KOMPETENCE)
+            if (NodeID > PREFIX_KOMPETENCE)
             {
-                frmCreateCompetences frmCreateCompetence = new frmCreateCompetences(InformationID-PREFIX_KOMPETENCE);
+                frmCreateCompetences frmCreateCompetence = new frmCreateCompetences(NodeID-PREFIX_KOMPETENCE);
                 frmCreateCompetence.Show(this);
             }
         }
 
-        private void DeleteItems(long InformationID)
+        private void DeleteItems(long NodeID)
         {
-            if (InformationID < PREFIX_INFORMATION)
+            if (NodeID < PREFIX_INFORMATION)
             {
                 DialogResult dr = MessageBox.Show(this, "Do you want to delete this input and all its relations ?", "Delete Input", MessageBoxButtons.YesNoCancel);
 
@@ -927,7 +927,7 @@ namespace PRIRAVEL
                 {
                     clsDatabase Database = new clsDatabase();
 
-                    Database.DeleteInformation(InformationID);
+                    Database.DeleteInformation(NodeID);
 
                     UpdateMainTree = true;
                 }

@@ -441,7 +441,7 @@ namespace PRIRAVEL
                     if (ChangeResponsible(ResponsibleTab2, cbResponsibleTab2.Text))
                     {
                         clsDatabase dDatabase = new clsDatabase();
-                        string ssql = "UPDATE Information SET Attribut2='" + dDatabase.StringParse(cbResponsibleTab2.Text) + "'" + " WHERE RowGUID=" + InformationIDTab2.ToString();
+                        string ssql = "UPDATE Information SET Attribut2='" + dDatabase.EscapeQuotes(cbResponsibleTab2.Text) + "'" + " WHERE RowGUID=" + InformationIDTab2.ToString();
                         dDatabase.ExecuteSQLCommand(ssql);
                     }
                     else
@@ -468,7 +468,7 @@ namespace PRIRAVEL
                     if (ChangeResponsible(ResponsibleTab3, cbResponsibleTab3.Text))
                     {
                         clsDatabase dDatabase = new clsDatabase();
-                        string ssql = "UPDATE Information SET Attribut2='" + dDatabase.StringParse(cbResponsibleTab3.Text) + "'" + " WHERE RowGUID=" + InformationIDTab3.ToString();
+                        string ssql = "UPDATE Information SET Attribut2='" + dDatabase.EscapeQuotes(cbResponsibleTab3.Text) + "'" + " WHERE RowGUID=" + InformationIDTab3.ToString();
                         dDatabase.ExecuteSQLCommand(ssql);
                     }
                     else
